@@ -1,0 +1,50 @@
+using UnityEngine;
+
+[System.Serializable]
+public class gasTankControl : MonoBehaviour
+{
+	public float health = 5 ;
+	public GameObject bomb ;
+
+	/// <summary>
+	/// The hit that takes health to 0 or below does not explode; the next hit does, e.g. health 5
+	/// with damage 1 explodes on the sixth hit.
+	/// </summary>
+	public void healthUpdate(float value1)
+	{
+		if(!(health <=0))
+		{
+			health -= value1 ;
+			return ;
+		}
+		else
+		{
+
+			// Destroy is deferred to the end of the frame, so bomb_ can still read this
+			// transform's position.
+			Destroy(gameObject);
+			bomb_ ();
+		}
+	}
+
+	public void bomb_()
+	{
+		GameObject bomb_GG = (GameObject) Instantiate(bomb, new Vector3(transform.position.x,transform.position.y + 2,transform.position.z + 0.5f) , bomb.transform.rotation);
+	
+		// Blast width and height grow with depth: z = 10 gives 3, and the result is clamped to 0.5
+		// through 5; depth itself is left unscaled.
+		float range1     = Mathf.Clamp(transform.position.z * 0.3f, 0.5f, 5.0f);
+
+		float scaleXTemp = (bomb_GG).transform.localScale.x * range1;
+		Vector3 scaleX   = bomb_GG.transform.localScale;
+		scaleX.x         = scaleXTemp;
+		bomb_GG.transform.localScale = scaleX;
+		
+		float scaleYTemp = (bomb_GG).transform.localScale.y * range1;
+		Vector3 scaleY   = bomb_GG.transform.localScale;
+		scaleY.y         = scaleYTemp;
+		bomb_GG.transform.localScale = scaleY;
+	}
+
+
+}

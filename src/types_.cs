@@ -1,0 +1,5 @@
+public enum types_{
+	idle,
+	hide,
+	show
+}

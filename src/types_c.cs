@@ -1,0 +1,20 @@
+public enum types_c{
+gold1,
+gold2,
+gold3,
+gold5,
+gold10,
+money500,
+money1000,
+money3000,
+money5000,
+money10000,
+grenade1,
+grenade2,
+grenade3,
+grenade5,
+healthKit1,
+healthKit2,
+healthKit3,
+healthKit5
+}
