@@ -207,7 +207,7 @@ public class dataControl : MonoBehaviour
 	/// The one-second wait runs between DeleteAll and rebuilding. Fields keep their old values
 	/// until startData runs again.
 	/// </summary>
-	IEnumerator reset(){//reset data
+	public IEnumerator reset(){//reset data
 		PlayerPrefs.DeleteAll ();
 		yield return new WaitForSeconds(1);
 		startData();

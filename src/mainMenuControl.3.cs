@@ -266,7 +266,7 @@ value3 = valueConvert2(value1, 0.25f, 1);
 	yield return new WaitForSeconds(0.25f);
 	// upgrade_weapon + 1 is the number of markers to show. An unowned weapon (-1) gives 0 markers
 	// and no particle.
-	gunLevelLogic_now(dataControlS.upgrade_weapon[selectWeapon] + 1);
+	gunLevelLogic_now((int)(dataControlS.upgrade_weapon[selectWeapon] + 1));
 	yield return new WaitForSeconds(0.25f);
 
 	yield return new WaitForSeconds(0.1f);
@@ -308,7 +308,7 @@ if (Input.GetMouseButtonDown(0))
 	
 	
 	yield return new WaitForSeconds(0.25f);
-	gunLevelLogic(dataControlS.upgrade_weapon[selectWeapon] + 1);
+	gunLevelLogic((int)(dataControlS.upgrade_weapon[selectWeapon] + 1));
 	yield return new WaitForSeconds(0.25f);
 
 	weaponGroupChange(1);

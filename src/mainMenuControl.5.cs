@@ -9,8 +9,33 @@ public partial class mainMenuControl : MonoBehaviour
 {
     internal sealed partial class ct : GenericGenerator<WaitForSeconds>
     {
+        internal mainMenuControl kr;
+
+        public ct(mainMenuControl self_)
+        {
+            kr = self_;
+        }
+
+        public override IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            return new cu(kr);
+        }
+
         internal sealed partial class cu : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
+            internal mainMenuControl kr;
+
+            internal float jo, jp, jq, jr, js, jt, ju, jv, jw, jx, jy, jz, ka, kc, kd, kh, kj, kl, kn;
+
+            internal int kb, kf, kp;
+
+            internal Vector3 ke, kg, ki, kk, km, ko, kq;
+
+            public cu(mainMenuControl self_)
+            {
+                kr = self_;
+            }
+
             /// <summary>
             /// Coroutine body for the current-stats bars: the default branch computes the
             /// level-scaled stats, waits 0.5 s, then state 2 draws the *_now bars and texts; state

@@ -1,6 +1,208 @@
 using UnityEngine;
+using System.Collections;
 
 public partial class mainMenuControl : MonoBehaviour {
+
+	private dataControl dataControlS;
+	private dontDestroyControl dontDestroyControlS;
+	private dcControl dcControlS;
+	private missionControl missionControlS;
+	private gunControl_group gunControl_groupS;
+	private mapDragControl2 mapDragControl2S;
+
+	public bool adOn;
+	public bool touchOn;
+	public RaycastHit hits;
+	public Ray rays;
+	public int selectWeapon;
+	public int equippped;
+	public int recommend;
+	public int priceTemp;
+	public int limitedPackIndex;
+	public int menuNumber_ready;
+	public int selProduct;
+	public int weaponGroupNumber;
+	public int ammoCheck_help;
+	public int scoreTemp;
+	public string popUpName;
+	// Map clears per boss: with 5 the boss comes at 4 and 9 clears, and 10 clears read 100%.
+	public int bossRate=5;
+
+	public int[] gunBuyLevel;
+	public int[] upgradePrice_1;
+	public int[] upgradePrice_2;
+	public int[] upgradePrice_3;
+	public int[] upgradePrice_4;
+	public int[] mapReward;
+	public string[] gunName;
+	public string[] mapName;
+	public Color[] mapColor;
+	public Texture[] bossImg;
+	public Texture[] icon_purchase;
+	public Texture[] mapTexture;
+
+	public AudioSource audio_cash;
+	public AudioSource audio_click;
+	public AudioSource audio_cong;
+	public AudioSource audio_equip;
+	public AudioSource audio_error;
+	public AudioSource bgSound;
+
+	public GameObject button_allFunction;
+	public GameObject emptyCollider;
+	public GameObject gamblingClose;
+	public GameObject gameblingOBJ;
+	public GameObject gunIcon_leftGroup;
+	public GameObject gunLevelParticle;
+	public GameObject loadingOBJ;
+	public GameObject popUp_cheat;
+	public GameObject popUp_comingSoon;
+	public GameObject popUp_gambling_noGold;
+	public GameObject popUp_gunBuy_mac10;
+	public GameObject popUp_limitedPackRank;
+	public GameObject popUp_noAds;
+	public GameObject popUp_prizes;
+	public GameObject popUp_quit;
+	public GameObject popUp_rate;
+	public GameObject popUp_rateIt;
+	public GameObject popUp_tapjoy;
+	public GameObject popUp_tip;
+	public GameObject pupUp_gift;
+	public GameObject text_removeAds;
+	public GameObject text_unlockDesc;
+
+	public GameObject[] menus;
+	public GameObject[] shopMenu;
+	public GameObject[] puase_menus;
+	public GameObject[] buttons;
+	public GameObject[] buttons_ready;
+	public GameObject[] button_rank;
+	public GameObject[] menus_ready;
+	public GameObject[] menus_ready_top;
+	public GameObject[] selectionPan;
+	public GameObject[] gunLevel;
+	public GameObject[] gunLevel_play;
+	public GameObject[] etcItems;
+	public GameObject[] icon_check_bullet;
+	public GameObject[] helps;
+	public GameObject[] text_loading;
+	public GameObject[] text_3x;
+	public GameObject[] purchasedSeal;
+	public GameObject[] bossOBJ;
+	public GameObject[] clearOBJ;
+	public GameObject[] map_location;
+	public GameObject[] map_new;
+	public GameObject[] map_comingSoon;
+	public GameObject[] popUp_buy_gun;
+	public GameObject[] popUp_buy_noMoney;
+	public GameObject[] popUp_facebook;
+	public GameObject[] popUp_games;
+	public GameObject[] popUp_inappSuccess;
+	public GameObject[] popUp_itemHelp;
+	public GameObject[] popUp_limitedPack;
+	public GameObject[] popUp_map;
+	public GameObject[] popUp_message;
+	public GameObject[] popUp_newMap;
+	public GameObject[] popUp_play;
+	public GameObject[] popUp_reward;
+
+	public TextMesh text_money;
+	public TextMesh text_gold;
+	public TextMesh text_level;
+	public TextMesh text_days;
+	public TextMesh text_grenade;
+	public TextMesh text_healthKit;
+	public TextMesh text_buy;
+	public TextMesh text_buyPrice;
+	public TextMesh text_equip;
+	public TextMesh equipCheck;
+	public TextMesh text_clipAmmo;
+	public TextMesh text_wholeAmmo;
+	public TextMesh text_ammoPrice;
+	public TextMesh text_armorHealth;
+	public TextMesh text_armor_upgradePrice;
+	public TextMesh text_upgradePrice;
+	public TextMesh text_bulletPrice;
+	public TextMesh[] etcItem_Text;
+	public TextMesh[] itemPrice;
+	public TextMesh[] map_complete;
+	public TextMesh[] saleTextOnGun;
+
+	public Transform bar_gunPower;
+	public Transform bar_fireRate;
+	public Transform bar_gunAcc;
+	public Transform bar_reload;
+	public Transform bar_gunPower_now;
+	public Transform bar_fireRate_now;
+	public Transform bar_gunAcc_now;
+	public Transform bar_reload_now;
+
+	public virtual void Awake ()
+	{
+		dataControlS=(dataControl)GameObject.Find("dataManager").GetComponent(typeof(dataControl));
+		dontDestroyControlS=(dontDestroyControl)GameObject.Find("dontDestroyOBJ").GetComponent(typeof(dontDestroyControl));
+		dcControlS=(dcControl)GetComponent(typeof(dcControl));
+		missionControlS=(missionControl)GetComponent(typeof(missionControl));
+		gunControl_groupS=(gunControl_group)GetComponent(typeof(gunControl_group));
+		mapDragControl2S=(mapDragControl2)GetComponent(typeof(mapDragControl2));
+	}
+
+	/// <summary>
+	/// The banner state lives in dontDestroy.bannerOn, so adControl is told only when it changes.
+	/// </summary>
+	public void bannerOn ()
+	{
+		if(!dontDestroy.bannerOn){
+			dontDestroy.bannerOn = true;
+			GameObject.Find("adControl").SendMessage("bannerShow");
+		}
+	}
+
+	public void bannerOff ()
+	{
+		if(dontDestroy.bannerOn){
+			dontDestroy.bannerOn = false;
+			GameObject.Find("adControl").SendMessage("bannerHide");
+		}
+	}
+
+	/// <summary>
+	/// The menu asks for a rating when the battle's rate roll was put off (rateLaterCheck 1): the
+	/// rewarded popUp_rate at rateCheck 0, popUp_rateIt at rateCheck 10. A rating's rateSave(-10)
+	/// ends both.
+	/// </summary>
+	public void rateIt ()
+	{
+		if(dataControl.rateLaterCheck == 1){
+			dataControl.rateLaterCheck = 0;
+			if(dataControlS.rateCheck == 0) popUp_rate.SetActive(true);
+			else if(dataControlS.rateCheck == 10) popUp_rateIt.SetActive(true);
+		}
+	}
+
+	/// <summary>
+	/// One frame passes so the loading screen the caller shows is drawn, then the battle scene loads.
+	/// </summary>
+	public IEnumerator loadGameLevel ()
+	{
+		yield return null;
+		Application.LoadLevel("gameScene");
+	}
+
+	/// <summary>
+	/// Started by dcControl once the sale state is known: the sale tags on the unowned guns from
+	/// lowerSaleWeapon up show the percent, and go off when the sale ends with the menu open.
+	/// </summary>
+	public IEnumerator shopButtonOnOff ()
+	{
+		for(int i=0; i < saleTextOnGun.Length; i++){
+			saleTextOnGun[i].gameObject.SetActive(dcControlS.salePer > 0 && i >= dcControlS.lowerSaleWeapon && dataControlS.upgrade_weapon[i] == -1);
+			saleTextOnGun[i].text = dcControlS.salePer.ToString("N0") + "%OFF";
+		}
+		while(dcControlS.salePer > 0) yield return new WaitForSeconds(1);
+		for(int i=0; i < saleTextOnGun.Length; i++) saleTextOnGun[i].gameObject.SetActive(false);
+	}
+
 	public virtual void Update () {
 		// This runs every frame, so the banner follows adOn as soon as a handler changes it.
 		if(adOn) bannerOn(); else bannerOff();
