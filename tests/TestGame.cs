@@ -1,0 +1,40 @@
+// Shared test fixture: a fresh engine on a prefs folder, the host's scenes, a seed and the start; typed commands.
+using System.IO;
+using UnityEngine;
+
+public static class TestGame
+{
+	public const string ListedId = "debug-device-0001";
+
+	public static string NewPrefs()
+	{
+		var dir = Path.Combine(Path.GetTempPath(), "game-test-" + Path.GetRandomFileName());
+		Directory.CreateDirectory(dir);
+		return dir;
+	}
+
+	// Starts the game as the host does; returns the log it writes.
+	public static StringWriter Start(string prefs, int seed = 1, string deviceId = "test-device-42")
+	{
+		Engine.Reset();
+		Engine.PrefsFolder = prefs;
+		Engine.DeviceId = deviceId;
+		Engine.Seed(seed);
+		var log = new StringWriter();
+		Engine.Log = log;
+		Scenes.RegisterAll();
+		Commands.Start();
+		return log;
+	}
+
+	// Runs typed commands as the host reads them; returns what they print.
+	public static string Run(params string[] lines)
+	{
+		var output = new StringWriter();
+		foreach (var line in lines) Commands.Run(line, output);
+		return output.ToString();
+	}
+
+	public static string Text(string name) => GameObject.Find(name).GetComponent<TextMesh>().text;
+	public static dataControl Data => GameObject.Find("dataManager").GetComponent<dataControl>();
+}
