@@ -130,6 +130,7 @@ public static class BattleScene
 		Host.Add<AudioSource>(earn);
 		var ec = Host.Add<earnControl>(earn);
 		ec.buttons = new GameObject[6];
+		ec.buttons[0] = Btn("button_earnGoldVideo", clear, 9, -1);
 		ec.buttons[5] = Btn("icon_facebook", clear, 9, -7);
 		Host.Fill(ec, ("buttons", 6), ("text_earn", 1));
 		var gift = Host.Obj("giftOBJ", cam, 0, 0, 0.5f);
@@ -171,7 +172,6 @@ public static class BattleScene
 		ecp.popUpShopList = shop;
 		ecp.buttons = new GameObject[4];
 		ecp.buttons[0] = Btn("button_earnGold_purchase", purchase, -9, -7);
-		ecp.buttons[1] = Btn("button_earnGoldVideo", purchase, 9, -7);
 		Host.Fill(ecp, ("buttons", 4));
 
 		// Pause menu and its settings; quit, no-ads, rate and tutorial popups.
@@ -268,6 +268,7 @@ public static class BattleScene
 		for (int i = 0; i < 7; i++) se.bosses[i] = Enemy("boss" + i, 3 + i);
 		// Turned last: its children keep their local places.
 		cam.transform.localRotation = Quaternion.Euler(0, 180, 0);
+		ExtrasScene.Battle(sc);
 	}
 
 	static GameObject Btn(string name, GameObject parent, float x, float y)
@@ -329,7 +330,7 @@ public static class BattleScene
 	}
 
 	// An enemy: root (tag, enemyControl, body capsule) with its sprite (animations, eventControl), head and bar.
-	// kind 0 zombie, 1 runner (faster, backs off after its attack), 2 bomber, 3+ boss (3 + bossSelect digit).
+	// kind 0 zombie (backs off after each attack and comes again), 1 runner (faster, keeps attacking), 2 bomber, 3+ boss (3 + bossSelect digit).
 	static GameObject Enemy(string name, int kind)
 	{
 		bool boss = kind >= 3;
@@ -345,11 +346,10 @@ public static class BattleScene
 		var sprite = Host.Add<Sprite>(spr);
 		sprite.DefineAnimation("walk", 1, true);
 		sprite.DefineAnimation("walk_back", 1, true);
-		sprite.DefineAnimation("attack", 1.5f, true, kind == 1 ? new[] { (0.7f, "event_attack"), (1.4f, "event_back") }
-			: new[] { (0.7f, "event_attack") });
+		sprite.DefineAnimation("attack", 1.5f, true, kind == 1 ? new[] { (0.7f, "event_attack") }
+			: new[] { (0.7f, "event_attack"), (1.4f, "event_back") });
 		sprite.DefineAnimation("dead", 1.2f, false, (0, "event_dead_sound"), (1.2f, "event_dead"));
 		var ev = Host.Add<eventControl>(spr);
-		ev.backOn = kind == 1 || boss;
 		ev.sprite = sprite;
 		ev.capsuleColl = body;
 		Host.Fill(ev);

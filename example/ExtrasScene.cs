@@ -53,4 +53,13 @@ public static class ExtrasScene
 		load.AddComponent<loadTest>();
 		Engine.RegisterResource("sc_city", new Texture2D { name = "sc_city" });
 	}
+
+	// Called at the end of BattleScene.Build: the rank letter's stamp (with its sound) and the pause popup, shown with
+	// the time stopped.
+	public static void Battle(shootControl sc)
+	{
+		sc.rankOBJ.gameObject.AddComponent<AudioSource>();
+		sc.rankOBJ.gameObject.AddComponent<rank_textControl>();
+		sc.popUp_pause.AddComponent<destoryOBJ_timeStop>();
+	}
 }

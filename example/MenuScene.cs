@@ -272,12 +272,15 @@ public static class MenuScene
 		m.gameblingOBJ = P("cardGame", gui);
 		var cards = Host.Add<cardGamblingControl>(m.gameblingOBJ);
 		cards.backCard = B(m.gameblingOBJ, "card1 card2 card3 card4", 5);
-		m.gamblingClose = B(m.gameblingOBJ, "button_gambling_close button_gambling_replay button_gambling_bank button_gambling_prizes", 5)[0];
+		var cardButtons = B(m.gameblingOBJ, "button_gambling_close button_gambling_replay button_gambling_bank button_gambling_prizes", 5);
+		m.gamblingClose = cards.button_close = cardButtons[0];
+		cards.buttons = new[] { cardButtons[1] };
 		cards.cardPivot = cards.backCard.Select(c => c.transform).ToArray();
 		cards.text_gold = T("text_gold_card", m.gameblingOBJ);
 		cards.cards = Enumerable.Range(0, 27).Select(k =>
 		{
 			var card = Engine.Prefab(Host.Obj("card_" + (types_b)k));
+			card.tag = "card";
 			card.AddComponent<cardLogic>().typeItem_ = (types_b)k;
 			return card;
 		}).ToArray();
@@ -314,9 +317,9 @@ public static class MenuScene
 		m.gunName = (string[])Scenes.GunName.Clone();
 		m.gunBuyLevel = (int[])Scenes.GunBuyLevel.Clone();
 		m.upgradePrice_1 = Enumerable.Range(0, 22).Select(i => 1000 + 500 * i).ToArray();
-		m.upgradePrice_2 = m.upgradePrice_1.Select(p => p * 2).ToArray();
-		m.upgradePrice_3 = m.upgradePrice_1.Select(p => p * 3).ToArray();
-		m.upgradePrice_4 = m.upgradePrice_1.Select(p => p * 4).ToArray();
+		m.upgradePrice_2 = m.upgradePrice_1.Select(p => p * 3).ToArray();
+		m.upgradePrice_3 = m.upgradePrice_1.Select(p => p * 6).ToArray();
+		m.upgradePrice_4 = m.upgradePrice_1.Select(p => p * 10).ToArray();
 		m.mapName = (string[])Scenes.MapName.Clone();
 		m.mapReward = Enumerable.Range(0, 19).Select(i => 20 + 10 * i).ToArray();
 		m.mapColor = new[] { Color.white, Color.red, Color.green };
@@ -327,10 +330,12 @@ public static class MenuScene
 		Host.Fill(mission, ("mapTexture", 3));
 		Host.Fill(dc);
 		Host.Fill(earn, ("text_earn", 1));
+		MenuData.Apply(m);
 		Host.Fill(m, ("buttons", 6), ("button_rank", 2), ("gunLevel_play", 4), ("icon_check_bullet", 2), ("text_3x", 7),
 			("map_new", 19), ("popUp_itemHelp", 9), ("etcItem_Text", 19), ("bossImg", 10), ("icon_purchase", 2), ("mapTexture", 19));
 		foreach (var go in m.map_new.Concat(m.buttons).Concat(m.popUp_itemHelp.Skip(1))) go.SetActive(false);
 
 		Scenes.DataManager();
+		ExtrasScene.Menu(m);
 	}
 }

@@ -234,8 +234,6 @@ else if (value1 == -1)
 
 public virtual IEnumerator weaponInfoUpdate_now(float value1)
 {
-float value3;
-value3 = valueConvert2(value1, 0.25f, 1);
 
 	if (selectWeapon == 1)
 	{
@@ -251,8 +249,6 @@ value3 = valueConvert2(value1, 0.25f, 1);
 	
 	adOn = false;
 	}
-	menus[2].transform.localScale = new Vector3(0.21f*value3, menus[2].transform.localScale.y, menus[2].transform.localScale.z);
-	menus[2].transform.localScale = new Vector3(menus[2].transform.localScale.x, 0.21f*value3, menus[2].transform.localScale.z);
 
 	yield return new WaitForSeconds(0.25f);
 	
@@ -264,9 +260,8 @@ value3 = valueConvert2(value1, 0.25f, 1);
 	
 	
 	yield return new WaitForSeconds(0.25f);
-	// upgrade_weapon + 1 is the number of markers to show. An unowned weapon (-1) gives 0 markers
-	// and no particle.
-	gunLevelLogic_now((int)(dataControlS.upgrade_weapon[selectWeapon] + 1));
+	// The current-stats coroutine draws the *_now bars, the markers with their particle and the texts.
+	StartCoroutine(new ct(this).GetEnumerator());
 	yield return new WaitForSeconds(0.25f);
 
 	yield return new WaitForSeconds(0.1f);
@@ -275,8 +270,6 @@ value3 = valueConvert2(value1, 0.25f, 1);
 
 public virtual IEnumerator weaponInfoUpdate(float value1)
 {
-float value3;
-value3 = valueConvert2(value1, 0.25f, 1);
 
 	if (selectWeapon == 1)
 	{
@@ -291,29 +284,8 @@ value3 = valueConvert2(value1, 0.25f, 1);
 	adOn = false;
 	}
 	yield return null;
-	menus[2].transform.localScale = new Vector3(0.21f*value3, menus[2].transform.localScale.y, menus[2].transform.localScale.z);
-	menus[2].transform.localScale = new Vector3(menus[2].transform.localScale.x, 0.21f*value3, menus[2].transform.localScale.z);
-
-// Everything after this runs only if the mouse button went down in the frame after the yield
-// above. Otherwise the coroutine ends with only the scale changed.
-if (Input.GetMouseButtonDown(0))
-{
-	yield return new WaitForSeconds(0.25f);
-	
-	gunSelectionPan();	
-	
-	yield return new WaitForSeconds(0.25f);
-	
-	upgradeLogic();
-	
-	
-	yield return new WaitForSeconds(0.25f);
-	gunLevelLogic((int)(dataControlS.upgrade_weapon[selectWeapon] + 1));
-	yield return new WaitForSeconds(0.25f);
-
-	weaponGroupChange(1);
-	yield return new WaitForSeconds(0.1f);
-}
+	// The stats coroutine draws the bars, markers, clip and ammo texts, price and seals after value1 seconds.
+	StartCoroutine(new WeaponStatsGenerator(value1, this).GetEnumerator());
 }
 
 

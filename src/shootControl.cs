@@ -63,7 +63,7 @@ public class shootControl : MonoBehaviour
 	public int score;
 	public int rewards;
 	private musicControl musicControlS;
-	public int moneyPlus_;
+	public float moneyPlus_;
 	public bool gameOverCheck;
 	public GameObject icon_buyAmmo;
 	public int itemMoneyValue=100;
@@ -595,12 +595,12 @@ public class shootControl : MonoBehaviour
 		
 		if(value1 == 0)
 		{
-			if(mainHealthBarControlS.hitCount > -1 && mainHealthBarControlS.hitCount < 3)   {moneyPlus_ = (int)ratio_; rankTemp = "A";} // Armor A
-			else if(mainHealthBarControlS.hitCount > 2 && mainHealthBarControlS.hitCount < 5) {moneyPlus_ = (int)ratio_2;rankTemp = "B";} //Armor B
-			else if(mainHealthBarControlS.hitCount > 4 && mainHealthBarControlS.hitCount < 7) {moneyPlus_ = (int)ratio_3;rankTemp = "C";} //Armor C
-			else if(mainHealthBarControlS.hitCount > 6 && mainHealthBarControlS.hitCount < 9) {moneyPlus_ = (int)ratio_6;rankTemp = "D";} // Armor D
-			else if(mainHealthBarControlS.hitCount > 8 && mainHealthBarControlS.hitCount < 11) {moneyPlus_ = (int)ratio_4;rankTemp = "E";} // armor E
-			else {moneyPlus_ = (int)ratio_5;rankTemp = "F";} // armor F
+			if(mainHealthBarControlS.hitCount > -1 && mainHealthBarControlS.hitCount < 3)   {moneyPlus_ = ratio_; rankTemp = "A";} // Armor A
+			else if(mainHealthBarControlS.hitCount > 2 && mainHealthBarControlS.hitCount < 5) {moneyPlus_ = ratio_2;rankTemp = "B";} //Armor B
+			else if(mainHealthBarControlS.hitCount > 4 && mainHealthBarControlS.hitCount < 7) {moneyPlus_ = ratio_3;rankTemp = "C";} //Armor C
+			else if(mainHealthBarControlS.hitCount > 6 && mainHealthBarControlS.hitCount < 9) {moneyPlus_ = ratio_6;rankTemp = "D";} // Armor D
+			else if(mainHealthBarControlS.hitCount > 8 && mainHealthBarControlS.hitCount < 11) {moneyPlus_ = ratio_4;rankTemp = "E";} // armor E
+			else {moneyPlus_ = ratio_5;rankTemp = "F";} // armor F
 			
 			
 			text_bonus.text = "$"+incom_money;
@@ -608,12 +608,12 @@ public class shootControl : MonoBehaviour
 		}
 		else if(value1 == 1)
 		{
-			if(mainHealthBarControlS.hitCount > -1 && mainHealthBarControlS.hitCount < 6)   {moneyPlus_ = (int)ratio_; rankTemp = "A";} // Armor A
-			else if(mainHealthBarControlS.hitCount > 5 && mainHealthBarControlS.hitCount < 10) {moneyPlus_ = (int)ratio_2;rankTemp = "B";} //Armor B
-			else if(mainHealthBarControlS.hitCount > 9 && mainHealthBarControlS.hitCount < 15) {moneyPlus_ = (int)ratio_3;rankTemp = "C";} //Armor C
-			else if(mainHealthBarControlS.hitCount > 14 && mainHealthBarControlS.hitCount < 20) {moneyPlus_ = (int)ratio_6;rankTemp = "D";} // Armor D
-			else if(mainHealthBarControlS.hitCount > 19 && mainHealthBarControlS.hitCount < 25) {moneyPlus_ = (int)ratio_4;rankTemp = "E";} // armor E
-			else {moneyPlus_ = (int)ratio_5;rankTemp = "F";} // armor F
+			if(mainHealthBarControlS.hitCount > -1 && mainHealthBarControlS.hitCount < 6)   {moneyPlus_ = ratio_; rankTemp = "A";} // Armor A
+			else if(mainHealthBarControlS.hitCount > 5 && mainHealthBarControlS.hitCount < 10) {moneyPlus_ = ratio_2;rankTemp = "B";} //Armor B
+			else if(mainHealthBarControlS.hitCount > 9 && mainHealthBarControlS.hitCount < 15) {moneyPlus_ = ratio_3;rankTemp = "C";} //Armor C
+			else if(mainHealthBarControlS.hitCount > 14 && mainHealthBarControlS.hitCount < 20) {moneyPlus_ = ratio_6;rankTemp = "D";} // Armor D
+			else if(mainHealthBarControlS.hitCount > 19 && mainHealthBarControlS.hitCount < 25) {moneyPlus_ = ratio_4;rankTemp = "E";} // armor E
+			else {moneyPlus_ = ratio_5;rankTemp = "F";} // armor F
 
 			text_bonus.text = "$"+incom_money;
 			// Example: 30 kills with value2 1 gives 50 times 40, so 1800 to 2200 before upgrades.

@@ -31,14 +31,14 @@ public class MenuEventTests
 	public void B6_TheMissionMarkerOfTheDayBandOpensItsPopupAndStartsAMissionBattle()
 	{
 		var prefs = NewPrefs();
-		SaveDay(prefs, 30, () => PlayerPrefs.SetInt("fjjr__94i9jj_9_99ir133", 4));
+		SaveDay(prefs, 30, () => { PlayerPrefs.SetInt("fjjr__94i9jj_9_99ir133", 4); Data.save_upgrade_weapon(0, 1); });
 		New(prefs);
 		Run("wait 1");
 		Assert.Null(GameObject.Find("location_mission1"));
 		Run("tap location_mission2");
 		Assert.Equal(new[] { "MISSION: HARBOR", " X 70", "2", "MISSION 4" }, Texts("text_mission1", "text_mission2", "text_mission3", "text_mission5"));
-		Assert.Equal(0, Engine.Errors);
 		Run("tap button_play_mission", "wait 0.5");
+		Assert.Equal(0, Engine.Errors);
 		Assert.Equal("gameScene", Engine.SceneName);
 		Assert.True(dontDestroyControl.missionOn && dontDestroyControl.bossOn);
 		Assert.Equal((1, 70, "01"), (dontDestroyControl.mission_map, dontDestroyControl.missionReward, dontDestroyControl.bossSelect_mission));
@@ -104,6 +104,7 @@ public class MenuEventTests
 		Assert.Equal(0, Engine.Errors);
 		Run("tap button_help_start_14", "wait 0.5");
 		Assert.Equal("gameScene", Engine.SceneName);
+		Assert.Equal(0, Engine.Errors);
 
 		prefs = NewPrefs();
 		New(prefs);
@@ -140,6 +141,8 @@ public class MenuEventTests
 		Run("wait 1");
 		Assert.Equal((true, false, true), (GameObject.Find("cardGame") != null, GameObject.Find("button_gambling_close") != null,
 			GameObject.Find("popUp_prizes") != null));
+		Run("tap card2", "wait 4", "tap button_gambling_close");
+		Assert.Null(GameObject.Find("cardGame"));
 		Run("quit");
 		SaveDay(prefs, 16);
 		New(prefs);
