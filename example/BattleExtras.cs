@@ -12,10 +12,15 @@ public static class BattleExtras
 		// A grenade kills the day-0 zombies (health 100) near it; desktop play is on where the device is a Desktop.
 		sc.bombPower = 100;
 		sc.pcOnly = true;
+		// The launcher's shell starts big and shrinks (15 a second) until it bursts at 0.3 s; each gift card shows its prize.
+		sc.grenade_launcher.transform.localScale = new Vector3(5, 5, 1);
+		foreach (var card in sc.giftOBJ.GetComponent<giftSelctLogic>().cards)
+			card.AddComponent<TextMesh>().text = card.GetComponent<giftLogic>().typeItem_.ToString();
 
-		// While far away it now and then plays "throw": the axe leaves its head on "event_throw", then it walks on.
+		// While far away it mostly plays "throw" every 3 s: the axe leaves its head on "event_throw", then it walks on.
 		var ev = thrower.GetComponent<enemyControl>().spriteOBJ.GetComponent<eventControl>();
 		ev.characters = choose_.girl1;
+		ev.specialAbilityChance = 90;
 		ev.sprite.DefineAnimation("throw", 0.8f, false, (0.4f, "event_throw"), (0.8f, "event_walkOn"));
 		ev.sprite.DefineAnimation("walk2", 1, true);
 		ev.throws[0] = Axe();

@@ -266,6 +266,7 @@ public static class BattleScene
 		se.specialDays = new[] { 3 };
 		se.bosses = new GameObject[7];
 		for (int i = 0; i < 7; i++) se.bosses[i] = Enemy("boss" + i, 3 + i);
+		BattleExtras.Build(sc, se, Enemy("thrower", 0));
 		// Turned last: its children keep their local places.
 		cam.transform.localRotation = Quaternion.Euler(0, 180, 0);
 		ExtrasScene.Battle(sc);

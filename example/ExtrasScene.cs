@@ -54,12 +54,12 @@ public static class ExtrasScene
 		Engine.RegisterResource("sc_city", new Texture2D { name = "sc_city" });
 	}
 
-	// Called at the end of BattleScene.Build: the rank letter's stamp (with its sound) and the pause popup, shown with
-	// the time stopped.
+	// Called at the end of BattleScene.Build: the rank letter's stamp (with its sound), and the rush tutorial stops the
+	// time while it shows (shootControl shows it without doing so; its OK button starts the time again).
 	public static void Battle(shootControl sc)
 	{
 		sc.rankOBJ.gameObject.AddComponent<AudioSource>();
 		sc.rankOBJ.gameObject.AddComponent<rank_textControl>();
-		sc.popUp_pause.AddComponent<destoryOBJ_timeStop>();
+		sc.tutorialGroup2.AddComponent<destoryOBJ_timeStop>();
 	}
 }

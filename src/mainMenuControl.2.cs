@@ -71,7 +71,7 @@ public partial class mainMenuControl : MonoBehaviour
 	
 	public void moveWeapon(int value1)
 	{
-	
+		weaponGroupChange(value1);
 	}
 	
 	public void gunIconMove(int value1)

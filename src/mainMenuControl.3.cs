@@ -234,6 +234,8 @@ else if (value1 == -1)
 
 public virtual IEnumerator weaponInfoUpdate_now(float value1)
 {
+float value3;
+value3 = valueConvert2(value1, 0.25f, 1);
 
 	if (selectWeapon == 1)
 	{
@@ -249,6 +251,8 @@ public virtual IEnumerator weaponInfoUpdate_now(float value1)
 	
 	adOn = false;
 	}
+	menus[2].transform.localScale = new Vector3(0.21f*value3, menus[2].transform.localScale.y, menus[2].transform.localScale.z);
+	menus[2].transform.localScale = new Vector3(menus[2].transform.localScale.x, 0.21f*value3, menus[2].transform.localScale.z);
 
 	yield return new WaitForSeconds(0.25f);
 	
@@ -260,7 +264,10 @@ public virtual IEnumerator weaponInfoUpdate_now(float value1)
 	
 	
 	yield return new WaitForSeconds(0.25f);
-	// The current-stats coroutine draws the *_now bars, the markers with their particle and the texts.
+	// upgrade_weapon + 1 is the number of markers to show. An unowned weapon (-1) gives 0 markers
+	// and no particle.
+	gunLevelLogic_now((int)(dataControlS.upgrade_weapon[selectWeapon] + 1));
+	// The current-stats coroutine draws the *_now bars and the texts.
 	StartCoroutine(new ct(this).GetEnumerator());
 	yield return new WaitForSeconds(0.25f);
 
@@ -270,6 +277,8 @@ public virtual IEnumerator weaponInfoUpdate_now(float value1)
 
 public virtual IEnumerator weaponInfoUpdate(float value1)
 {
+float value3;
+value3 = valueConvert2(value1, 0.25f, 1);
 
 	if (selectWeapon == 1)
 	{
@@ -284,8 +293,31 @@ public virtual IEnumerator weaponInfoUpdate(float value1)
 	adOn = false;
 	}
 	yield return null;
+	menus[2].transform.localScale = new Vector3(0.21f*value3, menus[2].transform.localScale.y, menus[2].transform.localScale.z);
+	menus[2].transform.localScale = new Vector3(menus[2].transform.localScale.x, 0.21f*value3, menus[2].transform.localScale.z);
 	// The stats coroutine draws the bars, markers, clip and ammo texts, price and seals after value1 seconds.
 	StartCoroutine(new WeaponStatsGenerator(value1, this).GetEnumerator());
+
+// Everything after this runs only if the mouse button went down in the frame after the yield
+// above.
+if (Input.GetMouseButtonDown(0))
+{
+	yield return new WaitForSeconds(0.25f);
+	
+	gunSelectionPan();	
+	
+	yield return new WaitForSeconds(0.25f);
+	
+	upgradeLogic();
+	
+	
+	yield return new WaitForSeconds(0.25f);
+	gunLevelLogic((int)(dataControlS.upgrade_weapon[selectWeapon] + 1));
+	yield return new WaitForSeconds(0.25f);
+
+	weaponGroupChange(1);
+	yield return new WaitForSeconds(0.1f);
+}
 }
 
 

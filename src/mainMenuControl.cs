@@ -149,10 +149,11 @@ public partial class mainMenuControl : MonoBehaviour {
 
 	/// <summary>
 	/// The banner state lives in dontDestroy.bannerOn, so adControl is told only when it changes.
+	/// Players with the no-ads flag get no banner, as at Start.
 	/// </summary>
 	public void bannerOn ()
 	{
-		if(!dontDestroy.bannerOn){
+		if(!dontDestroy.bannerOn && PlayerPrefs.GetInt("iiekejfju_e93kfm1") <1){
 			dontDestroy.bannerOn = true;
 			GameObject.Find("adControl").SendMessage("bannerShow");
 		}

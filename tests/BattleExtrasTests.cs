@@ -1,8 +1,257 @@
+// C5-C8, C12-C18: the battle's extra jobs, from the main menu (a map or mission, button_enter, button_play) by typed
+// commands; the saved state a player would have (days, guns, map clears) is written in a first run.
+using System;
 using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 using static TestGame;
+
+public class BattleExtrasTests
+{
+	static shootControl Shoot => GameObject.Find("Main Camera").GetComponent<shootControl>();
+	static mainHealthBarControl Player => GameObject.Find("healthBar_trans").GetComponent<mainHealthBarControl>();
+	static GameObject[] Tagged(string tag) => GameObject.FindGameObjectsWithTag(tag);
+	static GameObject EnemyItem(string field) => (GameObject)typeof(enemyControl).GetField(field)
+		.GetValue(GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>().enemys[0].GetComponent<enemyControl>());
+
+	// A first run saves the state (pistol owned, the day, more), a new run opens the map (or the place given) and plays.
+	static string ToBattle(int days, Action more = null, string place = "location_1", string play = "button_enter button_play",
+		int seed = 1, string prefs = null, bool desktop = false)
+	{
+		dontDestroyControl.bossOn = dontDestroyControl.missionOn = dontDestroy.bannerOn = false;
+		dontDestroyControl.enemyTutoDay = -1;
+		prefs ??= NewPrefs();
+		Start(prefs, seed);
+		Data.save_upgrade_weapon(0, 1);
+		Data.save_days(days);
+		more?.Invoke();
+		Run("quit");
+		Start(prefs, seed);
+		if (desktop) Engine.DeviceType = DeviceType.Desktop;
+		Run("wait 1", "tap " + place);
+		foreach (var b in play.Split(' ')) Run("tap " + b);
+		Run("wait 1");
+		Assert.Equal(BattleScene.Name, Engine.SceneName);
+		return prefs;
+	}
+
+	static void Gun(int gun, int tier) { Data.save_upgrade_weapon(gun, tier + 1); Data.save_equip(gun); Data.save_ammo(gun, 500); }
+
+	static void WaitFor(Func<bool> done, float seconds, Action each = null)
+	{
+		for (float t = 0; t < seconds && !done(); t += 0.5f) { each?.Invoke(); Run("wait 0.5"); }
+		Assert.True(done());
+	}
+
+	// Drags the view until the object sits under the crosshair (the screen's middle).
+	static void AimAt(GameObject o)
+	{
+		for (int i = 0; i < 4 && o; i++)
+		{
+			var p = Engine.ScreenPointOf(o);
+			Run("drag " + ((p.x - 480) * 0.8f).ToString("0") + " " + ((p.y - 320) * 0.8f).ToString("0"));
+		}
+	}
+
+	// Aims at the first live boss and fires until none is left.
+	static void KillBosses(float seconds) => WaitFor(() => Tagged("enemy_boss").All(b => b.GetComponent<enemyControl>().deadCheck), seconds, () =>
+	{
+		var boss = Tagged("enemy_boss").FirstOrDefault(b => !b.GetComponent<enemyControl>().deadCheck);
+		if (boss) { AimAt(boss.GetComponent<enemyControl>().headOBJ); Run("press button_shoot", "wait 0.5", "release"); }
+	});
+
+	[Fact]
+	public void C5_AGrenadeKillsTheZombiesNearItAndTheLauncherFiresShells()
+	{
+		ToBattle(1, () => Gun(7, 4));
+		WaitFor(() => Tagged("enemy1").Count(e => e.transform.position.z > 5 && Math.Abs(e.transform.position.x) < 4) >= 2, 20);
+		var near = Tagged("enemy1").Where(e => e.transform.position.z > 5 && Math.Abs(e.transform.position.x) < 4).ToArray();
+		Run("tap button_grenade", "wait 1", "tap button_grenade");
+		Assert.All(near, e => Assert.True(e.GetComponent<enemyControl>().deadCheck));
+		Assert.Equal(("3", 3), (Text("text_grenade"), Data.grenade));
+		Run("tap button_launchGrenade");
+		Assert.Single(Engine.SceneObjects(), o => o.name == "grenade_launcher(Clone)");
+		Run("wait 0.3");
+		Assert.Contains(Engine.SceneObjects(), o => o.name == "bomb_launcher(Clone)");
+		Assert.Equal("4", Text("text_launcher"));
+		Assert.Equal(0, Engine.Errors);
+	}
+
+	[Fact]
+	public void C6_DamageTakesArmorFirstThenHealthAndAKitRefills()
+	{
+		ToBattle(1, () => PlayerPrefs.SetFloat("kdjde_ieiidjfu499if", 15));
+		Assert.Equal(15, Player.armorValue);
+		for (int i = 0; i < 900 && Player.armorValue == 15; i++) Engine.Step();
+		Engine.Step();
+		Assert.Equal((100f, true), (Player.healthValue, Player.bloodScreen.activeSelf));
+		WaitFor(() => Player.healthValue < 100, 30);
+		Assert.Equal(0, Player.armorValue);
+		Run("tap button_firstAidKit");
+		Assert.Equal((100f, "2", 2), (Player.healthValue, Text("text_healthKit"), Data.healthKit));
+	}
+
+	[Fact]
+	public void C7_ShotItemsGiveTheirPickupsAndAGasTankExplodes()
+	{
+		ToBattle(1);
+		var items = new[] { "item_healthKit", "item_shield", "item_gold", "item_grenade", "item_gambling", "item_powerUp", "item_money" };
+		for (int i = 0; i < items.Length; i++) UnityEngine.Object.Instantiate(EnemyItem(items[i]), new Vector3(0, 0, 22 - i), Quaternion.identity);
+		Run("press button_shoot", "wait 2.3", "release");
+		Assert.Equal(("4", 10f, 4, "5", 1), (Text("text_healthKit"), Player.armorValue, Data.gold, Text("text_grenade"), Data.gamblingCheck));
+		Assert.True(Shoot.powerUpSec > 0);
+		Assert.Equal(Shoot.itemMoneyValue, Shoot.incom_money);
+		var tank = UnityEngine.Object.Instantiate(GameObject.Find("item_manager").GetComponent<itemControl>().items[0], new Vector3(0, 0, 20), Quaternion.identity);
+		Run("press button_shoot");
+		for (int i = 0; i < 180 && tank; i++) Engine.Step();
+		Run("release");
+		Assert.False(tank);
+		Assert.Contains(Engine.SceneObjects(), o => o.name == "gasTankBomb(Clone)");
+	}
+
+	[Fact]
+	public void C8_AThrownAxeHitsThePlayerOrIsShotDown()
+	{
+		ToBattle(1);
+		var axe = GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>().enemys_special[0].GetComponent<enemyControl>().spriteOBJ
+			.GetComponent<eventControl>().throws[0];
+		UnityEngine.Object.Instantiate(axe, new Vector3(0, 3, 10), Quaternion.identity);
+		Run("wait 1");
+		Assert.Empty(Tagged("throw"));
+		Assert.Equal(100 - 10 * 1.008f, Player.healthValue, 3);
+		Run("wait 19.5");
+		Assert.Equal(0, Time.timeScale);
+		Run("tap button_ok_tutorial_enemy", "tap button_grenade", "wait 1");
+		Assert.Equal(1, Time.timeScale);
+		WaitFor(() => Tagged("throw").Length > 0, 15);
+		var thrown = Tagged("throw")[0];
+		var tc = thrown.GetComponent<throwControl>();
+		AimAt(thrown);
+		Run("press button_shoot");
+		for (int i = 0; i < 60 && !tc.brokenOn; i++) Engine.Step();
+		Run("release");
+		Assert.True(tc.brokenOn && thrown.transform.position.z < 12);
+		Run("wait 0.5");
+		Assert.False(thrown);
+	}
+
+	[Fact]
+	public void C12_ABossDeathPaysGoldClearsTheStageAndRerollsTheBoss()
+	{
+		ToBattle(3, () => { Data.save_mapClear(0, 4); Gun(21, 0); });
+		Assert.True(dontDestroyControl.bossOn);
+		Assert.Equal((0f, "0"), (Time.timeScale, Data.bossSelect[0]));
+		Run("tap button_ok_tutorial_boss");
+		Assert.Single(Tagged("enemy_boss"));
+		KillBosses(20);
+		Run("wait 1");
+		Assert.Equal(("STAGE CLEAR", 6, "##########"), (Text("successText"), Data.gold, Data.bossSelect[0]));
+		Assert.Equal((5, 4), (Data.mapClear[0], Data.days));
+		Assert.Equal(0, Engine.Errors);
+	}
+
+	[Fact]
+	public void C13_AMissionWinRaisesTheMissionCountAndPaysItsGold()
+	{
+		ToBattle(30, () => { PlayerPrefs.SetInt("fjjr__94i9jj_9_99ir133", 4); Gun(21, 0); }, "location_mission2", "button_play_mission");
+		Assert.Equal(2, Tagged("enemy_boss").Length);
+		KillBosses(30);
+		Run("wait 1");
+		Assert.Equal(("STAGE CLEAR", 5, 3 + 3 + 3 + 70), (Text("successText"), PlayerPrefs.GetInt("fjjr__94i9jj_9_99ir133"), Data.gold));
+		Assert.Equal(30, Data.days);
+	}
+
+	[Fact]
+	public void C14_PauseSettingsAndTheSliderValueIsSavedAndShownNextBattle()
+	{
+		var prefs = ToBattle(1);
+		Run("tap button_pause");
+		Assert.Equal((0f, true), (Time.timeScale, Shoot.popUp_pause.activeSelf));
+		Run("tap button_vibrate", "tap button_fx", "tap button_sound", "drag sliderButton 100 0");
+		Assert.Equal(("(NORMAL)", 0, 0, 0f), (Text("puase_menus3"), Data.postFX, PlayerPrefs.GetInt("niiekjjfio_oii893"), AudioListener.volume));
+		var x = Engine.ScreenPointOf(GameObject.Find("sliderButton")).x;
+		Run("tap button_resume");
+		Assert.Equal(1, Time.timeScale);
+		Assert.Equal(0.46 + 100 / 320.0, Data.touchSense, 0.001);
+		Assert.Equal(Data.touchSense * 0.25, GameObject.Find("Main Camera").GetComponent<cameraControl>().sensivity_touch.y, 0.001);
+		Run("tap button_pause", "tap button_quit", "tap button_quit_yes", "wait 2");
+		Assert.Equal("mainMenu", Engine.SceneName);
+		Run("tap location_1", "tap button_enter", "tap button_play", "wait 1", "tap button_pause");
+		Assert.Equal(x, Engine.ScreenPointOf(GameObject.Find("sliderButton")).x, 1);
+	}
+
+	[Fact]
+	public void C15_TheFirstDayTutorialStepsThroughItsPromptsAndHandsOverSupplies()
+	{
+		ToBattle(0);
+		Assert.True(GameObject.Find("tuto0"));
+		Run("wait 8");
+		Assert.Equal("HOLD SHOOT TO FIRE", Text("tuto1"));
+		Run("wait 19");
+		Assert.True(GameObject.Find("tuto4"));
+		Assert.Equal(4, Tagged("enemy1").Length);
+		Run("wait 50");
+		Assert.False(Shoot.tutorialGroup.activeSelf);
+		Assert.Equal(("5", "4", 1f), (Text("text_grenade"), Text("text_healthKit"), Time.timeScale));
+		Assert.InRange(Shoot.gameSec, 20, 30);
+		Assert.Equal(0, Engine.Errors);
+	}
+
+	[Fact]
+	public void C16_TheRemoveAdsOfferInBattleGoesToBilling()
+	{
+		ToBattle(6, seed: 4);
+		Run("wait 15");
+		Run("tap no_banner");
+		Assert.Equal((0f, true), (Time.timeScale, Shoot.popUp_noBanner.activeSelf));
+		Run("tap button_buyNoAds");
+		Assert.Contains("billing: inapp_noAds_30gold unpaid", GameObject.Find("Main Camera").GetComponent<BillingStandIn>().calls);
+		Assert.Equal((1f, 3, 4), (Time.timeScale, Data.gold, Data.grenade));
+	}
+
+	[Fact]
+	public void C17_TheFreeGiftAfterARoundGivesOnePrizeCardSaved()
+	{
+		var prefs = ToBattle(0, () => Data.startCheckSave_(5));
+		WaitFor(() => Shoot.popUp_clear.activeSelf, 40);
+		int[] Totals() => new[] { Data.money, Data.gold, Data.grenade, Data.healthKit };
+		var before = Totals();
+		Run("tap text_freeGift", "wait 2");
+		var card = Engine.SceneObjects().Single(o => o.GetComponent<giftLogic>() && o.activeInHierarchy);
+		var prize = card.GetComponent<TextMesh>().text;
+		Run("wait 1", "tap text_freeGift", "tap text_freeGift2", "wait 3");
+		var gain = new int[4];
+		gain[Array.IndexOf(new[] { "money", "gold", "grenade", "healthKit" }, prize.TrimEnd("0123456789".ToCharArray()))] = int.Parse(prize.Substring(prize.IndexOfAny("0123456789".ToCharArray())));
+		Assert.Equal(before.Zip(gain, (a, b) => a + b), Totals());
+		Run("quit");
+		Start(prefs);
+		Assert.Equal(before.Zip(gain, (a, b) => a + b), Totals());
+	}
+
+	[Fact]
+	public void C18_OnADesktopTheKeysFireReloadBuyThrowHealPauseAndAnswerTheRetry()
+	{
+		ToBattle(1, desktop: true);
+		Run("key space", "key r", "wait 2");
+		Assert.Equal(("12", "287"), (Text("text_ammoClip"), Text("text_ammoTotal")));
+		Run("key a", "key b");
+		Assert.Equal(("312", 2500, "3"), (Text("text_ammoTotal"), Data.money, Text("text_grenade")));
+		Run("key p");
+		Assert.Equal(0, Time.timeScale);
+		Run("key r");
+		Assert.Equal(1, Time.timeScale);
+		WaitFor(() => Player.healthValue < 100, 20);
+		Run("key h");
+		Assert.Equal((100f, "2"), (Player.healthValue, Text("text_healthKit")));
+		WaitFor(() => GameObject.Find("menu_retry"), 90, () => Run("key t"));
+		Run("key n", "wait 2");
+		Assert.Equal("MISSION FAILED", Text("successText"));
+		Run("key space", "wait 2");
+		Assert.Equal("mainMenu", Engine.SceneName);
+		Assert.Equal(0, Engine.Errors);
+	}
+}
 
 public class BattleExtrasScratch
 {
@@ -10,7 +259,7 @@ public class BattleExtrasScratch
 	public void Scratch()
 	{
 		if (!File.Exists("/tmp/art-battle2/scratch/cmds.txt")) return;
-		var log = Start(NewPrefs(), int.Parse(System.Environment.GetEnvironmentVariable("SEED") ?? "1"));
+		var log = Start(System.Environment.GetEnvironmentVariable("PREFS") ?? NewPrefs(), int.Parse(System.Environment.GetEnvironmentVariable("SEED") ?? "1"));
 		if (System.Environment.GetEnvironmentVariable("WRAP") == "1")
 			Engine.RegisterScene(BattleScene.Name, () => { BattleScene.Build(); var th = (GameObject)typeof(BattleScene).GetMethod("Enemy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { "thrower", 0 });
 				BattleExtras.Build(GameObject.Find("Main Camera").GetComponent<shootControl>(), GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>(), th); });
@@ -27,8 +276,10 @@ public class BattleExtrasScratch
 			if (c.StartsWith("!menu")) { Application.LoadLevel("mainMenu"); Engine.Run(1); continue; }
 			if (c.StartsWith("!desktop")) { Engine.DeviceType = DeviceType.Desktop; continue; }
 			if (c.StartsWith("!god")) { GameObject.Find("healthBar_trans").GetComponent<mainHealthBarControl>().damageOn = false; continue; }
+			if (c.StartsWith("!ammo")) { Data.save_ammo(int.Parse(w[1]), int.Parse(w[2])); continue; }
 			if (c.StartsWith("!gun")) { Data.save_upgrade_weapon(int.Parse(w[1]), int.Parse(w[2]) + 1); Data.save_equip(int.Parse(w[1])); continue; }
 			if (c.StartsWith("!objs")) { foreach (var g in Engine.SceneObjects().Where(o => o.name.Contains(w[1]))) outp.WriteLine($"  OBJ {g.name} {g.activeInHierarchy} {g.transform.position} {g.transform.localScale}"); continue; }
+			if (c.StartsWith("!aim")) { var t = GameObject.FindWithTag(w[1]); for (int i = 0; i < 4; i++) { var p = Engine.ScreenPointOf(t); Commands.Run("drag " + ((p.x - 480) * 0.8f).ToString("0") + " " + ((p.y - 320) * 0.8f).ToString("0"), outp); } outp.WriteLine("AIM " + Engine.ScreenPointOf(t)); continue; }
 			if (c.StartsWith("!own")) { Data.save_upgrade_weapon(0, 1); continue; }
 			if (c.StartsWith("!gold")) { Data.save_gold(int.Parse(w[1])); continue; }
 			if (c.StartsWith("!days")) { Data.save_days(int.Parse(w[1])); continue; }
@@ -37,10 +288,10 @@ public class BattleExtrasScratch
 				outp.WriteLine($"STATE t={Time.time:0.0} ts={Time.timeScale} scene={Engine.SceneName} gameSec={s.gameSec:0.0} kills={s.kills} clip={s.ammo_clip} total={s.ammo_total} health={m.healthValue} armor={m.armorValue} gren={Data.grenade} kits={Data.healthKit} gold={Data.gold} money={Data.money} enemies={GameObject.FindGameObjectsWithTag("enemy1").Length} bosses={GameObject.FindGameObjectsWithTag("enemy_boss").Length} throws={GameObject.FindGameObjectsWithTag("throw").Length} over={s.gameOverCheck} errors={Engine.Errors}"); continue; }
 			if (c.StartsWith("!enemies")) { foreach (var g in GameObject.FindGameObjectsWithTag("enemy1").Concat(GameObject.FindGameObjectsWithTag("enemy_boss")).Concat(GameObject.FindGameObjectsWithTag("throw"))) outp.WriteLine($"  {g.name} pos={g.transform.position.x:0.0},{g.transform.position.y:0.0},{g.transform.position.z:0.0} hp={g.GetComponent<throwControl>()?.health} scale={g.transform.localScale} screen={Engine.ScreenPointOf(g)}"); continue; }
 			if (c.StartsWith("!spawn")) { var ec = GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>().enemys[0].GetComponent<enemyControl>(); var pf = (GameObject)typeof(enemyControl).GetField(w[1]).GetValue(ec);
-				Object.Instantiate(pf, new Vector3(float.Parse(w[2]), float.Parse(w[3]), float.Parse(w[4])), Quaternion.identity); continue; }
+				UnityEngine.Object.Instantiate(pf, new Vector3(float.Parse(w[2]), float.Parse(w[3]), float.Parse(w[4])), Quaternion.identity); continue; }
 			if (c.StartsWith("!ray")) { var pf = GameObject.Find("pivotFire").transform; RaycastHit h; bool ok = Physics.Raycast(pf.position, pf.TransformDirection(Vector3.forward), out h, 100); outp.WriteLine($"RAY from {pf.position} dir {pf.TransformDirection(Vector3.forward)} hit={ok} {(ok ? h.collider.name + " tag " + h.collider.gameObject.tag + " at " + h.point : "")}"); continue; }
 			if (c.StartsWith("!axe")) { var ev = GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>().enemys_special[0].GetComponent<enemyControl>().spriteOBJ.GetComponent<eventControl>();
-				Object.Instantiate(ev.throws[0], new Vector3(float.Parse(w[1]), float.Parse(w[2]), float.Parse(w[3])), Quaternion.identity); continue; }
+				UnityEngine.Object.Instantiate(ev.throws[0], new Vector3(float.Parse(w[1]), float.Parse(w[2]), float.Parse(w[3])), Quaternion.identity); continue; }
 			outp.WriteLine("> " + c);
 			Commands.Run(c, outp);
 		}

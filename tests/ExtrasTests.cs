@@ -19,7 +19,6 @@ public class ExtrasTests
 		Run("quit");
 	}
 
-	static GameObject Any(string name) => Engine.SceneObjects().First(o => o.name == name);
 	static string Ago(double hours) => DateTime.Now.AddHours(-hours).ToString(CultureInfo.InvariantCulture);
 
 	[Fact]
@@ -105,11 +104,34 @@ public class ExtrasTests
 	{
 		var prefs = NewPrefs();
 		Save(prefs, () => Data.save_days(20));
-		earnControl_main.moneyLimit = 0;
 		Start(prefs);
 		Run("wait 1", "tap location_weaponShop", "wait 1", "tap button_earnMoneyVideo", "wait 1");
-		Assert.Equal(new[] { "5,000", "2000$" }, new[] { Text("text_money"), Any("text_earn[0]").GetComponent<TextMesh>().text });
+		Assert.Equal(new[] { "5,000", "2000$" }, new[] { Text("text_money"), GameObject.Find("earnManagerMain").GetComponent<earnControl_main>().text_earn[0].text });
 		Assert.Equal(1, PlayerPrefs.GetInt(MoneyVideos));
+		Assert.Equal(0, Engine.Errors);
+	}
+
+	// Day 5 with the pistol owned: the player dies, a video on the retry screen pays gold; after "no" the round's
+	// clear popup stamps the rank letter and offers a video for gold again.
+	[Fact]
+	public void D3_D4_RetryAndRoundEndVideosPayGoldAndTheRankIsStamped()
+	{
+		var prefs = NewPrefs();
+		Save(prefs, () => { Data.save_upgrade_weapon(0, 1); Data.save_days(5); PlayerPrefs.SetInt("fjjr__94ir80i49__dd__f33", 0); });
+		Start(prefs);
+		Run("wait 1", "tap location_1", "tap button_enter", "tap button_play", "wait 1");
+		for (int i = 0; i < 120 && GameObject.Find("menu_retry") == null; i++) Run("wait 0.5");
+		Run("wait 0.2", "tap button_earnGold_purchase", "wait 1");
+		Assert.Equal(new[] { "6", "3G" }, new[] { Text("text_goldCount"), GameObject.Find("purchase_goldManager").GetComponent<earnControl_purchase>().text_earn[0].text });
+		Run("tap button_no_retry");
+		var rank = GameObject.Find("Main Camera").GetComponent<shootControl>().rankOBJ.transform;
+		float largest = 0;
+		for (int i = 0; i < 60; i++) { Engine.Step(); largest = Math.Max(largest, rank.localScale.x); }
+		Assert.True(largest > 3);
+		Assert.Equal(Vector3.one, rank.localScale);
+		Run("tap button_earnGoldVideo", "wait 1");
+		Assert.Equal(10, Data.gold);
+		Assert.Equal("4G", GameObject.Find("earnManager").GetComponent<earnControl>().text_earn[0].text);
 		Assert.Equal(0, Engine.Errors);
 	}
 
@@ -168,5 +190,17 @@ public class ExtrasTests
 		Run("wait 0.5");
 		Assert.Null(GameObject.Find("fx_chartboost"));
 		Assert.NotNull(GameObject.Find("fx_cursor").GetComponent<cursorChange>());
+
+		// The rush tutorial of the second day's round stops the time until its OK.
+		var prefs = NewPrefs();
+		Save(prefs, () => { Data.save_upgrade_weapon(0, 1); Data.save_days(1); Data.startCheckSave_(3); });
+		Start(prefs);
+		Run("wait 1", "tap location_1", "tap button_enter", "tap button_play", "wait 1");
+		for (int i = 0; i < 100 && GameObject.Find("tutorialGroup2") == null; i++)
+			Run(GameObject.Find("button_ok_tutorial_enemy") != null ? "tap button_ok_tutorial_enemy" : "wait 0.5");
+		Run("wait 1");
+		Assert.Equal(0, Time.timeScale);
+		Run("tap button_ok_tutorial2_rush");
+		Assert.Equal(1, Time.timeScale);
 	}
 }

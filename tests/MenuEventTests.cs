@@ -164,4 +164,14 @@ public class MenuEventTests
 		Assert.Null(GameObject.Find("pupUp_gift"));
 		Assert.Equal(0, Engine.Errors);
 	}
+
+	[Fact]
+	public void APlayerWithTheNoAdsFlagGetsNoBannerFromThePausePanel()
+	{
+		var prefs = NewPrefs();
+		SaveDay(prefs, 0, () => PlayerPrefs.SetInt("iiekejfju_e93kfm1", 1));
+		New(prefs);
+		Run("wait 1", "tap button_setting", "tap button_resume");
+		Assert.DoesNotContain("ads: bannerShow", On<AdsStandIn>("adControl").calls);
+	}
 }

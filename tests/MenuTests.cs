@@ -77,6 +77,8 @@ public class MenuTests
 		Run("tap button_upgrade", "tap button_buy_gun", "wait 1.5");
 		Assert.Equal(new[] { "0", "*", "$6,000" }, Texts("text_money", "gunLevel1", "text_buyPrice"));
 		Assert.True(m.bar_gunAcc_now.localScale.x > m.bar_gunAcc.localScale.x);
+		Run("tap button_down");
+		Assert.Equal(6.85f, m.gunIcon_leftGroup.transform.localPosition.y);
 		Run("quit");
 		New(prefs, 2);
 		Assert.Equal((2, 1f, 25), (Data.equip, Data.upgrade_weapon[2], Data.wholeAmmo[2]));

@@ -1,5 +1,7 @@
 // Shared test fixture: a fresh engine on a prefs folder, the host's scenes, a seed and the start; typed commands.
+using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 
 public static class TestGame
@@ -8,6 +10,14 @@ public static class TestGame
 
 	public static string NewPrefs()
 	{
+		// A new test is a new process: the game's static fields go back to their first values.
+		foreach (var t in typeof(dataControl).Assembly.GetTypes())
+		{
+			if (t.ContainsGenericParameters) continue;
+			foreach (var f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+			t.TypeInitializer?.Invoke(null, null);
+		}
 		var dir = Path.Combine(Path.GetTempPath(), "game-test-" + Path.GetRandomFileName());
 		Directory.CreateDirectory(dir);
 		return dir;
