@@ -6,7 +6,7 @@ using SpriteFactory;
 
 public static class BattleExtras
 {
-	// thrower: a plain enemy prefab (BattleScene.Enemy) that becomes the day-1 special which throws axes.
+	// thrower: a plain enemy prefab (BattleScene.Enemy) that becomes the axe thrower, among the enemies from day 2.
 	public static void Build(shootControl sc, spawn_enemy se, GameObject thrower)
 	{
 		// A grenade kills the day-0 zombies (health 100) near it; desktop play is on where the device is a Desktop.
@@ -17,16 +17,15 @@ public static class BattleExtras
 		foreach (var card in sc.giftOBJ.GetComponent<giftSelctLogic>().cards)
 			card.AddComponent<TextMesh>().text = card.GetComponent<giftLogic>().typeItem_.ToString();
 
-		// While far away it mostly plays "throw" every 3 s: the axe leaves its head on "event_throw", then it walks on.
+		// While far away it now and then plays "throw": the axe leaves its head on "event_throw", then it walks on.
 		var ev = thrower.GetComponent<enemyControl>().spriteOBJ.GetComponent<eventControl>();
 		ev.characters = choose_.girl1;
-		ev.specialAbilityChance = 90;
 		ev.sprite.DefineAnimation("throw", 0.8f, false, (0.4f, "event_throw"), (0.8f, "event_walkOn"));
 		ev.sprite.DefineAnimation("walk2", 1, true);
 		ev.throws[0] = Axe();
 		ev.pivot_throws[0] = thrower.GetComponent<enemyControl>().headOBJ.transform;
-		se.enemys_special = new[] { thrower, se.enemys_special[0] };
-		se.specialDays = new[] { 1, se.specialDays[0] };
+		se.enemys = new[] { se.enemys[0], thrower, se.enemys[1] };
+		se.enemyDays = new[] { se.enemyDays[0], 2, se.enemyDays[1] };
 
 		// The first-day tutorial (tutorialGroup, shown by shootControl on day 0): its prompts, its practice enemies.
 		var tc = Host.Add<tutorialControl2>(sc.tutorialGroup);

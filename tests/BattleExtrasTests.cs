@@ -1,7 +1,6 @@
 // C5-C8, C12-C18: the battle's extra jobs, from the main menu (a map or mission, button_enter, button_play) by typed
 // commands; the saved state a player would have (days, guns, map clears) is written in a first run.
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -17,11 +16,9 @@ public class BattleExtrasTests
 
 	// A first run saves the state (pistol owned, the day, more), a new run opens the map (or the place given) and plays.
 	static string ToBattle(int days, Action more = null, string place = "location_1", string play = "button_enter button_play",
-		int seed = 1, string prefs = null, bool desktop = false)
+		int seed = 1, bool desktop = false)
 	{
-		dontDestroyControl.bossOn = dontDestroyControl.missionOn = dontDestroy.bannerOn = false;
-		dontDestroyControl.enemyTutoDay = -1;
-		prefs ??= NewPrefs();
+		var prefs = NewPrefs();
 		Start(prefs, seed);
 		Data.save_upgrade_weapon(0, 1);
 		Data.save_days(days);
@@ -113,19 +110,15 @@ public class BattleExtrasTests
 	[Fact]
 	public void C8_AThrownAxeHitsThePlayerOrIsShotDown()
 	{
-		ToBattle(1);
-		var axe = GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>().enemys_special[0].GetComponent<enemyControl>().spriteOBJ
+		ToBattle(4);
+		var axe = GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>().enemys[1].GetComponent<enemyControl>().spriteOBJ
 			.GetComponent<eventControl>().throws[0];
-		UnityEngine.Object.Instantiate(axe, new Vector3(0, 3, 10), Quaternion.identity);
+		var mine = UnityEngine.Object.Instantiate(axe, new Vector3(0, 3, 10), Quaternion.identity);
 		Run("wait 1");
-		Assert.Empty(Tagged("throw"));
-		Assert.Equal(100 - 10 * 1.008f, Player.healthValue, 3);
-		Run("wait 19.5");
-		Assert.Equal(0, Time.timeScale);
-		Run("tap button_ok_tutorial_enemy", "tap button_grenade", "wait 1");
-		Assert.Equal(1, Time.timeScale);
-		WaitFor(() => Tagged("throw").Length > 0, 15);
-		var thrown = Tagged("throw")[0];
+		Assert.False(mine);
+		Assert.Equal(100 - 10 * Player.damageMult, Player.healthValue, 3);
+		WaitFor(() => Tagged("throw").Any(t => t.transform.position.z < 6), 40);
+		var thrown = Tagged("throw").First(t => t.transform.position.z < 6);
 		var tc = thrown.GetComponent<throwControl>();
 		AimAt(thrown);
 		Run("press button_shoot");
@@ -165,7 +158,7 @@ public class BattleExtrasTests
 	[Fact]
 	public void C14_PauseSettingsAndTheSliderValueIsSavedAndShownNextBattle()
 	{
-		var prefs = ToBattle(1);
+		ToBattle(1);
 		Run("tap button_pause");
 		Assert.Equal((0f, true), (Time.timeScale, Shoot.popUp_pause.activeSelf));
 		Run("tap button_vibrate", "tap button_fx", "tap button_sound", "drag sliderButton 100 0");
@@ -182,7 +175,7 @@ public class BattleExtrasTests
 	}
 
 	[Fact]
-	public void C15_TheFirstDayTutorialStepsThroughItsPromptsAndHandsOverSupplies()
+	public void C15_TheFirstDayTutorialRunsAndTheEnemyAndRushTutorialsWaitForOk()
 	{
 		ToBattle(0);
 		Assert.True(GameObject.Find("tuto0"));
@@ -196,6 +189,16 @@ public class BattleExtrasTests
 		Assert.Equal(("5", "4", 1f), (Text("text_grenade"), Text("text_healthKit"), Time.timeScale));
 		Assert.InRange(Shoot.gameSec, 20, 30);
 		Assert.Equal(0, Engine.Errors);
+		ToBattle(3, () => { Data.startCheckSave_(3); PlayerPrefs.SetFloat("kdjde_ieiidjfu499if", 100); });
+		WaitFor(() => Time.timeScale == 0, 30);
+		Assert.True(GameObject.Find("pupUp_tutorial_enemy"));
+		Run("tap button_ok_tutorial_enemy");
+		Assert.Equal(1, Time.timeScale);
+		WaitFor(() => Shoot.tutorialGroup2.activeSelf, 15);
+		Run("wait 1");
+		Assert.Equal((0f, 4), (Time.timeScale, Data.startCheck));
+		Run("tap button_ok_tutorial2_rush");
+		Assert.Equal((1f, "RUSH!"), (Time.timeScale, Text("text_alert")));
 	}
 
 	[Fact]
@@ -250,51 +253,5 @@ public class BattleExtrasTests
 		Run("key space", "wait 2");
 		Assert.Equal("mainMenu", Engine.SceneName);
 		Assert.Equal(0, Engine.Errors);
-	}
-}
-
-public class BattleExtrasScratch
-{
-	[Fact]
-	public void Scratch()
-	{
-		if (!File.Exists("/tmp/art-battle2/scratch/cmds.txt")) return;
-		var log = Start(System.Environment.GetEnvironmentVariable("PREFS") ?? NewPrefs(), int.Parse(System.Environment.GetEnvironmentVariable("SEED") ?? "1"));
-		if (System.Environment.GetEnvironmentVariable("WRAP") == "1")
-			Engine.RegisterScene(BattleScene.Name, () => { BattleScene.Build(); var th = (GameObject)typeof(BattleScene).GetMethod("Enemy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { "thrower", 0 });
-				BattleExtras.Build(GameObject.Find("Main Camera").GetComponent<shootControl>(), GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>(), th); });
-		var outp = new StringWriter();
-		Engine.Log = outp;
-		foreach (var c in File.ReadAllLines("/tmp/art-battle2/scratch/cmds.txt"))
-		{
-			var w = c.Split(' ');
-			if (c.StartsWith("!load")) { dontDestroyControl.currentMap = 1; Application.LoadLevel(BattleScene.Name); Engine.Step(); Engine.Step(); continue; }
-			if (c.StartsWith("!clear")) { Data.save_mapClear(int.Parse(w[1]), int.Parse(w[2])); continue; }
-			if (c.StartsWith("!boss")) { var b = GameObject.FindGameObjectsWithTag("enemy_boss"); foreach (var g in b) { var e = g.GetComponent<enemyControl>(); outp.WriteLine($"  BOSS {g.name} hp={e.health} z={g.transform.position.z:0.0} dead={e.deadCheck}"); if (w.Length > 1 && !e.deadCheck) { e.healthMinus(float.Parse(w[1])); break; } } continue; }
-			if (c.StartsWith("!pref")) { PlayerPrefs.SetInt(w[1], int.Parse(w[2])); continue; }
-			if (c.StartsWith("!show")) { outp.WriteLine($"  mission={PlayerPrefs.GetInt("fjjr__94i9jj_9_99ir133")} bossSel0={Data.bossSelect[0]} clear0={Data.mapClear[0]} days={Data.days} gold={Data.gold} sense={Data.touchSense} missionOn={dontDestroyControl.missionOn} bossOn={dontDestroyControl.bossOn}"); continue; }
-			if (c.StartsWith("!menu")) { Application.LoadLevel("mainMenu"); Engine.Run(1); continue; }
-			if (c.StartsWith("!desktop")) { Engine.DeviceType = DeviceType.Desktop; continue; }
-			if (c.StartsWith("!god")) { GameObject.Find("healthBar_trans").GetComponent<mainHealthBarControl>().damageOn = false; continue; }
-			if (c.StartsWith("!ammo")) { Data.save_ammo(int.Parse(w[1]), int.Parse(w[2])); continue; }
-			if (c.StartsWith("!gun")) { Data.save_upgrade_weapon(int.Parse(w[1]), int.Parse(w[2]) + 1); Data.save_equip(int.Parse(w[1])); continue; }
-			if (c.StartsWith("!objs")) { foreach (var g in Engine.SceneObjects().Where(o => o.name.Contains(w[1]))) outp.WriteLine($"  OBJ {g.name} {g.activeInHierarchy} {g.transform.position} {g.transform.localScale}"); continue; }
-			if (c.StartsWith("!aim")) { var t = GameObject.FindWithTag(w[1]); for (int i = 0; i < 4; i++) { var p = Engine.ScreenPointOf(t); Commands.Run("drag " + ((p.x - 480) * 0.8f).ToString("0") + " " + ((p.y - 320) * 0.8f).ToString("0"), outp); } outp.WriteLine("AIM " + Engine.ScreenPointOf(t)); continue; }
-			if (c.StartsWith("!own")) { Data.save_upgrade_weapon(0, 1); continue; }
-			if (c.StartsWith("!gold")) { Data.save_gold(int.Parse(w[1])); continue; }
-			if (c.StartsWith("!days")) { Data.save_days(int.Parse(w[1])); continue; }
-			if (c.StartsWith("!start")) { Data.startCheckSave_(int.Parse(w[1])); continue; }
-			if (c.StartsWith("!state")) { var s = GameObject.Find("Main Camera").GetComponent<shootControl>(); var m = GameObject.Find("healthBar_trans").GetComponent<mainHealthBarControl>(); var se = GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>();
-				outp.WriteLine($"STATE t={Time.time:0.0} ts={Time.timeScale} scene={Engine.SceneName} gameSec={s.gameSec:0.0} kills={s.kills} clip={s.ammo_clip} total={s.ammo_total} health={m.healthValue} armor={m.armorValue} gren={Data.grenade} kits={Data.healthKit} gold={Data.gold} money={Data.money} enemies={GameObject.FindGameObjectsWithTag("enemy1").Length} bosses={GameObject.FindGameObjectsWithTag("enemy_boss").Length} throws={GameObject.FindGameObjectsWithTag("throw").Length} over={s.gameOverCheck} errors={Engine.Errors}"); continue; }
-			if (c.StartsWith("!enemies")) { foreach (var g in GameObject.FindGameObjectsWithTag("enemy1").Concat(GameObject.FindGameObjectsWithTag("enemy_boss")).Concat(GameObject.FindGameObjectsWithTag("throw"))) outp.WriteLine($"  {g.name} pos={g.transform.position.x:0.0},{g.transform.position.y:0.0},{g.transform.position.z:0.0} hp={g.GetComponent<throwControl>()?.health} scale={g.transform.localScale} screen={Engine.ScreenPointOf(g)}"); continue; }
-			if (c.StartsWith("!spawn")) { var ec = GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>().enemys[0].GetComponent<enemyControl>(); var pf = (GameObject)typeof(enemyControl).GetField(w[1]).GetValue(ec);
-				UnityEngine.Object.Instantiate(pf, new Vector3(float.Parse(w[2]), float.Parse(w[3]), float.Parse(w[4])), Quaternion.identity); continue; }
-			if (c.StartsWith("!ray")) { var pf = GameObject.Find("pivotFire").transform; RaycastHit h; bool ok = Physics.Raycast(pf.position, pf.TransformDirection(Vector3.forward), out h, 100); outp.WriteLine($"RAY from {pf.position} dir {pf.TransformDirection(Vector3.forward)} hit={ok} {(ok ? h.collider.name + " tag " + h.collider.gameObject.tag + " at " + h.point : "")}"); continue; }
-			if (c.StartsWith("!axe")) { var ev = GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>().enemys_special[0].GetComponent<enemyControl>().spriteOBJ.GetComponent<eventControl>();
-				UnityEngine.Object.Instantiate(ev.throws[0], new Vector3(float.Parse(w[1]), float.Parse(w[2]), float.Parse(w[3])), Quaternion.identity); continue; }
-			outp.WriteLine("> " + c);
-			Commands.Run(c, outp);
-		}
-		File.WriteAllText("/tmp/art-battle2/scratch/out.txt", log.ToString() + "\n=====\n" + outp.ToString());
 	}
 }

@@ -20,6 +20,7 @@ public class BattleTests
 		Data.save_upgrade_weapon(0, 1);
 		Data.save_days(days);
 		Data.save_gold(gold);
+		Data.startCheckSave_(2); // past the first-day tutorial (C15)
 		Run("tap location_1", "tap button_enter", "tap button_play", "wait 1");
 		Assert.Equal(BattleScene.Name, Engine.SceneName);
 	}
