@@ -49,6 +49,16 @@ using System.Collections;
 					currentMaps = currentMap;
 			}
 
+			/// <summary>
+			/// This object is kept for the whole run, so after each scene load it finds that scene's
+			/// dataManager and current map again and runs its start logic for the new scene.
+			/// </summary>
+			public virtual void  OnLevelWasLoaded (int level)
+			{
+					Awake ();
+					StartCoroutine (Start ());
+			}
+
 			public virtual IEnumerator  Start ()
 			{
 					print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("currentMap : ", currentMap));

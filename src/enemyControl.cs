@@ -748,7 +748,9 @@ public class enemyControl : MonoBehaviour
         if (GameObject.FindGameObjectsWithTag("enemy_boss").Length == 1)
         {
             this.dataControlS.clearLogic((int) this.bossMoneyMulti);
-            this.dataControlS.save_bossSelect(dontDestroyControl.currentMap - 1, "##########");
+            this.dataControlS.save_bossSelect(((dontDestroyControl) GameObject.Find("dontDestroyOBJ").GetComponent(
+                typeof (dontDestroyControl))).currentMaps
+                                              - 1, "##########");
         }
     }
 

@@ -153,6 +153,9 @@ public class BattleExtrasTests
 		Run("wait 1");
 		Assert.Equal(("STAGE CLEAR", 5, 3 + 3 + 3 + 70), (Text("successText"), PlayerPrefs.GetInt("fjjr__94i9jj_9_99ir133"), Data.gold));
 		Assert.Equal(30, Data.days);
+		// Back in the menu the next battle is a plain one again.
+		Run("wait 3", "tap tapToContinue", "wait 1");
+		Assert.Equal(("mainMenu", false, false), (Engine.SceneName, dontDestroyControl.missionOn, dontDestroyControl.bossOn));
 	}
 
 	[Fact]

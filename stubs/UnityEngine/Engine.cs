@@ -106,6 +106,10 @@ namespace UnityEngine
 				string n = nextLevel;
 				nextLevel = null;
 				Build(n);
+				// Every script of the new scene and the kept objects hears OnLevelWasLoaded(level index).
+				int level = new List<string>(scenes.Keys).IndexOf(n);
+				foreach (var g in objs.ToArray())
+					if (g.activeInHierarchy) foreach (var c in g.comps.ToArray()) if (c is MonoBehaviour m) Call(m, "OnLevelWasLoaded", level, true);
 			}
 			if (QuitRequested) Quit();
 			Time.now += Time.deltaTime;
