@@ -16,7 +16,6 @@ public static class BattleScene
 		var cam = Host.Obj("Main Camera", null, 0, 0, 25);
 		cam.tag = "MainCamera";
 		var camera = Host.Add<Camera>(cam);
-		camera.orthographic = true;
 		camera.orthographicSize = 10;
 		Host.Add<AudioSource>(cam);
 		var sc = Host.Add<shootControl>(cam);

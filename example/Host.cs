@@ -69,15 +69,10 @@ public static class Host
 
 	static bool IsEngineObject(Type t) => typeof(UnityEngine.Object).IsAssignableFrom(t) && t.Assembly == typeof(GameObject).Assembly;
 
-	// The type itself, or for an abstract one (Renderer, Texture, Collider) its first concrete subtype by name.
-	public static Type Concrete(Type t) => !t.IsAbstract ? t
-		: t.Assembly.GetTypes().Where(s => t.IsAssignableFrom(s) && !s.IsAbstract).OrderBy(s => s.Name).First();
-
 	// A blank GameObject (with a renderer, as visible scene objects have), component or asset.
 	static object Blank(Type t, string name, GameObject owner)
 	{
-		t = Concrete(t);
-		if (t == typeof(GameObject)) { var go = Obj(name, owner); go.AddComponent(Concrete(typeof(Renderer))); return go; }
+		if (t == typeof(GameObject)) { var go = Obj(name, owner); go.AddComponent<Renderer>(); return go; }
 		if (t == typeof(Transform)) return Obj(name, owner).transform;
 		if (typeof(Component).IsAssignableFrom(t)) return Obj(name, owner).AddComponent(t);
 		var asset = (UnityEngine.Object)(Activator.CreateInstance(t, true));

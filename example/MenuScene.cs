@@ -33,16 +33,14 @@ public static class MenuScene
 
 	static TextMesh T(string name, GameObject parent) => Host.Text(name, parent);
 	static GameObject TG(string name, GameObject parent) => Host.Text(name, parent).gameObject;
-	static GameObject R(GameObject go) { go.AddComponent(Host.Concrete(typeof(Renderer))); return go; }
+	static GameObject R(GameObject go) { go.AddComponent<Renderer>(); return go; }
 
 	public static void Build()
 	{
 		cell = 0;
 		var cam = Host.Obj("Main Camera");
 		cam.tag = "MainCamera";
-		var camera = Host.Add<Camera>(cam);
-		camera.orthographic = true;
-		camera.orthographicSize = 5;
+		Host.Add<Camera>(cam);
 
 		var gui = Host.Obj("mainGUI");
 		var m = Host.Add<mainMenuControl>(gui);

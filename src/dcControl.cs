@@ -53,9 +53,10 @@ public class dcControl : MonoBehaviour
 		public virtual void  Start ()
 		{
 				salePer = PlayerPrefs.GetInt ("sdk87hh93_dk_39");
+				// dateCal first, so a sale that starts now shows its percent.
 				dateCal ();
 				// The constructor sizes timeText to two entries, so index 2 only exists if the
-				// Inspector assigns a longer array. Written after dateCal, so a sale that starts now shows its percent.
+				// Inspector assigns a longer array.
 				timeText [2].text = ((Boo.Lang.Runtime.RuntimeServices.op_Addition (salePer, "%OFF")));
 				StartCoroutine (mainMenuControlS.shopButtonOnOff ());
 		}

@@ -8,8 +8,6 @@ using static TestGame;
 
 public class BattleExtrasTests
 {
-	static shootControl Shoot => GameObject.Find("Main Camera").GetComponent<shootControl>();
-	static mainHealthBarControl Player => GameObject.Find("healthBar_trans").GetComponent<mainHealthBarControl>();
 	static GameObject[] Tagged(string tag) => GameObject.FindGameObjectsWithTag(tag);
 	static GameObject EnemyItem(string field) => (GameObject)typeof(enemyControl).GetField(field)
 		.GetValue(GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>().enemys[0].GetComponent<enemyControl>());
@@ -34,22 +32,6 @@ public class BattleExtrasTests
 	}
 
 	static void Gun(int gun, int tier) { Data.save_upgrade_weapon(gun, tier + 1); Data.save_equip(gun); Data.save_ammo(gun, 500); }
-
-	static void WaitFor(Func<bool> done, float seconds, Action each = null)
-	{
-		for (float t = 0; t < seconds && !done(); t += 0.5f) { each?.Invoke(); Run("wait 0.5"); }
-		Assert.True(done());
-	}
-
-	// Drags the view until the object sits under the crosshair (the screen's middle).
-	static void AimAt(GameObject o)
-	{
-		for (int i = 0; i < 4 && o; i++)
-		{
-			var p = Engine.ScreenPointOf(o);
-			Run("drag " + ((p.x - 480) * 0.8f).ToString("0") + " " + ((p.y - 320) * 0.8f).ToString("0"));
-		}
-	}
 
 	// Aims at the first live boss and fires until none is left.
 	static void KillBosses(float seconds) => WaitFor(() => Tagged("enemy_boss").All(b => b.GetComponent<enemyControl>().deadCheck), seconds, () =>

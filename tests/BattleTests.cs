@@ -1,4 +1,4 @@
-// C1-C4, C9-C11: a battle started from the main menu (location_1, button_enter, button_play), driven by typed commands.
+// C1-C4, C9-C11 (C3 with C10): a battle started from the main menu (location_1, button_enter, button_play), driven by typed commands.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -7,9 +7,7 @@ using static TestGame;
 
 public class BattleTests
 {
-	static shootControl Shoot => GameObject.Find("Main Camera").GetComponent<shootControl>();
 	static spawn_enemy Spawner => GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>();
-	static mainHealthBarControl Player => GameObject.Find("healthBar_trans").GetComponent<mainHealthBarControl>();
 	static GameObject[] Enemies => GameObject.FindGameObjectsWithTag("enemy1");
 
 	// The pistol owned (as the weapon shop leaves it), then map 1, the ready popup and play.
@@ -23,18 +21,6 @@ public class BattleTests
 		Data.startCheckSave_(2); // past the first-day tutorial (C15)
 		Run("tap location_1", "tap button_enter", "tap button_play", "wait 1");
 		Assert.Equal(BattleScene.Name, Engine.SceneName);
-	}
-
-	static void WaitFor(Func<bool> done, float seconds, Action each = null)
-	{
-		for (float t = 0; t < seconds && !done(); t += 0.5f) { each?.Invoke(); Run("wait 0.5"); }
-		Assert.True(done());
-	}
-
-	// Drags the view sideways until the enemy sits under the crosshair (the screen's middle).
-	static void AimAt(GameObject e)
-	{
-		for (int i = 0; i < 4; i++) Run("drag " + ((Engine.ScreenPointOf(e).x - 480) * 0.8f).ToString("0") + " 0");
 	}
 
 	[Fact]
@@ -57,19 +43,6 @@ public class BattleTests
 		Assert.All(Enemies, e => Assert.Null(e.transform.parent));
 		Assert.Contains(Enemies, e => e.transform.position.z >= 15);
 		Assert.True(Player.healthValue < 100);
-	}
-
-	[Fact]
-	public void C3_DraggingAimsAndHoldingShootKills()
-	{
-		ToBattle();
-		WaitFor(() => Enemies.Any(e => e.transform.position.z > 9), 20);
-		var target = Enemies.First(e => e.transform.position.z > 9);
-		AimAt(target);
-		Assert.InRange(Engine.ScreenPointOf(target).x, 465, 495);
-		Run("press button_shoot", "wait 2", "release");
-		Assert.True(Shoot.kills >= 1);
-		Assert.False(target);
 	}
 
 	[Fact]
@@ -99,12 +72,16 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void C10_AClearPaysAndTheMenuShowsTheNewTotals()
+	public void C3_C10_DraggingAimsHoldingShootKillsAndTheClearPaysWithTheMenuShowingTheNewTotals()
 	{
 		ToBattle();
 		WaitFor(() => Enemies.Any(e => e.transform.position.z > 9), 20);
-		AimAt(Enemies.First(e => e.transform.position.z > 9));
+		var target = Enemies.First(e => e.transform.position.z > 9);
+		AimAt(target);
+		Assert.InRange(Engine.ScreenPointOf(target).x, 465, 495);
 		Run("press button_shoot", "wait 2", "release");
+		Assert.True(Shoot.kills >= 1);
+		Assert.False(target);
 		WaitFor(() => GameObject.Find("tapToContinue") != null, 35);
 		int reward = int.Parse(Text("text_reward").TrimStart('$').Replace(",", ""));
 		Assert.True(reward > 0);

@@ -99,8 +99,11 @@ public class ExtrasTests
 		Assert.Equal("G100+50", Text("text_buyPrice"));
 	}
 
+	// Day 20: the menu offers a video for money on the equipped gun when short. Day 5 with the pistol owned: the
+	// player dies, a video on the retry screen pays gold; after "no" the round's clear popup stamps the rank letter
+	// (D4) and offers a video for gold again.
 	[Fact]
-	public void D3_TheMenuOffersAVideoForMoneyOnTheEquippedGunWhenShort()
+	public void D3_D4_MenuRetryAndRoundEndVideosPayAndTheRankIsStamped()
 	{
 		var prefs = NewPrefs();
 		Save(prefs, () => Data.save_days(20));
@@ -109,14 +112,8 @@ public class ExtrasTests
 		Assert.Equal(new[] { "5,000", "2000$" }, new[] { Text("text_money"), GameObject.Find("earnManagerMain").GetComponent<earnControl_main>().text_earn[0].text });
 		Assert.Equal(1, PlayerPrefs.GetInt(MoneyVideos));
 		Assert.Equal(0, Engine.Errors);
-	}
 
-	// Day 5 with the pistol owned: the player dies, a video on the retry screen pays gold; after "no" the round's
-	// clear popup stamps the rank letter and offers a video for gold again.
-	[Fact]
-	public void D3_D4_RetryAndRoundEndVideosPayGoldAndTheRankIsStamped()
-	{
-		var prefs = NewPrefs();
+		prefs = NewPrefs();
 		Save(prefs, () => { Data.save_upgrade_weapon(0, 1); Data.save_days(5); PlayerPrefs.SetInt("fjjr__94ir80i49__dd__f33", 0); });
 		Start(prefs);
 		Run("wait 1", "tap location_1", "tap button_enter", "tap button_play", "wait 1");
@@ -124,7 +121,7 @@ public class ExtrasTests
 		Run("wait 0.2", "tap button_earnGold_purchase", "wait 1");
 		Assert.Equal(new[] { "6", "3G" }, new[] { Text("text_goldCount"), GameObject.Find("purchase_goldManager").GetComponent<earnControl_purchase>().text_earn[0].text });
 		Run("tap button_no_retry");
-		var rank = GameObject.Find("Main Camera").GetComponent<shootControl>().rankOBJ.transform;
+		var rank = Shoot.rankOBJ.transform;
 		float largest = 0;
 		for (int i = 0; i < 60; i++) { Engine.Step(); largest = Math.Max(largest, rank.localScale.x); }
 		Assert.True(largest > 3);
@@ -190,17 +187,6 @@ public class ExtrasTests
 		Run("wait 0.5");
 		Assert.Null(GameObject.Find("fx_chartboost"));
 		Assert.NotNull(GameObject.Find("fx_cursor").GetComponent<cursorChange>());
-
-		// The rush tutorial of the second day's round stops the time until its OK.
-		var prefs = NewPrefs();
-		Save(prefs, () => { Data.save_upgrade_weapon(0, 1); Data.save_days(1); Data.startCheckSave_(3); });
-		Start(prefs);
-		Run("wait 1", "tap location_1", "tap button_enter", "tap button_play", "wait 1");
-		for (int i = 0; i < 100 && GameObject.Find("tutorialGroup2") == null; i++)
-			Run(GameObject.Find("button_ok_tutorial_enemy") != null ? "tap button_ok_tutorial_enemy" : "wait 0.5");
-		Run("wait 1");
-		Assert.Equal(0, Time.timeScale);
-		Run("tap button_ok_tutorial2_rush");
-		Assert.Equal(1, Time.timeScale);
+		// The time stop (the rush tutorial's, until its OK) is checked with C15.
 	}
 }

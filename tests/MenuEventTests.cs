@@ -1,6 +1,5 @@
 // B6, B8-B11: missions, offers and social rewards, settings and quit, the first-run help and the menu's start events,
 // driven through the host's scenes and typed commands; days are set as saved state before a start.
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -8,23 +7,15 @@ using static TestGame;
 
 public class MenuEventTests
 {
-	// A new run: the game's statics as a new process has them (rateLaterCheck is used up by each menu start), then the start.
-	static StringWriter New(string prefs, string id = "test-device-42")
-	{
-		dontDestroyControl.startOn = dontDestroyControl.missionOn = dontDestroyControl.bossOn = dontDestroy.bannerOn = false;
-		return Start(prefs, 1, id);
-	}
-
 	// Saves the day count (and more) in a run, then quits.
 	static void SaveDay(string prefs, int day, System.Action more = null)
 	{
-		New(prefs);
+		Start(prefs);
 		Data.save_days(day);
 		more?.Invoke();
 		Run("quit");
 	}
 
-	static string[] Texts(params string[] names) => names.Select(Text).ToArray();
 	static T On<T>(string name) where T : Component => GameObject.Find(name).GetComponent<T>();
 
 	[Fact]
@@ -32,7 +23,7 @@ public class MenuEventTests
 	{
 		var prefs = NewPrefs();
 		SaveDay(prefs, 30, () => { PlayerPrefs.SetInt("fjjr__94i9jj_9_99ir133", 4); Data.save_upgrade_weapon(0, 1); });
-		New(prefs);
+		Start(prefs);
 		Run("wait 1");
 		Assert.Null(GameObject.Find("location_mission1"));
 		Run("tap location_mission2");
@@ -42,7 +33,6 @@ public class MenuEventTests
 		Assert.Equal("gameScene", Engine.SceneName);
 		Assert.True(dontDestroyControl.missionOn && dontDestroyControl.bossOn);
 		Assert.Equal((1, 70, "01"), (dontDestroyControl.mission_map, dontDestroyControl.missionReward, dontDestroyControl.bossSelect_mission));
-		dontDestroyControl.missionOn = dontDestroyControl.bossOn = false;
 	}
 
 	[Fact]
@@ -51,7 +41,7 @@ public class MenuEventTests
 		var prefs = NewPrefs();
 		SaveDay(prefs, 24);
 		dataControl.rateLaterCheck = 1;
-		var log = New(prefs);
+		var log = Start(prefs);
 		Run("wait 1", "tap button_facebook", "tap button_rate_popup", "wait 4.5");
 		Assert.Equal(new[] { "13,000", "23", "You have earned 5000$ + 10Gold" }, Texts("text_money", "text_gold", "text_message"));
 		Run("tap button_ok_message", "tap location_shop", "tap menu1_item", "tap button_freeGold");
@@ -65,7 +55,7 @@ public class MenuEventTests
 		Assert.Contains("OpenURL: https://play.google.com/store/apps/details?id=", log.ToString());
 		Assert.Contains("leaderboard: showLeaderBoard_", On<PlatformStandIn>("mainGUI").calls);
 		Run("quit");
-		New(prefs);
+		Start(prefs);
 		Run("wait 1");
 		Assert.Equal(new[] { "13,000", "53" }, Texts("text_money", "text_gold"));
 		Assert.Null(GameObject.Find("popUp_facebook"));
@@ -75,7 +65,7 @@ public class MenuEventTests
 	[Fact]
 	public void B9_SettingsToggleSoundAndMusicResumeAndQuit()
 	{
-		var log = New(NewPrefs());
+		var log = Start(NewPrefs());
 		Run("wait 1", "tap button_setting", "tap button_sound", "tap button_music");
 		Assert.Equal((0f, 0f), (AudioListener.volume, On<mainMenuControl>("mainGUI").bgSound.volume));
 		Assert.NotNull(GameObject.Find("icon_musicOff"));
@@ -94,7 +84,7 @@ public class MenuEventTests
 	public void B10_TheFirstRunHelpStepsToTheBattleAndTheDayOneBonusIsPaidOnce()
 	{
 		var prefs = NewPrefs();
-		New(prefs);
+		Start(prefs);
 		Run("wait 1");
 		for (int i = 1; i <= 6; i++) Run("tap button_help_start_" + i);
 		Run("wait 3.2");
@@ -107,16 +97,16 @@ public class MenuEventTests
 		Assert.Equal(0, Engine.Errors);
 
 		prefs = NewPrefs();
-		New(prefs);
+		Start(prefs);
 		Data.startCheckSave_(2);
 		Data.save_days(1);
 		Run("quit");
-		New(prefs);
+		Start(prefs);
 		Run("wait 1");
 		Assert.NotNull(GameObject.Find("help_14"));
 		Assert.Equal(new[] { "8,000", "23" }, Texts("text_money", "text_gold"));
 		Run("quit");
-		New(prefs);
+		Start(prefs);
 		Run("wait 1");
 		Assert.Null(GameObject.Find("help_14"));
 		Assert.Equal(new[] { "8,000", "23" }, Texts("text_money", "text_gold"));
@@ -125,7 +115,7 @@ public class MenuEventTests
 	[Fact]
 	public void B11_TheMenuStartEventsFollowTheDay()
 	{
-		New(NewPrefs(), ListedId);
+		Start(NewPrefs(), 1, ListedId);
 		var ads = On<AdsStandIn>("adControl");
 		Run("wait 1", "tap location_shop");
 		Assert.Equal("ads: bannerHide", ads.calls.Last());
@@ -137,7 +127,7 @@ public class MenuEventTests
 
 		var prefs = NewPrefs();
 		SaveDay(prefs, 2);
-		New(prefs);
+		Start(prefs);
 		Run("wait 1");
 		Assert.Equal((true, false, true), (GameObject.Find("cardGame") != null, GameObject.Find("button_gambling_close") != null,
 			GameObject.Find("popUp_prizes") != null));
@@ -145,20 +135,20 @@ public class MenuEventTests
 		Assert.Null(GameObject.Find("cardGame"));
 		Run("quit");
 		SaveDay(prefs, 16);
-		New(prefs);
+		Start(prefs);
 		Run("wait 1");
 		Assert.Equal((true, false), (GameObject.Find("popUp_games") != null, GameObject.Find("location_sale") != null));
 		Run("quit");
 		SaveDay(prefs, 25, () => { PlayerPrefs.SetInt("kdi948rurfjfj844", 45); Data.rateSave(10); });
 		dataControl.rateLaterCheck = 1;
-		New(prefs);
+		Start(prefs);
 		Run("wait 1");
 		Assert.Equal(("X 45", "48"), (Text("text_gold_gift"), Text("text_gold")));
 		Assert.NotNull(GameObject.Find("location_sale"));
 		Run("tap button_rateIt");
 		Assert.Equal(0, Data.rateCheck);
 		Run("quit");
-		New(prefs);
+		Start(prefs);
 		Run("wait 1");
 		Assert.Equal("48", Text("text_gold"));
 		Assert.Null(GameObject.Find("pupUp_gift"));
@@ -170,7 +160,7 @@ public class MenuEventTests
 	{
 		var prefs = NewPrefs();
 		SaveDay(prefs, 0, () => PlayerPrefs.SetInt("iiekejfju_e93kfm1", 1));
-		New(prefs);
+		Start(prefs);
 		Run("wait 1", "tap button_setting", "tap button_resume");
 		Assert.DoesNotContain("ads: bannerShow", On<AdsStandIn>("adControl").calls);
 	}

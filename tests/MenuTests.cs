@@ -7,17 +7,14 @@ using static TestGame;
 
 public class MenuTests
 {
-	// A new run: the game's statics as a new process has them, then the start.
+	// A new run, past the menu's start delay.
 	static System.IO.StringWriter New(string prefs, int seed = 1)
 	{
-		dontDestroyControl.startOn = dontDestroyControl.missionOn = dontDestroyControl.bossOn = dontDestroy.bannerOn = false;
-		dontDestroyControl.currentMap = 0;
 		var log = Start(prefs, seed);
 		Run("wait 0.5");
 		return log;
 	}
 
-	static string[] Texts(params string[] names) => names.Select(Text).ToArray();
 	static void Paid() => GameObject.Find("mainGUI").GetComponent<BillingStandIn>().paid = true;
 
 	[Fact]

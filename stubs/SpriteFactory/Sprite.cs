@@ -38,9 +38,6 @@ namespace SpriteFactory
 		public string playOnStart;
 		void Start() { if (playOnStart != null && !playing) Play(playOnStart, true); }
 
-		// Host-facing: the animation now playing, or null.
-		public string playingAnimation => playing ? current : null;
-
 		public void Play(string animationName, bool restart)
 		{
 			if (!anims.ContainsKey(animationName)) Engine.Say("Sprite " + name + ": no animation '" + animationName + "'");

@@ -51,8 +51,7 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		readonly System.Collections.Generic.Dictionary<string, bool> bools = new System.Collections.Generic.Dictionary<string, bool>();
-		public void SetBool(string name, bool value) { bools[name] = value; }
+		public void SetBool(string name, bool value) { }
 	}
 
 	public class Animation : Behaviour

@@ -21,7 +21,7 @@ namespace UnityEngine
 		public static DeviceType DeviceType = DeviceType.Handheld;
 		public static string DeviceId = DefaultId;
 		public static bool Online = true;
-		public static int Vibrations, Errors;
+		public static int Errors;
 
 		internal static readonly List<GameObject> objs = new List<GameObject>();
 		internal static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
@@ -86,16 +86,12 @@ namespace UnityEngine
 			frame++;
 			Input.NextFrame();
 			Mouse();
-			var live = objs.FindAll(g => g.activeInHierarchy);
-			if (Time.deltaTime > 0)
-				foreach (var g in live) foreach (var c in g.comps) if (c is Rigidbody r) r.Tick(Time.deltaTime);
 			var bs = new List<MonoBehaviour>();
-			foreach (var g in live) foreach (var c in g.comps) if (c is MonoBehaviour m) bs.Add(m);
+			foreach (var g in objs.FindAll(g => g.activeInHierarchy)) foreach (var c in g.comps) if (c is MonoBehaviour m) bs.Add(m);
 			foreach (var m in bs) if (!m.started && m.awoken && Runs(m)) { m.started = true; Call(m, "Start"); }
 			foreach (var m in bs) if (m.started && Runs(m)) Call(m, "Update");
 			foreach (var c in cos.ToArray())
-				if (!c.done && c.frame != frame && c.until <= Time.now + 1e-4f && (c.waitFor is null || c.waitFor.done)) Advance(c);
-			foreach (var m in bs) if (m.started && Runs(m)) Call(m, "LateUpdate");
+				if (!c.done && c.frame != frame && c.until <= Time.now + 1e-4f) Advance(c);
 			foreach (var d in doomed.ToArray()) if (d.at <= Time.now + 1e-4f) { doomed.Remove(d); Kill(d.o); }
 			StopDead();
 			if (nextLevel is object)
@@ -142,15 +138,6 @@ namespace UnityEngine
 			PlayerPrefs.Save();
 		}
 
-		// The app goes to the background (true; PlayerPrefs are saved, as on a device) or comes back (false):
-		// OnApplicationPause on every active script.
-		public static void Pause(bool paused)
-		{
-			foreach (var g in objs.ToArray())
-				if (g.activeInHierarchy) foreach (var c in g.comps.ToArray()) if (c is MonoBehaviour m) Call(m, "OnApplicationPause", paused, true);
-			if (paused) PlayerPrefs.Save();
-		}
-
 		public static void Seed(int seed) => Random.Seed(seed);
 
 		public static void Reset()
@@ -160,18 +147,13 @@ namespace UnityEngine
 			Time.now = 0; Time.timeScale = 1; FrameTime = 1f / 30;
 			Input.Clear(); PlayerPrefs.Forget();
 			PrefsFolder = DefaultPrefs; DeviceType = DeviceType.Handheld; DeviceId = DefaultId; Online = true;
-			Vibrations = Errors = 0; Screen.lockCursor = false; AudioListener.volume = 1;
+			Errors = 0; Screen.lockCursor = false; AudioListener.volume = 1;
 		}
 
 		public static void TouchDown(Vector2 screenPos) => Input.touchQ.Enqueue(('D', screenPos));
 		public static void TouchMove(Vector2 delta) => Input.touchQ.Enqueue(('M', delta));
 		public static void TouchUp() => Input.touchQ.Enqueue(('U', default));
-		public static void Key(string name) => Input.keyQ.Add((name, false));
-		public static void KeyHold(string name, bool down)
-		{
-			if (down) Input.keyQ.Add((name, true));
-			else Input.releaseNext.Add(name);
-		}
+		public static void Key(string name) => Input.keyQ.Add(name);
 
 		public static Vector2 ScreenPointOf(GameObject go)
 		{
@@ -269,14 +251,11 @@ namespace UnityEngine
 		{
 			c.frame = frame;
 			c.until = float.NegativeInfinity;
-			c.waitFor = null;
 			bool more;
 			try { more = c.it.MoveNext(); }
 			catch (Exception e) { Report(e, c.owner.GetType().Name + " coroutine"); more = false; }
 			if (!more || c.done) { c.done = true; cos.Remove(c); return; }
-			var cur = c.it.Current;
-			if (cur is WaitForSeconds w) c.until = Time.now + w.seconds;
-			else if (cur is Coroutine o) c.waitFor = o;
+			if (c.it.Current is WaitForSeconds w) c.until = Time.now + w.seconds;
 		}
 
 		// Coroutines stop for good when their script is destroyed or its object is no longer active.
@@ -315,7 +294,7 @@ namespace UnityEngine
 
 		// Instantiate: copies the object with its children and components; references into the copied hierarchy
 		// point at the copy. Game scripts get their serialized (public, not [NonSerialized]) fields, as in Unity.
-		internal static Object Clone(Object original, Vector3? pos, Quaternion rot)
+		internal static Object Clone(Object original, Vector3 pos, Quaternion rot)
 		{
 			if (Object.Dead(original)) throw new ArgumentException("The Object you want to instantiate is null.");
 			var src = original as GameObject ?? (original as Component)?.gameObject;
@@ -323,8 +302,8 @@ namespace UnityEngine
 			var map = new Dictionary<Object, Object>();
 			var root = CopyTree(src, null, map);
 			root.name = src.name + "(Clone)";
-			root.transform.lp = pos ?? src.transform.position;
-			root.transform.lr = pos.HasValue ? rot : src.transform.rotation;
+			root.transform.lp = pos;
+			root.transform.lr = rot;
 			foreach (var kv in map)
 				if (kv.Key is Component from && !(from is Transform)) CopyFields(from, (Component)kv.Value, map);
 			if (!building) AwakeTree(root);

@@ -16,9 +16,8 @@ namespace UnityEngine
 	{
 		// Queued finger events: one is applied per frame. kind 'D' down at v, 'M' move by v, 'U' up.
 		internal static readonly Queue<(char kind, Vector2 v)> touchQ = new Queue<(char, Vector2)>();
-		internal static readonly List<(string name, bool hold)> keyQ = new List<(string, bool)>();
-		internal static readonly HashSet<string> releaseNext = new HashSet<string>();
-		static readonly HashSet<string> down = new HashSet<string>(), held = new HashSet<string>(), up = new HashSet<string>();
+		internal static readonly List<string> keyQ = new List<string>();
+		static readonly HashSet<string> releaseNext = new HashSet<string>(), down = new HashSet<string>(), held = new HashSet<string>(), up = new HashSet<string>();
 		static bool touching, mDown, mHeld, mUp;
 		static Touch touch;
 
@@ -44,7 +43,7 @@ namespace UnityEngine
 			down.Clear(); up.Clear();
 			foreach (var n in releaseNext) if (held.Remove(n)) up.Add(n);
 			releaseNext.Clear();
-			foreach (var (n, hold) in keyQ) { down.Add(n); held.Add(n); if (!hold) releaseNext.Add(n); }
+			foreach (var n in keyQ) { down.Add(n); held.Add(n); releaseNext.Add(n); }
 			keyQ.Clear();
 		}
 

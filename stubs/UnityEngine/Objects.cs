@@ -23,7 +23,6 @@ namespace UnityEngine
 		public override string ToString() => name + " (" + GetType().FullName + ")";
 		internal Object Copy() { var o = (Object)MemberwiseClone(); o.destroyed = false; return o; }
 
-		public static Object Instantiate(Object original) => Engine.Clone(original, null, default);
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Engine.Clone(original, position, rotation);
 		public static void Destroy(Object obj) => Engine.Destroy(obj, 0);
 		public static void Destroy(Object obj, float t) => Engine.Destroy(obj, t);
@@ -40,7 +39,6 @@ namespace UnityEngine
 		internal bool self = true, prefab, keep;
 		readonly Transform tr;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -131,7 +129,6 @@ namespace UnityEngine
 		public Transform transform => go.transform;
 		public Component GetComponent(Type type) => go.GetComponent(type);
 		public T GetComponent<T>() where T : Component => go.GetComponent<T>();
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : Component => go.GetComponentsInChildren<T>(includeInactive);
 		public AudioSource audio => GetComponent<AudioSource>();
 		public Renderer renderer => GetComponent<Renderer>();
 		public Rigidbody rigidbody => GetComponent<Rigidbody>();
@@ -147,7 +144,6 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool awoken, started;
-		public MonoBehaviour() { }
 		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCo(this, routine);
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) => Engine.StartCo(this, routine);
 		public static void print(object message) => Debug.Log(message);
@@ -161,7 +157,6 @@ namespace UnityEngine
 		internal float until;
 		internal int frame;
 		internal bool done;
-		internal Coroutine waitFor;
 	}
 	public sealed class WaitForSeconds : YieldInstruction
 	{

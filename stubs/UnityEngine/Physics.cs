@@ -16,8 +16,6 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		internal static readonly Vector3 gravity = new Vector3(0, -9.81f, 0);
-
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance = Mathf.Infinity) => Raycast(ray.origin, ray.direction, out hitInfo, distance);
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance = Mathf.Infinity)
 		{
@@ -120,36 +118,18 @@ namespace UnityEngine
 		}
 	}
 
+	// The scenes hold no rigid bodies (the code's only call, throwControl's AddForce, is for a rising throw the
+	// host doesn't make), so nothing is simulated.
 	public class Rigidbody : Component
 	{
-		public float mass { get; set; } = 1;
-		public float drag { get; set; }
-		public bool useGravity { get; set; } = true;
-		public bool isKinematic { get; set; }
-		public Vector3 velocity { get; set; }
-		Vector3 force;
-
-		// A force acts for one physics step of 0.02 s, as Unity's AddForce(ForceMode.Force) does.
-		public void AddForce(Vector3 force) { this.force += force; }
-
-		internal void Tick(float dt)
-		{
-			if (isKinematic) { force = Vector3.zero; return; }
-			var v = velocity + force * (0.02f / mass) + (useGravity ? Physics.gravity * dt : Vector3.zero);
-			force = Vector3.zero;
-			velocity = v * Mathf.Clamp(1 - drag * dt, 0f, 1f);
-			transform.position = transform.position + velocity * dt;
-		}
+		public void AddForce(Vector3 force) { }
 	}
 
+	// The host's cameras are orthographic (orthographicSize is half the view's height); the near plane is at 0.3.
 	public class Camera : Behaviour
 	{
-		public float fieldOfView { get; set; } = 60;
-		public bool orthographic { get; set; }
 		public float orthographicSize { get; set; } = 5;
-		public float nearClipPlane { get; set; } = 0.3f;
 		float aspect => (float)Screen.width / Screen.height;
-		float tan => (float)System.Math.Tan(fieldOfView * Mathf.Deg2Rad / 2);
 
 		public static Camera main
 		{
@@ -166,18 +146,14 @@ namespace UnityEngine
 		{
 			float nx = position.x / Screen.width * 2 - 1, ny = position.y / Screen.height * 2 - 1;
 			var tr = transform;
-			if (orthographic)
-				return new Ray(tr.position + tr.rotation * new Vector3(nx * orthographicSize * aspect, ny * orthographicSize, nearClipPlane), tr.rotation * Vector3.forward);
-			var dir = new Vector3(nx * tan * aspect, ny * tan, 1);
-			return new Ray(tr.position + tr.rotation * (dir * nearClipPlane), tr.rotation * dir);
+			return new Ray(tr.position + tr.rotation * new Vector3(nx * orthographicSize * aspect, ny * orthographicSize, 0.3f), tr.rotation * Vector3.forward);
 		}
 
 		public Vector3 WorldToScreenPoint(Vector3 position)
 		{
 			var tr = transform;
 			var l = Quaternion.Inverse(tr.rotation) * (position - tr.position);
-			float sx = orthographic ? orthographicSize * aspect : l.z * tan * aspect, sy = orthographic ? orthographicSize : l.z * tan;
-			return new Vector3((l.x / sx + 1) / 2 * Screen.width, (l.y / sy + 1) / 2 * Screen.height, l.z);
+			return new Vector3((l.x / (orthographicSize * aspect) + 1) / 2 * Screen.width, (l.y / orthographicSize + 1) / 2 * Screen.height, l.z);
 		}
 	}
 }

@@ -109,10 +109,10 @@ namespace UnityEngine
 		public static string deviceUniqueIdentifier => Engine.DeviceId;
 	}
 
-	// Vibrating the device is only counted, in Engine.Vibrations.
+	// There is no device to vibrate here: each vibration is logged.
 	public static class Handheld
 	{
-		public static void Vibrate() { Engine.Vibrations++; }
+		public static void Vibrate() { Engine.Say("device: vibrate"); }
 	}
 
 	public static class Screen
