@@ -3,6 +3,7 @@
 // inspector data the battle needs in plain working form. The world: enemies walk +z from the enemy line (z 0)
 // to z 15; the orthographic Main Camera stands at z 25 looking back along -z, its HUD and popups are children
 // at local z 1 (in front of everything), and the fire ray leaves from its middle (pivotFire).
+using System.Linq;
 using UnityEngine;
 using SpriteFactory;
 
@@ -32,6 +33,7 @@ public static class BattleScene
 		var bg = Host.Obj("bgSound");
 		Host.Add<AudioSource>(bg);
 		Host.Fill(Host.Add<musicControl>(bg), ("music", 4));
+		sc.bgSound = new[] { bg.GetComponent<AudioSource>() };
 		var cry = Host.Obj("cryManager");
 		Host.Add<AudioSource>(cry);
 		Host.Fill(Host.Add<cryControl2>(cry), ("crySounds", 7));
@@ -59,6 +61,9 @@ public static class BattleScene
 		foreach (var p in wc.fireGroup) p.SetActive(false);
 		foreach (var p in wc.fireGroup_mission) p.SetActive(false);
 		wc.rainOBJ.SetActive(false);
+		// The weather effects sit in the group the pause menu's weather switch (weatherObj) shows and hides.
+		sc.weatherObj = Host.Obj("weather", level);
+		foreach (var p in wc.fireGroup.Concat(wc.fireGroup_mission).Append(wc.rainOBJ)) p.transform.parent = sc.weatherObj.transform;
 		var items = Host.Add<itemControl>(Host.Obj("item_manager"));
 		items.items[0] = Item("gasTank", "item_gasTank", 2);
 
@@ -129,7 +134,9 @@ public static class BattleScene
 		Host.Add<AudioSource>(earn);
 		var ec = Host.Add<earnControl>(earn);
 		ec.buttons = new GameObject[6];
-		ec.buttons[0] = Btn("button_earnGoldVideo", clear, 9, -1);
+		// The video button sits in the group earnGold hides (buttons[4]; the retry screen's is buttons[3]), so it pays once.
+		ec.buttons[4] = Host.Obj("earnVideo", clear);
+		ec.buttons[0] = Btn("button_earnGoldVideo", ec.buttons[4], 9, -1);
 		ec.buttons[5] = Btn("icon_facebook", clear, 9, -7);
 		Host.Fill(ec, ("buttons", 6), ("text_earn", 1));
 		var gift = Host.Obj("giftOBJ", cam, 0, 0, 0.5f);
@@ -170,7 +177,8 @@ public static class BattleScene
 		var ecp = Host.Add<earnControl_purchase>(gm);
 		ecp.popUpShopList = shop;
 		ecp.buttons = new GameObject[4];
-		ecp.buttons[0] = Btn("button_earnGold_purchase", purchase, -9, -7);
+		ecp.buttons[3] = Host.Obj("earnVideo_purchase", purchase);
+		ecp.buttons[0] = Btn("button_earnGold_purchase", ecp.buttons[3], -9, -7);
 		Host.Fill(ecp, ("buttons", 4));
 
 		// Pause menu and its settings; quit, no-ads, rate and tutorial popups.
@@ -193,30 +201,30 @@ public static class BattleScene
 		s3.sliderEnd = Host.Obj("sliderEnd", slider, 5, 0).transform;
 		s3.sliderButton = Btn("sliderButton", slider, 0, 0).transform;
 		Host.Add<sliderControl>(menuPause).sliders[0] = slider;
-		var quit = Panel("popUpQuit", cam, 0.6f);
+		var quit = Panel("popUpQuit", cam, 0.6f, "QUIT THIS ROUND?");
 		Btn("button_quit_yes", quit, -3, -2);
 		Btn("button_quit_no", quit, 3, -2);
 		sc.popUpQuit = quit;
-		var noAds = Panel("popUp_noBanner", cam);
+		var noAds = Panel("popUp_noBanner", cam, 0.8f, "REMOVE ADS?");
 		Btn("button_buyNoAds", noAds, -3, -3);
 		Btn("button_close_popUp_noAds", noAds, 3, -3);
 		sc.popUp_noBanner = noAds;
 		var noBanner = Btn("no_banner", hud, -13, 8.5f);
 		noBanner.AddComponent<Renderer>();
 		Host.Add<noBannerControl>(noBanner);
-		var rate = Panel("popUp_rateIt", cam);
+		var rate = Panel("popUp_rateIt", cam, 0.8f, "RATE THIS GAME?");
 		Btn("button_rateIt", rate, -3, -3);
 		Btn("button_close_popUp_rate", rate, 3, -3);
 		sc.popUp_rateIt = rate;
-		var rush = Panel("tutorialGroup2", cam);
+		var rush = Panel("tutorialGroup2", cam, 0.8f, "RUSH WAVE! SHOOT THEM ALL");
 		Btn("button_ok_tutorial2_rush", rush, 0, -5);
 		sc.tutorialGroup2 = rush;
 		sc.tutorialGroup = Panel("tutorialGroup", cam);
 		sc.tutorialOBJ[0] = Panel("tutorialOBJ", cam);
 		Btn("tutorial_tap", sc.tutorialOBJ[0], 0, 0);
-		se.popUp_tutorial_boss = Panel("popUp_tutorial_boss", cam);
+		se.popUp_tutorial_boss = Panel("popUp_tutorial_boss", cam, 0.8f, "BOSS! KILL IT TO CLEAR THE DAY");
 		Btn("button_ok_tutorial_boss", se.popUp_tutorial_boss, 0, -5);
-		se.pupUp_tutorial_enemy = Panel("pupUp_tutorial_enemy", cam, 0.7f);
+		se.pupUp_tutorial_enemy = Panel("pupUp_tutorial_enemy", cam, 0.7f, "NEW ZOMBIE!");
 		Btn("button_ok_tutorial_enemy", se.pupUp_tutorial_enemy, 0, -5);
 
 		// Effects and the explosions the gun, grenade and retry make.
@@ -286,10 +294,11 @@ public static class BattleScene
 		return t;
 	}
 
-	// A popup in front of the HUD, hidden at start.
-	static GameObject Panel(string name, GameObject cam, float z = 0.8f)
+	// A popup in front of the HUD, hidden at start; title: its printed heading, so `screen` shows it is open.
+	static GameObject Panel(string name, GameObject cam, float z = 0.8f, string title = null)
 	{
 		var p = Host.Obj(name, cam, 0, 0, z);
+		if (title != null) Txt("title", p, 0, 4, title);
 		p.SetActive(false);
 		return p;
 	}

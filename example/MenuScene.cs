@@ -135,10 +135,11 @@ public static class MenuScene
 		}
 		m.gunLevelParticle = Engine.Prefab(Host.Obj("gunLevelParticle"));
 
-		// The earn-by-video offer (its buttons[0] is the offer button).
+		// The earn-by-video offer (its buttons[0] is the offer button, inside the group buttons[4] that earnMoney hides).
 		var earn = Host.Add<earnControl_main>(Host.Obj("earnManagerMain", gui));
 		earn.buttons = new GameObject[6];
-		earn.buttons[0] = B(earn.gameObject, "button_earnMoneyVideo", 5)[0];
+		earn.buttons[4] = Host.Obj("earnVideo", earn.gameObject);
+		earn.buttons[0] = B(earn.buttons[4], "button_earnMoneyVideo", 5)[0];
 
 		// menus[2]: the item shop with its tabs shopMenu[0] items, [1] abilities, [2] bank.
 		var itemMenu = P("menu_item", gui);
@@ -147,8 +148,9 @@ public static class MenuScene
 		B(m.shopMenu[0], "menu1_item menu2_item menu3_item menu4_item menu5_item menu6_item menu7_item menu8_item");
 		m.itemPrice = Enumerable.Range(0, 8).Select(i => T("itemPrice", m.shopMenu[0])).ToArray();
 		m.etcItems = B(m.shopMenu[1], "menu1_etc menu2_etc menu3_etc menu4_etc menu5_etc menu6_etc menu7_etc menu0_etc");
+		// menu8_etc buys the magazine as menu7_etc does, so it sits in that row and hides with it when maxed.
 		B(m.shopMenu[1], "menu8_etc menu_item_help1 menu_item_help2 menu_item_help3 menu_item_help4 menu_item_help5 " +
-			"menu_item_help6 menu_item_help7 menu_item_help8");
+			"menu_item_help6 menu_item_help7 menu_item_help8")[0].transform.parent = m.etcItems[6].transform;
 		B(m.shopMenu[2], "menu1_bank menu2_bank menu3_bank menu4_bank menu5_bank menu6_bank menu7_bank menu8_bank menu9_bank menu10_bank");
 		m.text_removeAds = TG("text_removeAds", m.shopMenu[2]);
 		m.text_removeAds.SetActive(false);

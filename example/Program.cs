@@ -30,6 +30,7 @@ public static class Program
 
 		Scenes.RegisterAll();
 		Commands.Start();
+		if (Engine.QuitRequested) Console.WriteLine("(the game quit)");
 		string line;
 		while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
 			if (!Commands.Run(line, Console.Out)) break;

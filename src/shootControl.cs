@@ -290,7 +290,6 @@ public class shootControl : MonoBehaviour
 		
 		muzzleFlashOBJ.SetActive(false);
 		fireLight.SetActive(false);
-		text_ammo();
 		itemUpdate();
 		// The round always starts with at least 10 rounds in the clip.
 		if(ammo_clip == 0)ammo_clip = 10;
@@ -301,6 +300,7 @@ public class shootControl : MonoBehaviour
 			noReload = true;
 			ammo_total=ammo_total +100;
 		}
+		text_ammo();
 		
 		icon_gunPan.renderer.material.mainTexture = icon_guns[selectWeapon];
 		audio.clip = gunSounds[selectWeapon];

@@ -101,14 +101,14 @@ public class ExtrasTests
 
 	// Day 20: the menu offers a video for money on the equipped gun when short. Day 5 with the pistol owned: the
 	// player dies, a video on the retry screen pays gold; after "no" the round's clear popup stamps the rank letter
-	// (D4) and offers a video for gold again.
+	// (D4) and offers a video for gold again. Each video pays once (a second tap finds its button hidden).
 	[Fact]
 	public void D3_D4_MenuRetryAndRoundEndVideosPayAndTheRankIsStamped()
 	{
 		var prefs = NewPrefs();
 		Save(prefs, () => Data.save_days(20));
 		Start(prefs);
-		Run("wait 1", "tap location_weaponShop", "wait 1", "tap button_earnMoneyVideo", "wait 1");
+		Run("wait 1", "tap location_weaponShop", "wait 1", "tap button_earnMoneyVideo", "wait 1", "tap button_earnMoneyVideo", "wait 1");
 		Assert.Equal(new[] { "5,000", "2000$" }, new[] { Text("text_money"), GameObject.Find("earnManagerMain").GetComponent<earnControl_main>().text_earn[0].text });
 		Assert.Equal(1, PlayerPrefs.GetInt(MoneyVideos));
 		Assert.Equal(0, Engine.Errors);
@@ -118,7 +118,7 @@ public class ExtrasTests
 		Start(prefs);
 		Run("wait 1", "tap location_1", "tap button_enter", "tap button_play", "wait 1");
 		for (int i = 0; i < 120 && GameObject.Find("menu_retry") == null; i++) Run("wait 0.5");
-		Run("wait 0.2", "tap button_earnGold_purchase", "wait 1");
+		Run("wait 0.2", "tap button_earnGold_purchase", "wait 1", "tap button_earnGold_purchase", "wait 1");
 		Assert.Equal(new[] { "6", "3G" }, new[] { Text("text_goldCount"), GameObject.Find("purchase_goldManager").GetComponent<earnControl_purchase>().text_earn[0].text });
 		Run("tap button_no_retry");
 		var rank = Shoot.rankOBJ.transform;
@@ -126,7 +126,7 @@ public class ExtrasTests
 		for (int i = 0; i < 60; i++) { Engine.Step(); largest = Math.Max(largest, rank.localScale.x); }
 		Assert.True(largest > 3);
 		Assert.Equal(Vector3.one, rank.localScale);
-		Run("tap button_earnGoldVideo", "wait 1");
+		Run("tap button_earnGoldVideo", "wait 1", "tap button_earnGoldVideo", "wait 1");
 		Assert.Equal(10, Data.gold);
 		Assert.Equal("4G", GameObject.Find("earnManager").GetComponent<earnControl>().text_earn[0].text);
 		Assert.Equal(0, Engine.Errors);
