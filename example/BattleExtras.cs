@@ -1,6 +1,6 @@
 // Stand-in for the battle scene data of the extra jobs (grenade, thrown objects, first-day tutorial, desktop play),
-// added by BattleScene.Build: the thrower enemy and its axe, the tutorial's prompts and practice enemies, the
-// grenade's power and the scene's pcOnly setting, in plain working form.
+// added by BattleScene.Build: the thrower enemy and its axe, the tutorial's prompts and practice enemies and the
+// scene's pcOnly setting, in plain working form.
 using UnityEngine;
 using SpriteFactory;
 
@@ -9,8 +9,7 @@ public static class BattleExtras
 	// thrower: a plain enemy prefab (BattleScene.Enemy) that becomes the axe thrower, among the enemies from day 2.
 	public static void Build(shootControl sc, spawn_enemy se, GameObject thrower)
 	{
-		// A grenade kills the day-0 zombies (health 100) near it; desktop play is on where the device is a Desktop.
-		sc.bombPower = 100;
+		// Desktop play is on where the device is a Desktop.
 		sc.pcOnly = true;
 		// The launcher's shell starts big and shrinks (15 a second) until it bursts at 0.3 s; each gift card shows its prize.
 		sc.grenade_launcher.transform.localScale = new Vector3(5, 5, 1);

@@ -1,8 +1,9 @@
 // Stand-in for the Unity battle scene "gameScene" and its prefabs (enemies, bosses, items, explosions, guns in
 // Resources), built in code: the objects the scripts find by name or tag, the components they fetch, and the
 // inspector data the battle needs in plain working form. The world: enemies walk +z from the enemy line (z 0)
-// to z 15; the orthographic Main Camera stands at z 25 looking back along -z, its HUD and popups are children
-// at local z 1 (in front of everything), and the fire ray leaves from its middle (pivotFire).
+// to z 15, sinking to y -16 at the front; the orthographic Main Camera stands at z 25, y -6 (so it shows them all)
+// looking back along -z, its HUD and popups are children at local z 1 (in front of everything), and the fire ray
+// leaves from its middle (pivotFire).
 using System.Linq;
 using UnityEngine;
 using SpriteFactory;
@@ -14,7 +15,7 @@ public static class BattleScene
 	public static void Build()
 	{
 		Scenes.DataManager();
-		var cam = Host.Obj("Main Camera", null, 0, 0, 25);
+		var cam = Host.Obj("Main Camera", null, 0, -6, 25);
 		cam.tag = "MainCamera";
 		var camera = Host.Add<Camera>(cam);
 		camera.orthographicSize = 10;
@@ -350,6 +351,7 @@ public static class BattleScene
 		body.height = 2.8f;
 		body.radius = 0.6f;
 		var ec = Host.Add<enemyControl>(e);
+		ec.health = 7;
 		var spr = Host.Obj("sprite", e);
 		spr.AddComponent<Renderer>();
 		var sprite = Host.Add<Sprite>(spr);
@@ -397,7 +399,7 @@ public static class BattleScene
 		{
 			ec.isBoss = true;
 			ec.chScale = 1.4f;
-			ec.health = 1000 + 500 * (kind - 3);
+			ec.health = 70 + 35 * (kind - 3);
 			ec.power = 20;
 			ec.bossGoldReward = 3;
 			ec.forwardSpeed = 1;

@@ -82,8 +82,19 @@ public static class Commands
 				var tm = go.GetComponent<TextMesh>();
 				var p = go.transform.position;
 				var s = Engine.ScreenPointOf(go);
-				output.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0}: {1}{2} at ({3:0.##}, {4:0.##}, {5:0.##}) screen ({6:0}, {7:0})",
-					go.name, go.activeInHierarchy ? "active" : "inactive", tm != null ? " text \"" + tm.text + "\"" : "", p.x, p.y, p.z, s.x, s.y));
+				var l = go.transform.localScale;
+				// Local rotation as Unity's euler angles (0..360; y, then x, then z).
+				var q = go.transform.localRotation;
+				float Deg(double rad) => (float)Math.Round((rad * 180 / Math.PI + 360) % 360, 2) % 360;
+				var r = go.GetComponent<Renderer>();
+				output.WriteLine(string.Format(CultureInfo.InvariantCulture,
+					"{0}: {1}{2} at ({3:0.##}, {4:0.##}, {5:0.##}) screen ({6:0}, {7:0}) scale ({8:0.###}, {9:0.###}, {10:0.###}) rotation ({11:0.##}, {12:0.##}, {13:0.##}){14}",
+					go.name, go.activeInHierarchy ? "active" : "inactive", tm != null ? " text \"" + tm.text + "\"" : "", p.x, p.y, p.z, s.x, s.y,
+					l.x, l.y, l.z, Deg(Math.Asin(Math.Clamp(2 * (q.w * q.x - q.y * q.z), -1, 1))),
+					Deg(Math.Atan2(2 * (q.w * q.y + q.x * q.z), 1 - 2 * (q.x * q.x + q.y * q.y))),
+					Deg(Math.Atan2(2 * (q.w * q.z + q.x * q.y), 1 - 2 * (q.x * q.x + q.z * q.z))),
+					r != null ? string.Format(CultureInfo.InvariantCulture, " alpha {0:0.###} offset ({1:0.###}, {2:0.###})",
+						r.material.color.a, r.material.mainTextureOffset.x, r.material.mainTextureOffset.y) : ""));
 				break;
 			case "screen":
 				output.WriteLine("[" + Engine.SceneName + "]");

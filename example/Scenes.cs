@@ -32,8 +32,10 @@ public static class Scenes
 		d.clipAmmo = new int[22]; d.ammoPrice = new int[22];
 		for (int i = 0; i < 22; i++)
 		{
-			d.gunPower[i] = 20 + 6 * i;
-			d.gunFireRate[i] = i == 9 || i == 15 ? 1.2f : 0.3f - 0.009f * i;
+			// Within the ranges the weapon shop's stat bars draw (power 0..18.5, fire delay 0.15..0.08 s, or 1..0 s for
+			// the spread guns 6, 12, 19 and the launchers, accuracy 3.3..0.5, reload 2.5..1 s).
+			d.gunPower[i] = i == 9 || i == 15 ? 18 : 5 + 0.6f * i;
+			d.gunFireRate[i] = i == 6 || i == 9 || i == 12 || i == 15 || i == 19 ? 1 - 0.03f * i : 0.145f - 0.0028f * i;
 			d.gunAcc[i] = 3 - 0.1f * i;
 			d.gunReload[i] = 2 - 0.04f * i;
 			d.clipAmmo[i] = i == 9 || i == 15 ? 4 : 12 + 4 * i;

@@ -2,25 +2,26 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Battle camera on "Main Camera": a moving finger turns the camera (and so the gun and its fire
-/// ray) by sensivity_touch degrees per pixel. Also takes the shake and vibration messages.
+/// Battle camera on "Main Camera": a moving finger moves the camera (and so the gun and its fire
+/// ray) sideways along x, where the battle code takes the aim to be, and up and down, by
+/// sensivity_touch*moveScale world units per pixel, within limit of where it stood. Also takes the
+/// shake and vibration messages.
 /// </summary>
 public class cameraControl : MonoBehaviour
 {
 	public Vector2 sensivity_touch = new Vector2(0.15f, 0.125f);
-	public Vector2 limit = new Vector2(30, 20);
+	public float moveScale = 0.2f;
+	public Vector2 limit = new Vector2(8, 11);
 	public float shakeSec = 0.3f;
 	public float shakeSize = 0.2f;
 	public bool vibrateOn = true;
-	private Quaternion startRotation;
 	private Vector3 startPosition;
-	private float yaw;
-	private float pitch;
+	private Vector3 aim;
+	private Vector3 shake;
 	private float shakeTime;
 
 	void Start()
 	{
-		startRotation = transform.localRotation;
 		startPosition = transform.localPosition;
 		// The saved slider value 0..1 maps to 0..0.25 as in sliderControl.saveValue.
 		float senseValue = ((dataControl)GameObject.Find("dataManager").GetComponent(typeof(dataControl))).touchSense*0.25f;
@@ -33,17 +34,18 @@ public class cameraControl : MonoBehaviour
 		{
 			if(Input.GetTouch(i).phase == TouchPhase.Moved && Time.timeScale > 0)
 			{
-				yaw = Mathf.Clamp(yaw+Input.GetTouch(i).deltaPosition.x*sensivity_touch.x, -limit.x, limit.x);
-				pitch = Mathf.Clamp(pitch-Input.GetTouch(i).deltaPosition.y*sensivity_touch.y, -limit.y, limit.y);
-				transform.localRotation = startRotation*Quaternion.Euler(pitch, yaw, 0);
+				aim.x = Mathf.Clamp(aim.x+Input.GetTouch(i).deltaPosition.x*sensivity_touch.x*moveScale, -limit.x, limit.x);
+				aim.y = Mathf.Clamp(aim.y+Input.GetTouch(i).deltaPosition.y*sensivity_touch.y*moveScale, -limit.y, limit.y);
 			}
 		}
 		if(shakeTime > 0)
 		{
-			shakeTime -= Time.deltaTime;
-			if(shakeTime > 0) transform.localPosition = startPosition+new Vector3(Random.Range(-shakeSize, shakeSize), Random.Range(-shakeSize, shakeSize), 0);
-			else transform.localPosition = startPosition;
+			// Stopped time (pause, tutorial popups) ends the shake, so the paused popups stand still.
+			shakeTime = Time.timeScale > 0 ? shakeTime-Time.deltaTime : 0;
+			shake = shakeTime > 0 ? new Vector3(Random.Range(-shakeSize, shakeSize), Random.Range(-shakeSize, shakeSize), 0) : Vector3.zero;
 		}
+		// aim is along the camera's own right and up.
+		transform.localPosition = startPosition+transform.localRotation*(aim+shake);
 	}
 
 	public void vibrate_cam()

@@ -44,6 +44,8 @@ public class gasTankControl : MonoBehaviour
 		Vector3 scaleY   = bomb_GG.transform.localScale;
 		scaleY.y         = scaleYTemp;
 		bomb_GG.transform.localScale = scaleY;
+		shootControl shootControlS = (shootControl)GameObject.Find("Main Camera").GetComponent(typeof(shootControl));
+		shootControlS.blastDamage(bomb_GG.transform.position, range1, shootControlS.gasTankPower);
 	}
 
 

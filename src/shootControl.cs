@@ -1423,6 +1423,7 @@ public class shootControl : MonoBehaviour
 		cloneScale.x = cloneScale.x*bombSize;
 		cloneScale.y = cloneScale.y*bombSize;
 		clone.transform.localScale = cloneScale;
+		blastDamage(clone.transform.position, bombSize, launcherPower);
 		if(hit.collider.gameObject.tag == "throw") Destroy(hit.collider.gameObject);
 	}
 	
@@ -1437,6 +1438,7 @@ public class shootControl : MonoBehaviour
 		transz = valueConvert2(transz,0,12);
 		var clone = (GameObject)Instantiate(bomb_launcher, new Vector3(transx,hit.point.y+1.5f,transz+0.1f),transform.rotation);
 		var bombSize = Mathf.Clamp(transz*0.15f,0.5f,5f);
+		blastDamage(clone.transform.position, bombSize, launcherPower);
 		Vector3 cloneScale = clone.transform.localScale;
 		Vector3 clonePosition = clone.transform.position;
 		// Three height bands. Below 0.6 (and above -10) the explosion is full size and raised 1.5.
@@ -1471,6 +1473,17 @@ public class shootControl : MonoBehaviour
 		clone.transform.localScale = cloneScale;
 		clonePosition.y = 2.56f;
 		clone.transform.position = clonePosition;
+	}
+	
+	/// <summary>
+	/// A launcher shell's or gas tank's blast: the zombies within range of its centre, in x and in
+	/// depth, take its power as the grenade's blast gives them bombPower.
+	/// </summary>
+	public virtual void blastDamage(Vector3 center, float range, float power){
+		foreach(var enemyTag in new string[]{"enemy1", "enemy_boss"})
+			foreach(var enemy in GameObject.FindGameObjectsWithTag(enemyTag))
+				if(Mathf.Abs(enemy.transform.position.x-center.x) < range && Mathf.Abs(enemy.transform.position.z-center.z) < range)
+					((enemyControl)enemy.GetComponent(typeof(enemyControl))).healthMinus(power);
 	}
 	
 	public virtual void shot(){

@@ -31,6 +31,9 @@ public class BattleExtrasTests
 		return prefs;
 	}
 
+	static enemyControl Zombie(float x, float z) => ((GameObject)UnityEngine.Object.Instantiate(GameObject.Find("pivot_enemyLine")
+		.GetComponent<spawn_enemy>().enemys[0], new Vector3(x, 0, z), Quaternion.identity)).GetComponent<enemyControl>();
+
 	static void Gun(int gun, int tier) { Data.save_upgrade_weapon(gun, tier + 1); Data.save_equip(gun); Data.save_ammo(gun, 500); }
 
 	// Aims at the first live boss and fires until none is left.
@@ -40,20 +43,26 @@ public class BattleExtrasTests
 		if (boss) { AimAt(boss.GetComponent<enemyControl>().headOBJ); Run("press button_shoot", "wait 0.5", "release"); }
 	});
 
+	// The camera looks along -z, so a drag to the left moves the aim (and the grenade) to +x.
 	[Fact]
-	public void C5_AGrenadeKillsTheZombiesNearItAndTheLauncherFiresShells()
+	public void C5_GrenadesLandWhereTheDragMovedTheAimAndALauncherShellKillsWhatItHits()
 	{
 		ToBattle(1, () => Gun(7, 4));
-		WaitFor(() => Tagged("enemy1").Count(e => e.transform.position.z > 5 && Math.Abs(e.transform.position.x) < 4) >= 2, 20);
-		var near = Tagged("enemy1").Where(e => e.transform.position.z > 5 && Math.Abs(e.transform.position.x) < 4).ToArray();
-		Run("tap button_grenade", "wait 1", "tap button_grenade");
-		Assert.All(near, e => Assert.True(e.GetComponent<enemyControl>().deadCheck));
-		Assert.Equal(("3", 3), (Text("text_grenade"), Data.grenade));
-		Run("tap button_launchGrenade");
-		Assert.Single(Engine.SceneObjects(), o => o.name == "grenade_launcher(Clone)");
-		Run("wait 0.3");
+		var left = Zombie(6, 8);
+		var right = Zombie(-6, 8);
+		Run("drag -400 0", "tap button_grenade", "wait 1");
+		Assert.Equal((8f, true, false), (Shoot.grenadePositionX, left.deadCheck, right.deadCheck));
+		Run("drag 800 0", "tap button_grenade", "wait 1");
+		Assert.Equal(("3", 8f), (Text("text_grenade"), Shoot.grenadePositionX));
+		Run("wait 9", "tap button_grenade", "wait 1");
+		Assert.Equal((-8f, true), (Shoot.grenadePositionX, right.deadCheck));
+		Assert.Equal(("2", 2), (Text("text_grenade"), Data.grenade));
+		var target = Zombie(0, 12);
+		AimAt(target.gameObject);
+		int kills = Shoot.kills;
+		Run("tap button_launchGrenade", "wait 0.3");
 		Assert.Contains(Engine.SceneObjects(), o => o.name == "bomb_launcher(Clone)");
-		Assert.Equal("4", Text("text_launcher"));
+		Assert.Equal(("4", true, true), (Text("text_launcher"), target.deadCheck, Shoot.kills > kills));
 		Assert.Equal(0, Engine.Errors);
 	}
 
@@ -71,22 +80,27 @@ public class BattleExtrasTests
 		Assert.Equal((100f, "2", 2), (Player.healthValue, Text("text_healthKit"), Data.healthKit));
 	}
 
+	// The items lie at the front's height, where a zombie killed at the front drops them (y -0.07 z^2).
 	[Fact]
-	public void C7_ShotItemsGiveTheirPickupsAndAGasTankExplodes()
+	public void C7_ShotItemsGiveTheirPickupsAndAGasTankBurstKillsTheZombiesNearIt()
 	{
 		ToBattle(1);
 		var items = new[] { "item_healthKit", "item_shield", "item_gold", "item_grenade", "item_gambling", "item_powerUp", "item_money" };
-		for (int i = 0; i < items.Length; i++) UnityEngine.Object.Instantiate(EnemyItem(items[i]), new Vector3(0, 0, 22 - i), Quaternion.identity);
+		for (int i = 0; i < items.Length; i++) UnityEngine.Object.Instantiate(EnemyItem(items[i]), new Vector3(0, -15.75f, 22 - i), Quaternion.identity);
+		AimAt(GameObject.Find("item_healthKit(Clone)"));
 		Run("press button_shoot", "wait 2.3", "release");
 		Assert.Equal(("4", 10f, 4, "5", 1), (Text("text_healthKit"), Player.armorValue, Data.gold, Text("text_grenade"), Data.gamblingCheck));
 		Assert.True(Shoot.powerUpSec > 0);
 		Assert.Equal(Shoot.itemMoneyValue, Shoot.incom_money);
-		var tank = UnityEngine.Object.Instantiate(GameObject.Find("item_manager").GetComponent<itemControl>().items[0], new Vector3(0, 0, 20), Quaternion.identity);
+		var tank = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("item_manager").GetComponent<itemControl>().items[0], new Vector3(0, -2.52f, 6), Quaternion.identity);
+		AimAt(tank);
+		var zombie = Zombie(-1.6f, 5.5f);
 		Run("press button_shoot");
 		for (int i = 0; i < 180 && tank; i++) Engine.Step();
 		Run("release");
 		Assert.False(tank);
 		Assert.Contains(Engine.SceneObjects(), o => o.name == "gasTankBomb(Clone)");
+		Assert.True(zombie.deadCheck);
 	}
 
 	[Fact]
@@ -141,11 +155,16 @@ public class BattleExtrasTests
 	}
 
 	[Fact]
-	public void C14_PauseSettingsAndTheSliderValueIsSavedAndShownNextBattle()
+	public void C14_PauseStopsTheShakeAndTheSettingsAndTheSliderValueAreSaved()
 	{
 		ToBattle(1);
+		// A blast's shake, then the pause: the camera goes back to rest and its popup stands still.
+		GameObject.Find("Main Camera").SendMessage("vibrate_cam");
 		Run("tap button_pause");
-		Assert.Equal((0f, true), (Time.timeScale, Shoot.popUp_pause.activeSelf));
+		var at = Shoot.popUp_pause.transform.position;
+		Run("wait 0.5");
+		Assert.Equal((0f, true, new Vector3(0, -6, 25), at), (Time.timeScale, Shoot.popUp_pause.activeSelf,
+			GameObject.Find("Main Camera").transform.position, Shoot.popUp_pause.transform.position));
 		Run("tap button_vibrate", "tap button_fx", "tap button_sound", "drag sliderButton 100 0");
 		Assert.Equal(("(NORMAL)", 0, 0, 0f), (Text("puase_menus3"), Data.postFX, PlayerPrefs.GetInt("niiekjjfio_oii893"), AudioListener.volume));
 		var x = Engine.ScreenPointOf(GameObject.Find("sliderButton")).x;

@@ -51,7 +51,7 @@ public class BattleTests
 		ToBattle();
 		Run("press button_shoot", "wait 1", "release");
 		int fired = 12 - int.Parse(Text("text_ammoClip"));
-		Assert.InRange(fired, 2, 5);
+		Assert.InRange(fired, 6, 8);
 		Run("tap button_reload", "wait 2.5");
 		Assert.Equal(new[] { "12", (288 - fired).ToString() }, new[] { Text("text_ammoClip"), Text("text_ammoTotal") });
 		Run("tap button_buyAmmo");

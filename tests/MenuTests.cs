@@ -62,12 +62,15 @@ public class MenuTests
 		var prefs = NewPrefs();
 		New(prefs);
 		Data.save_gold(97);
-		Run("tap location_weaponShop", "wait 0.5", "tap button_upgrade", "tap button_buy_gun", "wait 1.5", "tap icon_weapon3", "wait 0.5");
+		Run("tap location_weaponShop", "wait 0.5");
 		var m = GameObject.Find("mainGUI").GetComponent<mainMenuControl>();
+		float[] Bars() => new[] { m.bar_gunPower, m.bar_fireRate, m.bar_gunAcc, m.bar_reload }.Select(b => b.localScale.x).ToArray();
+		var pistol = Bars();
+		Run("tap button_upgrade", "tap button_buy_gun", "wait 1.5", "tap icon_weapon3", "wait 0.5");
 		Assert.Equal(new[] { "2,000", "UZI", "UNLOCK(L. 1)", "G30+15", "20", "0", "$700" }, Texts("text_money", "etcItem_Text15",
 			"text_buy", "text_buyPrice", "text_clipAmmo", "text_wholeAmmo", "text_ammoPrice"));
-		Assert.InRange(m.bar_gunPower.localScale.x, 0.01f, 1f);
-		Assert.InRange(m.bar_gunAcc.localScale.x, 0.01f, 1f);
+		// Each stat bar is drawn within its frame, and differs from the pistol's.
+		Assert.All(Bars().Zip(pistol), b => { Assert.InRange(b.First, 0.01f, 1f); Assert.NotEqual(b.Second, b.First); });
 		Run("tap button_upgrade", "tap button_buy_gun", "wait 1.5", "tap button_equip", "tap button_ammo", "wait 0.5");
 		Assert.Equal(new[] { "55", "1,300", "EQUIPPED", "25", "$2,000" }, Texts("text_gold", "text_money", "equipCheck", "text_wholeAmmo", "text_buyPrice"));
 		Data.save_money(700);

@@ -6,7 +6,8 @@ namespace UnityEngine
 		public Color color { get; set; } = Color.white;
 		public Texture mainTexture { get; set; }
 		public int renderQueue { get; set; } = 2000;
-		public void SetTextureOffset(string propertyName, Vector2 offset) { }
+		public Vector2 mainTextureOffset { get; set; }
+		public void SetTextureOffset(string propertyName, Vector2 offset) { if (propertyName == "_MainTex") mainTextureOffset = offset; }
 	}
 
 	public class Renderer : Component

@@ -138,6 +138,12 @@ namespace UnityEngine
 
 	public static class Cursor
 	{
-		public static void SetCursor(Texture2D texture, Vector2 hotspot, CursorMode cursorMode) { }
+		public static Texture2D texture { get; private set; }
+		public static Vector2 hotspot { get; private set; }
+		public static CursorMode mode { get; private set; }
+		public static void SetCursor(Texture2D texture, Vector2 hotspot, CursorMode cursorMode)
+		{
+			Cursor.texture = texture; Cursor.hotspot = hotspot; mode = cursorMode;
+		}
 	}
 }
