@@ -1292,12 +1292,13 @@ public class dataControl : MonoBehaviour
 	}
 
 	/// <summary>
-	/// This converts the number with ToString, which follows the current culture, and substitutes
-	/// each character through encryptStr. Characters without a mapping add null, which drops them,
-	/// so formats using "," or "E" lose characters and will not read back correctly.
+	/// This converts the number with the invariant culture's ToString, so the decimal point and minus
+	/// sign stay "." and "-" on any device, and substitutes each character through encryptStr.
+	/// Characters without a mapping add null, which drops them, so a format using "E" loses
+	/// characters and will not read back correctly.
 	/// </summary>
 	public string enc(float val) {
-		string temp = val.ToString();
+		string temp = val.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		// result starts as null. Concatenating null and a string gives the string, so the first
 		// character appends without a special case. A zero-length input returns null.
 		string result = null;
@@ -1320,7 +1321,7 @@ public class dataControl : MonoBehaviour
 		for(int i=0; i < temp.Length; i++) {
 			result += decryptStr(temp.Substring(i,1));
 		}
-		results = float.Parse(result);
+		results = float.Parse(result, System.Globalization.CultureInfo.InvariantCulture);
 		return results;
 	}
 	
@@ -1329,7 +1330,7 @@ public class dataControl : MonoBehaviour
 	/// dec or dec2.
 	/// </summary>
 	public string enc2(int val) {
-		string temp = val.ToString();
+		string temp = val.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		string result = null;
 		for(int i=0; i < temp.Length; i++) {
 			result += encryptStr(temp.Substring(i,1));
@@ -1350,7 +1351,7 @@ public class dataControl : MonoBehaviour
 		for(int i=0; i < temp.Length; i++) {
 			result += decryptStr(temp.Substring(i,1));
 		}
-		results = int.Parse(result);
+		results = int.Parse(result, System.Globalization.CultureInfo.InvariantCulture);
 		return results;
 	}
 

@@ -63,7 +63,7 @@ public class dcControl : MonoBehaviour
 
 		public virtual void  currentTimeSave ()
 		{
-				temps = System.DateTime.Now.ToString ();
+				temps = System.DateTime.Now.ToString (System.Globalization.CultureInfo.InvariantCulture);
 				PlayerPrefs.SetString ("sdkk993_dk_=3jd9_sd", temps);
 		}
 
@@ -80,10 +80,9 @@ public class dcControl : MonoBehaviour
 		{
 				if (salePer > 0) {
 						timeTextOBJ.SetActive (true);
-						temps = System.DateTime.Now.ToString ();
-						// Fixed substring offsets assume a DateTime.ToString layout with two-digit
-						// day at 3, hour at 11 and minute at 14; another culture format breaks the
-						// parse.
+						temps = System.DateTime.Now.ToString (System.Globalization.CultureInfo.InvariantCulture);
+						// Times are written in the invariant culture's MM/dd/yyyy HH:mm:ss on any
+						// device, so the two-digit day is at 3, the hour at 11 and the minute at 14.
 						currentDate = int.Parse (temps.Substring (3, 2));
 						currentHour = int.Parse (temps.Substring (11, 2));
 						currentMinute = int.Parse (temps.Substring (14, 2));
@@ -139,7 +138,7 @@ public class dcControl : MonoBehaviour
 				} else {
 						timeTextOBJ.SetActive (false);
 						print ("not sale");
-						temps = System.DateTime.Now.ToString ();
+						temps = System.DateTime.Now.ToString (System.Globalization.CultureInfo.InvariantCulture);
 						currentDate = int.Parse (temps.Substring (3, 2));
 						// Sales begin only on days 1 to 27 of the month, which keeps the
 						// one-day-later branch within the same month.
@@ -181,7 +180,7 @@ public class dcControl : MonoBehaviour
 						// discount is 10 to 29 percent.
 						salePer = Random.Range (10, 30);
 						PlayerPrefs.SetInt ("sdk87hh93_dk_39", salePer);
-						PlayerPrefs.SetString ("sdkk993_dk_=3jd9_sdSS", System.DateTime.Now.ToString ());
+						PlayerPrefs.SetString ("sdkk993_dk_=3jd9_sdSS", System.DateTime.Now.ToString (System.Globalization.CultureInfo.InvariantCulture));
 						popUpSaleStart [0].SetActive (true);
 						popUpSaleStart [1].GetComponent < TextMesh > ().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition (salePer, "% OFF!"));
 						popUpSaleStart [2].GetComponent < TextMesh > ().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition (salePer, "% OFF!"));

@@ -49,7 +49,7 @@ using System.Collections;
 
 			public virtual void  currentTimeSave ()
 			{
-					temps = System.DateTime.Now.ToString ();
+					temps = System.DateTime.Now.ToString (System.Globalization.CultureInfo.InvariantCulture);
 					PlayerPrefs.SetString ("sdkk993_dk_=3jd9_sd", temps);
 			}
 
@@ -59,7 +59,6 @@ using System.Collections;
 					// overwrite the stored remaining time.
 					if (leaveLogicOn) {
 							print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("sumTime : ", sumTime));
-							PlayerPrefs.SetInt ("sdkk993_dk_=3jd9", (int)sumTime);
 							dateCal ();
 					}
 			}
@@ -67,7 +66,7 @@ using System.Collections;
 			public virtual void  dateCal ()
 			{
 					if (salePer > 0) {
-							temps = System.DateTime.Now.ToString ();
+							temps = System.DateTime.Now.ToString (System.Globalization.CultureInfo.InvariantCulture);
 							currentDate = int.Parse (temps.Substring (3, 2));
 							currentHour = int.Parse (temps.Substring (11, 2));
 							currentMinute = int.Parse (temps.Substring (14, 2));
@@ -78,13 +77,12 @@ using System.Collections;
 							lastSaveMinute = int.Parse (lastDates.Substring (14, 2));
 							sumTime = PlayerPrefs.GetInt ("sdkk993_dk_=3jd9");
 							print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("sumTime First : ", sumTime));
-							// Only hour and minute differences are subtracted; the day part read
-							// above is not used, so a gap across midnight gives a negative hour
-							// term.
-							sumTime -= ((currentHour - lastSaveHour) * 3600);
+							// Each day since the last save adds 24 hours (a month end counted as after
+							// day 31), so 23:00 to 01:00 the next day subtracts 2 hours.
+							sumTime -= (((currentDate - lastSaveDate + (currentDate < lastSaveDate ? 31 : 0)) * 24 + currentHour - lastSaveHour) * 3600);
 							print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("sumTime : ", sumTime));
 							// Both branches subtract the minute difference, e.g. 10:50 to 11:05
-							// gives 3600 - (-45*60) = 900 seconds in all.
+							// gives 3600 + (-45*60) = 900 seconds in all.
 							if ((currentMinute - lastSaveMinute) > -1) {
 									sumTime -= ((currentMinute - lastSaveMinute) * 60);
 									print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("sumTime : ", sumTime));
@@ -94,6 +92,7 @@ using System.Collections;
 							}
 
 							PlayerPrefs.SetString ("sdkk993_dk_=3jd9_sd", temps);
+							PlayerPrefs.SetInt ("sdkk993_dk_=3jd9", (int)sumTime);
 							print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("sumTime Final : ", sumTime));
 							if (sumTime < 1) {
 									endLogic ();
@@ -112,7 +111,7 @@ using System.Collections;
 							}
 					} else {
 							print ("not sale");
-							temps = System.DateTime.Now.ToString ();
+							temps = System.DateTime.Now.ToString (System.Globalization.CultureInfo.InvariantCulture);
 							currentDate = int.Parse (temps.Substring (3, 2));
 							if ((currentDate > 0) && (currentDate < 28)) {
 									// After play day 59 each check starts a sale with about
@@ -160,6 +159,7 @@ using System.Collections;
 							// A new sale lasts 24 hours, stored as whole seconds.
 							sumTime = (24 * 3600);
 							PlayerPrefs.SetInt ("sdkk993_dk_=3jd9", (int)sumTime);
+							currentTimeSave ();
 							popUpSaleStart [0].SetActive (true);
 							popUpSaleStart [1].GetComponent < TextMesh > ().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition (salePer, "% OFF!"));
 							popUpSaleStart [2].GetComponent < TextMesh > ().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition (salePer, "% OFF!"));
@@ -167,10 +167,11 @@ using System.Collections;
 			}
 
 			/// <summary>
-			/// Only PlayerPrefs are cleared; salePer stays set in memory for this session.
+			/// Clears salePer and its PlayerPrefs, so Update stops counting.
 			/// </summary>
 			public virtual void  endLogic ()
 			{
+					salePer = 0;
 					PlayerPrefs.SetInt ("sdk87hh93_dk_39", 0);
 					PlayerPrefs.SetInt ("sdkk993_dk_=3jd9", 0);
 					PlayerPrefs.SetInt ("sdkk993_d94if__39__", 0);

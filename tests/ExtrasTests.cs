@@ -87,6 +87,12 @@ public class ExtrasTests
 		Assert.True(TimeSpan.Parse(Text("text_saleTime"), CultureInfo.InvariantCulture) < left);
 		Run("tap location_weaponShop");
 		Assert.Equal(new[] { "G100+50 > 80+50", "20% OFF" }, new[] { Text("text_buyPrice"), Text("text_salePer") });
+		// On a device whose dates read year first (yyyy-MM-dd, as in sv-SE) the same sale counts on.
+		var device = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+		device.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
+		CultureInfo.CurrentCulture = device;
+		try { Start(prefs); Run("wait 1"); Assert.InRange(TimeSpan.Parse(Text("text_saleTime"), CultureInfo.InvariantCulture).TotalHours, 21.9, 22.01); }
+		finally { CultureInfo.CurrentCulture = CultureInfo.InvariantCulture; }
 
 		// 25 hours after its start the sale is over: no countdown, no tags, full prices.
 		Save(prefs, () => { PlayerPrefs.SetString(SaleStart, Ago(25)); Data.save_days(1); });

@@ -1,4 +1,5 @@
 // A1-A6: start, progress, reset and the start checks, driven through the host's scenes and typed commands.
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 using static TestGame;
@@ -31,6 +32,12 @@ public class StartTests
 		Start(prefs, 2);
 		Run("wait 1");
 		Assert.Equal(new[] { "0", "4", "3,000" }, new[] { Text("text_gold"), Text("text_healthKit"), Text("text_money") });
+		// On a device with a decimal comma (as in de-DE) the saved touch sensitivity reads back as written.
+		var device = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+		device.NumberFormat.NumberDecimalSeparator = ",";
+		CultureInfo.CurrentCulture = device;
+		try { prefs = NewPrefs(); Start(prefs); Run("quit"); Start(prefs); Assert.Equal(0.46f, Data.touchSense); }
+		finally { CultureInfo.CurrentCulture = CultureInfo.InvariantCulture; }
 	}
 
 	[Fact]
