@@ -129,7 +129,7 @@ public class cardGamblingControl : MonoBehaviour
 		{
 			_randCard = 1;
 		}
-		else if (_randVar1 > 76 && _randVar1 < 81)
+		else if (_randVar1 > 76 && _randVar1 < 82)
 		{
 			_randCard = 2;
 		}
@@ -157,7 +157,7 @@ public class cardGamblingControl : MonoBehaviour
 		{
 			_randCard = 7;
 		}
-		else if (_randVar1 > 123 && _randVar1 < 127)
+		else if (_randVar1 > 123 && _randVar1 < 128)
 		{
 			_randCard = 8;
 		}

@@ -193,9 +193,8 @@ audio.Play();
 		
 		
 		
-			// Credits earnMoneyValue as gold, so the gold amount follows whatever money value was
-			// last set.
-			dataControlS.save_gold(earnMoneyValue);
+			// Credits earnGoldValue, the gold amount the offer chose.
+			dataControlS.save_gold(earnGoldValue);
 		
 				
 		
@@ -203,7 +202,7 @@ audio.Play();
 		
 		yield return new WaitForSeconds(0.5f);
 		
-		text_earn[0].text = (earnMoneyValue+"$");
+		text_earn[0].text = (earnGoldValue+"G");
 
 audio.Play();
 		audio.Play();

@@ -126,7 +126,7 @@ audio.Play();
  	public IEnumerator earn_faceBook () {
  		
  		// Disabling the collider blocks repeated taps while the delay runs.
- 		buttons[3].collider.enabled = false;
+ 		buttons[5].collider.enabled = false;
  		
 		yield return new WaitForSeconds(0.5f);
 		

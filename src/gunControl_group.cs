@@ -38,6 +38,7 @@ public class gunControl_group : MonoBehaviour
 	public Transform gunPanPivot_recommend;
 
 	public GameObject clone;
+	public GameObject clone_equip;
 	
 	/// <summary>
 	/// value1 is the category, value2 the index, value3 turns the animation on, and value4 0 means
@@ -45,9 +46,10 @@ public class gunControl_group : MonoBehaviour
 	/// </summary>
 	public virtual void  gunChange_play ( int value1   , int value2   , bool value3   , int value4   )
 {
-		// Only value4 0 removes the current clone first; any other value leaves that object in the
-		// scene and only replaces the reference.
-		if (value4 == 0) Destroy(clone);
+		// Only value4 0 removes the shown models first; any other value keeps the equipped model in
+		// the scene beside the recommended one, as clone_equip.
+		if (value4 == 0) { Destroy(clone); Destroy(clone_equip); }
+		else clone_equip = clone;
 				
 		// value2 must be below the chosen array's length or this throws IndexOutOfRangeException;
 		// a value1 outside 0 to 21 spawns nothing and keeps the old clone. The spawn position here
@@ -96,9 +98,10 @@ public class gunControl_group : MonoBehaviour
 
 /// <summary>
 /// Shows a model in the main slot, unscaled. It always removes the previous clone when value1 is 0
-/// to 21.
+/// to 21, and the equipped model kept by gunChange_play.
 /// </summary>
 public virtual void  gunChange ( int value1   , int value2   , bool value3   ){
+		Destroy(clone_equip);
 		if(value1 == 0)
 		{
 			Destroy(clone);
@@ -223,6 +226,7 @@ public virtual void  gunChange ( int value1   , int value2   , bool value3   ){
 
 public virtual void  destroyGun (){
 	Destroy(clone);
+	Destroy(clone_equip);
 }
 
 public virtual void Main (){}

@@ -63,20 +63,19 @@ public class gunDragControl : MonoBehaviour {
 		if(mapMoveOn){
 			for (int i = 0; i<Input.touchCount; i++) {
 
-					// The phase is tested for touch i, but positions are always read from the
-					// first touch.
+					// Each touch's phase and data are read from touch i.
 					if(Input.GetTouch(i).phase == TouchPhase.Began){
-						startPosition = Input.GetTouch(0).position;
+						startPosition = Input.GetTouch(i).position;
 					}
 					else if(Input.GetTouch(i).phase == TouchPhase.Moved){
 
-						currentPosition = Input.GetTouch(0).position;
-						movePosition = Input.GetTouch(0).deltaPosition;
+						currentPosition = Input.GetTouch(i).position;
+						movePosition = Input.GetTouch(i).deltaPosition;
 						print(currentPosition.x);
 
 						if(Mathf.Abs(movePosition.y) > 0.1f && currentPosition.x < resolutionX){
 							mapsOBJ.position = new Vector3(mapsOBJ.position.x, mapsOBJ.position.y + (movePosition.y * mapMoveSpeed), mapsOBJ.position.z);
-							accelTemp = Input.GetTouch(0).deltaPosition.y;
+							accelTemp = Input.GetTouch(i).deltaPosition.y;
 						}
 
 						if(mapsOBJ.localPosition.y < mapMoveLimitY.x){
@@ -92,10 +91,11 @@ public class gunDragControl : MonoBehaviour {
 							mainMenuControlS.touchOn = false;
 						}
 					}
-					else if(Input.GetTouch(i).phase == TouchPhase.Ended){
+					else if(Input.GetTouch(i).phase == TouchPhase.Ended || Input.GetTouch(i).phase == TouchPhase.Canceled){
 						// The last drag delta becomes fling speed, clamped to ±2. A delta of 30
-						// gives 1.5.
+						// gives 1.5. It is used once, so a later tap adds none.
 						accel += Mathf.Clamp((accelTemp * 0.05f), -2, 2);
+						accelTemp = 0;
 						StartCoroutine ( delayOn() );
 					}
 			}

@@ -577,9 +577,9 @@ public partial class mainMenuControl : MonoBehaviour {
 				else if (hits.collider.name == "location_sale"){
 					mapDragControl2S.mapMoveOn = false;
 					popUpLimitedPack(0);
-					// This looks the object up by name. If it is already hidden on a later tap,
-					// Find returns null and the call throws.
-					if(dataControlS.days < 10) GameObject.Find("text_remove_ads__").SetActive(false);
+					// This looks the object up by name; once hidden, a later tap finds nothing to
+					// hide.
+					if(dataControlS.days < 10 && GameObject.Find("text_remove_ads__")) GameObject.Find("text_remove_ads__").SetActive(false);
 					
 					audio_click.Play();
 					
@@ -971,14 +971,14 @@ public partial class mainMenuControl : MonoBehaviour {
 						}else{
 							
 							if(selectWeapon < 2){
-								// The unlock check scales the price by gunUnlockPriceMult and then
-								// by 0.99. For example, a price of 1000 with a multiplier of 1.5
-								// must be covered by 1485.
-								if((dataControlS.gunPrice[selectWeapon] * dataControlS.gunUnlockPriceMult * 0.99f) <= dataControlS.money){
+								// The unlock check scales the price by gunUnlockPriceMult, as the buy
+								// charges it. For example, a price of 1000 with a multiplier of 1.5
+								// must be covered by 1500.
+								if((int)(dataControlS.gunPrice[selectWeapon] * dataControlS.gunUnlockPriceMult) <= dataControlS.money){
 									popUp_buy_gun[0].SetActive(true); 
 									popUp_buy_gun[1].GetComponent<TextMesh>().text = "UNLOCK & BUY GUN?";
 								}else{
-									popUp_noGold_("NOT ENOUGH MONEY!", (int)((dataControlS.gunPrice[selectWeapon] * dataControlS.gunUnlockPriceMult * 0.99f) - dataControlS.money), " $ MORE.", 0,140000,4);
+									popUp_noGold_("NOT ENOUGH MONEY!", (int)(dataControlS.gunPrice[selectWeapon] * dataControlS.gunUnlockPriceMult) - dataControlS.money, " $ MORE.", 0,140000,4);
 								}
 							}else if(selectWeapon >= dcControlS.lowerSaleWeapon){
 								// For sale weapons, the unlock cost is the sale price plus the
@@ -993,11 +993,11 @@ public partial class mainMenuControl : MonoBehaviour {
 								}
 								
 							}else{
-								if((dataControlS.gunPrice[selectWeapon] * dataControlS.gunUnlockPriceMult * 0.99f) <= dataControlS.gold){
+								if((int)(dataControlS.gunPrice[selectWeapon] * dataControlS.gunUnlockPriceMult) <= dataControlS.gold){
 									popUp_buy_gun[0].SetActive(true); 
 									popUp_buy_gun[1].GetComponent<TextMesh>().text = "UNLOCK & BUY GUN?";
 								}else{
-									popUp_noGold_("NOT ENOUGH GOLD!", (int)((dataControlS.gunPrice[selectWeapon] * dataControlS.gunUnlockPriceMult * 0.99f) - dataControlS.gold), " GOLD MORE.", 1,375,1);
+									popUp_noGold_("NOT ENOUGH GOLD!", (int)(dataControlS.gunPrice[selectWeapon] * dataControlS.gunUnlockPriceMult) - dataControlS.gold, " GOLD MORE.", 1,375,1);
 								}
 							}
 						}
@@ -1063,7 +1063,7 @@ public partial class mainMenuControl : MonoBehaviour {
 						}else{
 							
 							if(selectWeapon <2){
-								// This charges the unlock price without the 0.99 factor, truncated
+								// This charges the unlock price the check above covers, truncated
 								// by the int cast. For example, a price of 1000 with a multiplier
 								// of 1.5 charges 1500.
 								dataControlS.save_money( (int)((-dataControlS.gunPrice[selectWeapon]) * dataControlS.gunUnlockPriceMult));

@@ -109,9 +109,8 @@ public class mapDragControl : MonoBehaviour {
 				
 				if (Input.GetTouch(i).phase == TouchPhase.Began) {
 
-					// Always reads touch 0, not touch i, so a second finger acts on the first
-					// finger's data.
-					startPosition = Input.GetTouch(0).position;
+					// Reads touch i, so each finger acts on its own data.
+					startPosition = Input.GetTouch(i).position;
 
 				}
 
@@ -119,7 +118,7 @@ public class mapDragControl : MonoBehaviour {
 				else if (Input.GetTouch(i).phase == TouchPhase.Moved) {
 					
 
-				movePosition=Input.GetTouch(0).deltaPosition;
+				movePosition=Input.GetTouch(i).deltaPosition;
 					Vector3 position =mapsOBJ.position;
 					position.x =mapsOBJ.position.x + movePosition.x* mapMoveSpeed;
 					mapsOBJ.position=position;
@@ -166,10 +165,10 @@ public class mapDragControl : MonoBehaviour {
 				}
 
 
-				else if (Input.GetTouch(i).phase == TouchPhase.Ended) {
+				else if (Input.GetTouch(i).phase == TouchPhase.Ended || Input.GetTouch(i).phase == TouchPhase.Canceled) {
 
-					// Taps are re-enabled 0.1 seconds after release, so the lift-off of a drag is
-					// not taken as a tap.
+					// Taps are re-enabled 0.1 seconds after release or a cancel, so the lift-off of a
+					// drag is not taken as a tap.
 					StartCoroutine(delayOn());
 				}
 

@@ -110,8 +110,8 @@ public class mapDragControl2 : MonoBehaviour {
 					
 
 					
-					// Touch 0 is read whatever i is, so only the first finger steers.
-					startPosition = Input.GetTouch(0).position;
+					// Touch i is read, so each finger steers with its own data.
+					startPosition = Input.GetTouch(i).position;
 					
 
 					
@@ -122,7 +122,7 @@ public class mapDragControl2 : MonoBehaviour {
 					
 
 					
-					movePosition=Input.GetTouch(0).deltaPosition;
+					movePosition=Input.GetTouch(i).deltaPosition;
 					Vector3 position =mapsOBJ.position;
 					position.x =mapsOBJ.position.x + movePosition.x* mapMoveSpeed;
 					mapsOBJ.position=position;
@@ -168,11 +168,11 @@ public class mapDragControl2 : MonoBehaviour {
 				}
 				
 				
-				else if (Input.GetTouch(i).phase == TouchPhase.Ended) {
+				else if (Input.GetTouch(i).phase == TouchPhase.Ended || Input.GetTouch(i).phase == TouchPhase.Canceled) {
 					
 
 					
-					// Taps come back 0.1 seconds after the finger lifts.
+					// Taps come back 0.1 seconds after the finger lifts or the touch is cancelled.
 					StartCoroutine(delayOn());
 					
 				}

@@ -48,7 +48,7 @@ public class mapDragControl3 : MonoBehaviour {
 					
 
 					
-					startPosition = Input.GetTouch(0).position;
+					startPosition = Input.GetTouch(i).position;
 					
 					
 				}
@@ -58,7 +58,7 @@ public class mapDragControl3 : MonoBehaviour {
 					
 
 					
-					movePosition=Input.GetTouch(0).deltaPosition;
+					movePosition=Input.GetTouch(i).deltaPosition;
 					
 					Vector3 position =mapsOBJ.position;
 					position.x =mapsOBJ.position.x + movePosition.x* mapMoveSpeed;
@@ -73,7 +73,7 @@ public class mapDragControl3 : MonoBehaviour {
 						
 					}
 					
-					accelTemp=Input.GetTouch(0).deltaPosition.x;
+					accelTemp=Input.GetTouch(i).deltaPosition.x;
 					
 					
 					
@@ -81,13 +81,14 @@ public class mapDragControl3 : MonoBehaviour {
 				
 								
 									
-				else if (Input.GetTouch(i).phase == TouchPhase.Ended) {
+				else if (Input.GetTouch(i).phase == TouchPhase.Ended || Input.GetTouch(i).phase == TouchPhase.Canceled) {
 					
 					
 					print("accelTemp : "+accelTemp);
 					// A 60 pixel flick gives 1.2; the clamp caps each release at ±2, and it adds
-					// to any speed still left.
+					// to any speed still left. The delta is used once, so a later tap adds none.
 					accel+=Mathf.Clamp((accelTemp)*0.02f, -2, 2);
+					accelTemp=0;
 
 					print("deltaPosition : "+accel);
 

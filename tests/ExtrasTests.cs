@@ -111,6 +111,12 @@ public class ExtrasTests
 		Run("wait 1", "tap location_weaponShop", "wait 1", "tap button_earnMoneyVideo", "wait 1", "tap button_earnMoneyVideo", "wait 1");
 		Assert.Equal(new[] { "5,000", "2000$" }, new[] { Text("text_money"), GameObject.Find("earnManagerMain").GetComponent<earnControl_main>().text_earn[0].text });
 		Assert.Equal(1, PlayerPrefs.GetInt(MoneyVideos));
+		// The menu's gold reward pays the gold value its offer chose.
+		var menuEarn = GameObject.Find("earnManagerMain").GetComponent<earnControl_main>();
+		menuEarn.earnGoldValue = 3;
+		menuEarn.StartCoroutine(menuEarn.earnGold());
+		Run("wait 1");
+		Assert.Equal((6, "3G"), (Data.gold, menuEarn.text_earn[0].text));
 		Assert.Equal(0, Engine.Errors);
 
 		prefs = NewPrefs();

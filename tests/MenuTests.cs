@@ -79,6 +79,14 @@ public class MenuTests
 		Assert.True(m.bar_gunAcc_now.localScale.x > m.bar_gunAcc.localScale.x);
 		Run("tap button_down");
 		Assert.Equal(6.85f, m.gunIcon_leftGroup.transform.localPosition.y);
+		// A drag's fling is used once: a later still tap leaves the list where it stopped.
+		Run("drag icon_weapon7 0 40", "wait 1");
+		float y = m.gunIcon_leftGroup.transform.localPosition.y;
+		Run("tap equipCheck", "wait 1");
+		Assert.Equal(y, m.gunIcon_leftGroup.transform.localPosition.y);
+		// The ready panel's equipped and recommended models both go when the shop shows its gun.
+		Run("tap button_back_weapon", "tap location_1", "tap button_enter", "tap location_weaponShop", "wait 0.5");
+		Assert.Single(GameObject.FindGameObjectsWithTag("guns_anim"));
 		Run("quit");
 		New(prefs, 2);
 		Assert.Equal((2, 1f, 25), (Data.equip, Data.upgrade_weapon[2], Data.wholeAmmo[2]));
