@@ -15,9 +15,12 @@ public class bombControl_enemy : MonoBehaviour
         GameObject.Find("Main Camera").SendMessage("vibrate_cam");
         GameObject.Find("Main Camera").SendMessage("vibrate", 200);
         // This compares world z only, not true distance: any blast at z <= damageDistance (12 by
-        // default) hurts at once, whatever me_damaged says.
+        // default) hurts at once, whatever me_damaged says, and then not again on bombMe.
         if(transform.position.z <= damageDistance)
+        {
             ((mainHealthBarControl)GameObject.Find("healthBar_trans").GetComponent(typeof(mainHealthBarControl))).healthBarUpdate(-Power_me);
+            damageOn = false;
+        }
 	}
 
     public SpriteFactory.Sprite sprite;
@@ -27,8 +30,7 @@ public class bombControl_enemy : MonoBehaviour
         //触发的事件有字符串
         if (frameEvent.eventString == "bombMe")
         {
-            // The hit in Start leaves damageOn set, so a flagged blast can still hurt here once
-            // more.
+            // A flagged blast hurts here once, unless Start has already dealt its damage.
             if (me_damaged && damageOn)
             {
                 ((mainHealthBarControl)GameObject.Find("healthBar_trans").GetComponent(typeof(mainHealthBarControl))).healthBarUpdate(-Power_me);

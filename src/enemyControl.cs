@@ -425,9 +425,9 @@ public class enemyControl : MonoBehaviour
             }
             this.spriteOBJ.renderer.material.color = Color.Lerp(this.colorStart, this.colorEnd, this.colorValues);
         }
-        // This check sits outside the deadCheck block. Reaching the z limit is the trigger for
-        // attacking, exploding or, for a boss, retreating.
-        if (this.transform.localPosition.z >= this.distanceLimitZ)
+        // Reaching the z limit alive is the trigger for attacking, exploding or, for a boss,
+        // retreating.
+        if (!this.deadCheck && (this.transform.localPosition.z >= this.distanceLimitZ))
         {
             if (this.isBoss)
             {
@@ -587,7 +587,7 @@ public class enemyControl : MonoBehaviour
             bossDamage = 0.5f;
         }
         this.health -= val1*damagePlus;
-        this.healthBarControlS.healthBarUpdate(-val1);
+        this.healthBarControlS.healthBarUpdate(-val1*damagePlus);
         if (this.health <= 0 && !this.deadCheck)
         {
             if (!this.isBomberman)

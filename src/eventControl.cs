@@ -144,11 +144,11 @@ public class eventControl : MonoBehaviour
 
 		if(jumpOn)
 		{
-			// Both branches end when z reaches jumpStartPosition + 2. When backOn is set, z
-			// decreases, so that end point may not be reached and jumpOn stays set.
+			// A jump covers 2 units of z: back to jumpStartPosition - 2 when backOn is set, else
+			// forward to jumpStartPosition + 2.
 			if(enemyControlS.backOn)
 			{
-				if(!(transform.parent.transform.position.z >= jumpStartPosition + 2 ))
+				if(!(transform.parent.transform.position.z <= jumpStartPosition - 2 ))
 				{
 					// The jump moves at transSpeed * 2 units per second, so 2 units take about 1.4
 					// s at the default 0.7.
@@ -443,6 +443,8 @@ public class eventControl : MonoBehaviour
 		Instantiate(throws[0], pivot_throws[0].position, throws[0].transform.rotation);
 		yield return new WaitForSeconds(0.4f);
 		Instantiate(throws[0], pivot_throws[1].position, throws[0].transform.rotation);
+		yield return new WaitForSeconds(0.4f);
+		Instantiate(throws[0], pivot_throws[2].position, throws[0].transform.rotation);
 	}
 
 	public void throw_tyrant()

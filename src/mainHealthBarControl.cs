@@ -139,6 +139,7 @@ public class mainHealthBarControl : MonoBehaviour
 	public virtual void healthKit()
 	{
 		healthValue = 100f;
+		barUpdate();
 	}
 
 	/// <summary>
@@ -180,6 +181,10 @@ public class mainHealthBarControl : MonoBehaviour
 			}
 			else if (spawn_enemyS.playOn)
 			{
+				// The bar shows empty health.
+				Vector3 localScale6 = healthBar.localScale;
+				localScale6.x = 0f;
+				healthBar.localScale = localScale6;
 				spawn_enemyS.playOn = false;
 				shootControlS.clearLogic_retry();
 			}

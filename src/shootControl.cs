@@ -339,7 +339,7 @@ public class shootControl : MonoBehaviour
 		if(dataControlS.days > -1 && dataControlS.days < 10) moneyMult = 1; // NORMAL
 		else if(dataControlS.days > 9 && dataControlS.days < 20) moneyMult = 1.1f;  // NORMAL
 		else if(dataControlS.days > 19 && dataControlS.days < 40) moneyMult = 1.1f; // NORMAL
-		else if(dataControlS.days > 39 && dataControlS.days < 50) moneyMult = 1;  //EAZY
+		else if(dataControlS.days > 39 && dataControlS.days < 60) moneyMult = 1;  //EAZY
 		else if(dataControlS.days > 59 && dataControlS.days < 70) moneyMult = 1; // HAD
 		else if(dataControlS.days > 69 && dataControlS.days < 80) moneyMult = 1.2f; // CH
 		else if(dataControlS.days > 79 && dataControlS.days < 90) moneyMult = 1.4f; // IH
@@ -836,7 +836,7 @@ public class shootControl : MonoBehaviour
 		if(dataControlS.level < 21) text_lv.text = dataControlS.xp.ToString("N0")+"/"+dataControlS.level_xp[dataControlS.level].ToString("N0")+"      "+dataControlS.level.ToString("N0");
 		else text_lv.text = dataControlS.level.ToString("N0");
 		text_bonus.text = "$"+incom_money;
-		var rewards = kills*20;
+		rewards = kills*20;
 		if(dataControlS.upgrade_doubleCash == 1)rewards = (int)(rewards*1.2f);
 		else if(dataControlS.upgrade_doubleCash == 2)rewards = (int)(rewards*1.5f);
 		else if(dataControlS.upgrade_doubleCash == 3)rewards = rewards*2;
@@ -945,12 +945,12 @@ public class shootControl : MonoBehaviour
 	 			pauseMenu(true);
 	 			StartCoroutine(buttonLogic(4));
 			}
-			else if(Input.GetKeyDown("s")) 
+			else if(Input.GetKeyDown("s") && !pauseCheck) 
 			{
 				Time.timeScale = 1;
 				spawn_enemyS.popUp_tutorial_boss.SetActive(false);
 			}
-			else if(Input.GetKeyDown("t")) 
+			else if(Input.GetKeyDown("t") && !pauseCheck) 
 			{
 				Time.timeScale = 1;
 				spawn_enemyS.popUp_tutorial_boss.SetActive(false);
@@ -1407,15 +1407,17 @@ public class shootControl : MonoBehaviour
 	
 	//-------------------  LAUNCH ENEMY GRENADE------------------------------ LAUNCH ENEMY GRENADE---------------LAUNCH ENEMY GRENADE------------
 	public virtual IEnumerator launch_enemy(float value1){
-		// The launched shell appears at the player, and 0.3 s later the explosion appears on the
-		// target.
+		// The launched shell appears at the player, and 0.3 s later the explosion appears where the
+		// target was hit. The target and its place are kept: other shots and touches overwrite the
+		// hit field during the wait, and the target may be gone by then.
 		Instantiate(grenade_launcher, new Vector3(transform.position.x,transform.position.y+value1,12.6f),transform.rotation);
-		var transx = hit.collider.gameObject.transform.position.x;
-		var transy = hit.collider.gameObject.transform.position.y;
-		var transz = hit.collider.gameObject.transform.position.z;
+		var target = hit.collider.gameObject;
+		var transx = target.transform.position.x;
+		var transy = target.transform.position.y;
+		var transz = target.transform.position.z;
 		
 		yield return new WaitForSeconds(0.3f);
-		var clone = (GameObject)Instantiate(bomb_launcher, new Vector3(transx,hit.collider.gameObject.transform.position.y+1.5f,hit.collider.gameObject.transform.position.z+0.5f),transform.rotation);
+		var clone = (GameObject)Instantiate(bomb_launcher, new Vector3(transx,transy+1.5f,transz+0.5f),transform.rotation);
 		// The explosion scales with target depth: z times 0.3, clamped to 0.5..5. Example: z 10
 		// gives 3.
 		var bombSize = Mathf.Clamp(transz*0.3f,0.5f,5f);
@@ -1424,19 +1426,21 @@ public class shootControl : MonoBehaviour
 		cloneScale.y = cloneScale.y*bombSize;
 		clone.transform.localScale = cloneScale;
 		blastDamage(clone.transform.position, bombSize, launcherPower);
-		if(hit.collider.gameObject.tag == "throw") Destroy(hit.collider.gameObject);
+		if(target && target.tag == "throw") Destroy(target);
 	}
 	
 	public virtual IEnumerator launch_ground(float value1){
 		var transx = transform.position.x;
+		// The hit point is kept: other shots and touches overwrite the hit field during the wait.
+		var hitPoint = hit.point;
 		Instantiate(grenade_launcher, new Vector3(transform.position.x,transform.position.y+value1,12.6f),transform.rotation);
 		yield return new WaitForSeconds(0.3f);
 		
 		// Maps hit height onto depth: y 2 gives 0 and y -5 gives 12. Example: y -1.5 gives 6, and
 		// size 6 times 0.15 is 0.9.
-		var transz = valueConvert(hit.point.y,2,-5);
+		var transz = valueConvert(hitPoint.y,2,-5);
 		transz = valueConvert2(transz,0,12);
-		var clone = (GameObject)Instantiate(bomb_launcher, new Vector3(transx,hit.point.y+1.5f,transz+0.1f),transform.rotation);
+		var clone = (GameObject)Instantiate(bomb_launcher, new Vector3(transx,hitPoint.y+1.5f,transz+0.1f),transform.rotation);
 		var bombSize = Mathf.Clamp(transz*0.15f,0.5f,5f);
 		blastDamage(clone.transform.position, bombSize, launcherPower);
 		Vector3 cloneScale = clone.transform.localScale;
@@ -1444,26 +1448,26 @@ public class shootControl : MonoBehaviour
 		// Three height bands. Below 0.6 (and above -10) the explosion is full size and raised 1.5.
 		// From 0.6 up to 1.5 it is 85 percent and raised 0.5. Anything else is 70 percent at a
 		// fixed y of 2.56.
-		if(hit.point.y > -10)
+		if(hitPoint.y > -10)
 		{
-			if(hit.point.y < 0.6f)
+			if(hitPoint.y < 0.6f)
 			{
 				cloneScale.x = cloneScale.x*bombSize;
 				cloneScale.y = cloneScale.y*bombSize;
 				clone.transform.localScale = cloneScale;
-				clonePosition.y = hit.point.y+1.5f;
+				clonePosition.y = hitPoint.y+1.5f;
 				clone.transform.position = clonePosition;
 				yield break;
 			}
 		}
-		if(hit.point.y > 0.59f)
+		if(hitPoint.y > 0.59f)
 		{
-			if(hit.point.y <1.5f) 
+			if(hitPoint.y <1.5f) 
 			{
 				cloneScale.x = cloneScale.x*bombSize*0.85f;
 				cloneScale.y = cloneScale.y*bombSize*0.85f;
 				clone.transform.localScale = cloneScale;
-				clonePosition.y = hit.point.y+0.5f;
+				clonePosition.y = hitPoint.y+0.5f;
 				clone.transform.position = clonePosition;
 				yield break;
 			}

@@ -154,10 +154,12 @@ public class throwControl : MonoBehaviour
 
 	public void anim_broken(){
 
-		// Bombs skip the break animation and explode at once.
+		// Bombs skip the break animation and explode at once, once: Destroy waits for the frame's
+		// end, and more hits (shotgun pellets) can come in the same frame.
 		if(bombOn){
 
-			Instantiate(bombOBJ,transform.position,transform.rotation);
+			if(brokenOn==false) Instantiate(bombOBJ,transform.position,transform.rotation);
+			brokenOn=true;
 
 			Destroy(gameObject);
 		}else{

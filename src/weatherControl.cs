@@ -45,6 +45,10 @@ public class weatherControl : MonoBehaviour {
 				}else{
 					rainOBJ.SetActive(true);
 				}
+			}else if(fireOn[mapNumber]){
+				if(temp>-1 && temp<50){
+					fireGroup[mapNumber].SetActive(true);
+				}
 			}
 		}
 	}
@@ -67,6 +71,10 @@ public class weatherControl : MonoBehaviour {
 
 				}else{
 					rainOBJ.SetActive(true);
+				}
+			}else if(fireOn_mission[mapNumber]){
+				if(temp>-1 && temp<50){
+					fireGroup_mission[mapNumber].SetActive(true);
 				}
 			}
 		}

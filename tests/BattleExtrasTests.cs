@@ -63,6 +63,12 @@ public class BattleExtrasTests
 		Run("tap button_launchGrenade", "wait 0.3");
 		Assert.Contains(Engine.SceneObjects(), o => o.name == "bomb_launcher(Clone)");
 		Assert.Equal(("4", true, true), (Text("text_launcher"), target.deadCheck, Shoot.kills > kills));
+		// A tap on another button before the shell bursts does not move its blast.
+		Run("wait 1");
+		var next = Zombie(0, 12);
+		AimAt(next.gameObject);
+		Run("tap button_launchGrenade", "tap button_reload", "wait 0.3");
+		Assert.True(next.deadCheck);
 		Assert.Equal(0, Engine.Errors);
 	}
 
@@ -107,8 +113,9 @@ public class BattleExtrasTests
 	public void C8_AThrownAxeHitsThePlayerOrIsShotDown()
 	{
 		ToBattle(4);
-		var axe = GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>().enemys[1].GetComponent<enemyControl>().spriteOBJ
+		GameObject Axe() => GameObject.Find("pivot_enemyLine").GetComponent<spawn_enemy>().enemys[1].GetComponent<enemyControl>().spriteOBJ
 			.GetComponent<eventControl>().throws[0];
+		var axe = Axe();
 		var mine = UnityEngine.Object.Instantiate(axe, new Vector3(0, 3, 10), Quaternion.identity);
 		Run("wait 1");
 		Assert.False(mine);
@@ -123,6 +130,15 @@ public class BattleExtrasTests
 		Assert.True(tc.brokenOn && thrown.transform.position.z < 12);
 		Run("wait 0.5");
 		Assert.False(thrown);
+		// A thrown bomb shot down by the shotgun's pellets explodes once.
+		ToBattle(1, () => Gun(6, 0));
+		var bomb = ((GameObject)UnityEngine.Object.Instantiate(Axe(), new Vector3(0, 3, 4), Quaternion.identity)).GetComponent<throwControl>();
+		(bomb.bombOn, bomb.bombOBJ) = (true, Shoot.bombEx);
+		AimAt(bomb.gameObject);
+		Run("press button_shoot");
+		for (int i = 0; i < 90 && bomb; i++) Engine.Step();
+		Run("release");
+		Assert.Equal((true, 1), (bomb.health <= 0, Engine.SceneObjects().Count(o => o.name == "bombEx(Clone)")));
 	}
 
 	[Fact]
@@ -138,6 +154,14 @@ public class BattleExtrasTests
 		Assert.Equal(("STAGE CLEAR", 6, "##########"), (Text("successText"), Data.gold, Data.bossSelect[0]));
 		Assert.Equal((5, 4), (Data.mapClear[0], Data.days));
 		Assert.Equal(0, Engine.Errors);
+		// A boss killed at the front, after its attack, neither attacks nor backs off again.
+		ToBattle(3, () => Data.save_mapClear(0, 4));
+		Run("tap button_ok_tutorial_boss");
+		var boss = Tagged("enemy_boss")[0].GetComponent<enemyControl>();
+		for (int i = 0; i < 900 && !(boss.attackCheck && !boss.attackOn); i++) Engine.Step();
+		boss.healthMinus(1e6f);
+		Run("wait 0.5");
+		Assert.Equal((true, false, false), (boss.deadCheck, boss.backOn, boss.attackOn));
 	}
 
 	[Fact]
@@ -246,6 +270,8 @@ public class BattleExtrasTests
 		Assert.Equal(("312", 2500, "3"), (Text("text_ammoTotal"), Data.money, Text("text_grenade")));
 		Run("key p");
 		Assert.Equal(0, Time.timeScale);
+		Run("key s");
+		Assert.Equal((0f, true, 0f), (Time.timeScale, Shoot.popUp_pause.activeSelf, AudioListener.volume));
 		Run("key r");
 		Assert.Equal(1, Time.timeScale);
 		WaitFor(() => Player.healthValue < 100, 20);

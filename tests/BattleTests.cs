@@ -43,6 +43,14 @@ public class BattleTests
 		Assert.All(Enemies, e => Assert.Null(e.transform.parent));
 		Assert.Contains(Enemies, e => e.transform.position.z >= 15);
 		Assert.True(Player.healthValue < 100);
+		// A jump while backing off ends 2 units back.
+		var back = ((GameObject)UnityEngine.Object.Instantiate(Spawner.enemys[0], new Vector3(0, 0, 12), Quaternion.identity)).GetComponent<enemyControl>();
+		var ev = back.spriteOBJ.GetComponent<eventControl>();
+		Run("wait 0.2");
+		back.backOn = true;
+		ev.StartCoroutine(ev.anim_jump());
+		Run("wait 1.5");
+		Assert.False(ev.jumpOn);
 	}
 
 	[Fact]
@@ -92,12 +100,17 @@ public class BattleTests
 		Assert.Equal(new[] { (3000 + reward + 5000).ToString("N0"), "1 Days Later..." }, new[] { Text("text_money"), Text("text_days") });
 		Run("tap location_1", "tap button_enter");
 		Assert.StartsWith(xp + "/", Text("text_play6"));
+		// Days 50-59 pay as days 40-49 and 60-69 do.
+		ToBattle(55);
+		Assert.Equal(1f, Shoot.moneyMult);
 	}
 
 	[Fact]
 	public void C11_DeathOpensRetryAndBothAnswersWork()
 	{
 		ToBattle(5, 7);
+		WaitFor(() => Enemies.Length >= 2, 10);
+		foreach (var e in Enemies) e.GetComponent<enemyControl>().healthMinus(1e6f);
 		WaitFor(() => GameObject.Find("menu_retry") != null, 60);
 		Assert.Equal("10", Text("text_goldCount"));
 		Run("tap button_yes_retry", "wait 0.5");
@@ -108,6 +121,9 @@ public class BattleTests
 		Run("tap button_no_retry", "wait 2");
 		Assert.Equal("MISSION FAILED", Text("successText"));
 		Assert.NotNull(GameObject.Find("tapToContinue"));
+		// The failed round's score comes from the reward it shows.
+		Assert.Equal("$" + (Shoot.rewards + Shoot.incom_money).ToString("N0"), Text("text_reward"));
+		Assert.True(Shoot.score > 0);
 	}
 
 	// shootControl.clearLogic: the rank factor (A 1.3 ... E 0.9, F 0.8) was stored in an int, so E and F paid nothing.
