@@ -199,7 +199,7 @@ public class enemyControl : MonoBehaviour
         this.valueTemp2 = this.valueConvert2(this.valueTemp1, 1, 10.5f);
         this.valueTemp2 = Mathf.Clamp(this.valueTemp2, (float) 1, (float) 20);
         this.health = this.health * this.valueTemp2;
-        if ((-1 < this.dataControlS.days) && (this.dataControlS.days < 20))
+        if ((-1 < this.dataControlS.days) && (this.dataControlS.days < 30))
         {
         }
         else if ((29 < this.dataControlS.days) && (this.dataControlS.days < 40))
@@ -671,8 +671,8 @@ public class enemyControl : MonoBehaviour
                 // The bonus is paid on any headshot kill. Only non-bombers raise the headshot
                 // count.
                 this.shootControlS.incom_money = this.shootControlS.incom_money + this.headShotBonus;
-                this.shootControlS.killPlus(1);
                 this.shootControlS.headShots = this.shootControlS.headShots + 1;
+                this.shootControlS.killPlus(1);
                 this.soundManagerS.killEnemyPass();
                 if (isBoss)
                 {

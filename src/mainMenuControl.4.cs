@@ -305,11 +305,11 @@ public partial class mainMenuControl : MonoBehaviour
 				popUp_prizes.SetActive(true);
 			}
 			gamblingClose.SetActive(false);
+			bannerOff();
+			bannerOffLogic_();
 			mapDragControl2S.mapMoveOn = false;
 		}
-		// gamblingCheck is set just above on day 2, so that day also runs this block and starts
-		// the card game a second time.
-		if (dataControlS.gamblingCheck > 0)
+		else if (dataControlS.gamblingCheck > 0)
 		{
 			print("card gambling");
 			gameblingOBJ.SetActive(true);

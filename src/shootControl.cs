@@ -139,6 +139,7 @@ public class shootControl : MonoBehaviour
 	public AudioSource audio_launch;
 	public int reloadCount;
 	private bool killCheck;
+	private int headShotsShown;
 	public GameObject[] icon_specialBullet = new GameObject[1];
 	private int randomX;
 	private int randomY;
@@ -2147,9 +2148,11 @@ public class shootControl : MonoBehaviour
 		if(headShots%10 == 0)
 		{
 			if(killCheck)yield return new WaitForSeconds(0.2f);
-			// headShots 0 also passes the modulo test, so zero is excluded here.
-			if(headShots != 0)
+			// headShots 0 also passes the modulo test, so zero is excluded here, and a count that
+			// was already shown stays still on later kills.
+			if(headShots != 0 && headShots != headShotsShown)
 			{
+				headShotsShown = headShots;
 				if(headShots == 50) text_killsCount.text = headShots.ToString("N0");
 				else if(headShots == 100) text_killsCount.text = headShots.ToString("N0");
 				else text_killsCount.text = headShots.ToString("N0");
