@@ -65,8 +65,8 @@ public class mainHealthBarControl : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		float num = valueConvert((float)dataControlS.days, 0f, 100f);
-		damageMult = valueConvert2(num, 1f, 1.8f);
+		float dayFraction = valueConvert(dataControlS.days, 0f, 100f);
+		damageMult = valueConvert2(dayFraction, 1f, 1.8f);
 		if (dataControlS.upgrade_armor == 1)
 		{
 			armorMult = 0.9f;
@@ -98,18 +98,16 @@ public class mainHealthBarControl : MonoBehaviour
 		{
 			bloodScreen.SetActive(true);
 			bloodScreenValue -= Time.deltaTime * bloodSpeed;
-			float val = bloodScreenValue;
 			Color color = bloodScreen.renderer.material.color;
-			float num = (color.a = val);
-			Color color2 = (bloodScreen.renderer.material.color = color);
+			color.a = bloodScreenValue;
+			bloodScreen.renderer.material.color = color;
 		}
 		else
 		{
 			bloodScreen.SetActive(false);
-			int num2 = 0;
-			Color color3 = bloodScreen.renderer.material.color;
-			float num3 = (color3.a = num2);
-			Color color4 = (bloodScreen.renderer.material.color = color3);
+			Color color = bloodScreen.renderer.material.color;
+			color.a = 0f;
+			bloodScreen.renderer.material.color = color;
 		}
 	}
 
@@ -119,14 +117,12 @@ public class mainHealthBarControl : MonoBehaviour
 	/// </summary>
 	public virtual void barUpdate()
 	{
-		float num = valueConvert(armorValue, 0f, healthValueMax);
 		Vector3 localScale = armorBar.localScale;
-		float num2 = (localScale.x = num);
-		Vector3 vector = (armorBar.localScale = localScale);
-		float num3 = valueConvert(healthValue, 0f, healthValueMax);
+		localScale.x = valueConvert(armorValue, 0f, healthValueMax);
+		armorBar.localScale = localScale;
 		Vector3 localScale2 = healthBar.localScale;
-		float num4 = (localScale2.x = num3);
-		Vector3 vector2 = (healthBar.localScale = localScale2);
+		localScale2.x = valueConvert(healthValue, 0f, healthValueMax);
+		healthBar.localScale = localScale2;
 	}
 
 	public virtual void armorBarPlus(float value)
@@ -157,27 +153,24 @@ public class mainHealthBarControl : MonoBehaviour
 		if (armorValue > 0)
 		{
 			armorValue += value * 0.9f;
-			float num = valueConvert(armorValue, 0f, healthValueMax);
 			Vector3 localScale = armorBar.localScale;
-			float num2 = (localScale.x = num);
-			Vector3 vector = (armorBar.localScale = localScale);
+			localScale.x = valueConvert(armorValue, 0f, healthValueMax);
+			armorBar.localScale = localScale;
 		}
 		else
 		{
 			armorValue = 0f;
-			int num3 = 0;
 			Vector3 localScale2 = armorBar.localScale;
-			float num4 = (localScale2.x = num3);
-			Vector3 vector2 = (armorBar.localScale = localScale2);
+			localScale2.x = 0f;
+			armorBar.localScale = localScale2;
 			// Only hits that reach health are counted.
 			hitCount++;
 			healthValue += value;
 			if (healthValue > 0)
 			{
-				float num5 = valueConvert(healthValue, 0f, healthValueMax);
 				Vector3 localScale3 = healthBar.localScale;
-				float num6 = (localScale3.x = num5);
-				Vector3 vector3 = (healthBar.localScale = localScale3);
+				localScale3.x = valueConvert(healthValue, 0f, healthValueMax);
+				healthBar.localScale = localScale3;
 			}
 			else if (spawn_enemyS.playOn)
 			{
@@ -188,15 +181,13 @@ public class mainHealthBarControl : MonoBehaviour
 				spawn_enemyS.playOn = false;
 				shootControlS.clearLogic_retry();
 			}
-			int num7 = 0;
 			Vector3 localScale4 = armorBar.localScale;
-			float num8 = (localScale4.x = num7);
-			Vector3 vector4 = (armorBar.localScale = localScale4);
+			localScale4.x = 0f;
+			armorBar.localScale = localScale4;
 			armorValue = 0f;
-			int num9 = 0;
 			Vector3 localScale5 = armorBar.localScale;
-			float num10 = (localScale5.x = num9);
-			Vector3 vector5 = (armorBar.localScale = localScale5);
+			localScale5.x = 0f;
+			armorBar.localScale = localScale5;
 		}
 		bloodScreenValue = 1f;
 	}
@@ -209,17 +200,15 @@ public class mainHealthBarControl : MonoBehaviour
 		healthValue = value;
 		if (healthValue > 0)
 		{
-			float num = valueConvert(healthValue, 0f, healthValueMax);
 			Vector3 localScale = healthBar.localScale;
-			float num2 = (localScale.x = num);
-			Vector3 vector = (healthBar.localScale = localScale);
+			localScale.x = valueConvert(healthValue, 0f, healthValueMax);
+			healthBar.localScale = localScale;
 		}
 		else
 		{
-			int num3 = 0;
 			Vector3 localScale2 = healthBar.localScale;
-			float num4 = (localScale2.x = num3);
-			Vector3 vector2 = (healthBar.localScale = localScale2);
+			localScale2.x = 0f;
+			healthBar.localScale = localScale2;
 		}
 		bloodScreenValue = 0f;
 	}
