@@ -522,10 +522,11 @@ public class shootControl : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// value1 picks the rank thresholds and the reward formula, and value2 scales only the value1 1
-	/// reward. Order: base, cash upgrade, rank and day multipliers, then the cap.
+	/// roundType (0 a day round, 1 a boss round) picks the rank thresholds and the reward formula,
+	/// and rewardMult scales only the boss-round reward. Order: base, cash upgrade, rank and day
+	/// multipliers, then the cap.
 	/// </summary>
-	public virtual IEnumerator clearLogic(int value1,int value2){
+	public virtual IEnumerator clearLogic(int roundType,int rewardMult){
 		float ratio_ = 1.3f,ratio_2 = 1.2f,ratio_3 = 1.1f,ratio_4 = 0.9f,ratio_5 = 0.8f,ratio_6 = 1f;
 		
 		Screen.lockCursor = false;
@@ -582,7 +583,7 @@ public class shootControl : MonoBehaviour
 				dataControlS.save_level(1);
 				var xpTemps = (int)(dataControlS.xp-dataControlS.level_xp[(dataControlS.level)-1]);
 				dataControlS.reset_xp();
-				dataControlS.save_xp((int)xpTemps);
+				dataControlS.save_xp(xpTemps);
 	
 			}
 		}
@@ -594,7 +595,7 @@ public class shootControl : MonoBehaviour
 		moneyPlus_ = 1;
 		string rankTemp=null;
 		
-		if(value1 == 0)
+		if(roundType == 0)
 		{
 			if(mainHealthBarControlS.hitCount > -1 && mainHealthBarControlS.hitCount < 3)   {moneyPlus_ = ratio_; rankTemp = "A";} // Armor A
 			else if(mainHealthBarControlS.hitCount > 2 && mainHealthBarControlS.hitCount < 5) {moneyPlus_ = ratio_2;rankTemp = "B";} //Armor B
@@ -607,7 +608,7 @@ public class shootControl : MonoBehaviour
 			text_bonus.text = "$"+incom_money;
 			rewards = (int)(kills*40*Random.Range(0.9f,1.1f)); 
 		}
-		else if(value1 == 1)
+		else if(roundType == 1)
 		{
 			if(mainHealthBarControlS.hitCount > -1 && mainHealthBarControlS.hitCount < 6)   {moneyPlus_ = ratio_; rankTemp = "A";} // Armor A
 			else if(mainHealthBarControlS.hitCount > 5 && mainHealthBarControlS.hitCount < 10) {moneyPlus_ = ratio_2;rankTemp = "B";} //Armor B
@@ -617,20 +618,20 @@ public class shootControl : MonoBehaviour
 			else {moneyPlus_ = ratio_5;rankTemp = "F";} // armor F
 
 			text_bonus.text = "$"+incom_money;
-			// Example: 30 kills with value2 1 gives 50 times 40, so 1800 to 2200 before upgrades.
-			rewards = (int)((20+kills)*40*Random.Range(0.9f,1.1f)*value2); 
+			// Example: 30 kills with rewardMult 1 gives 50 times 40, so 1800 to 2200 before upgrades.
+			rewards = (int)((20+kills)*40*Random.Range(0.9f,1.1f)*rewardMult); 
 		}
 		
 		rankOBJ.text = rankTemp;
 				
-		if(value1 == 0)
+		if(roundType == 0)
 		{
 			if(dataControlS.upgrade_doubleCash == 1)rewards = (int)(rewards*1.5f);
 			else if(dataControlS.upgrade_doubleCash == 2)rewards = rewards*2;
 			else if(dataControlS.upgrade_doubleCash == 3)rewards = (int)(rewards*3.5f);
 			else if(dataControlS.upgrade_doubleCash == 4)rewards = rewards*5;
 		}
-		else if(value1 == 1)
+		else if(roundType == 1)
 		{
 			if(dataControlS.upgrade_doubleCash == 1)rewards = (int)(rewards*1.4f);
 			else if(dataControlS.upgrade_doubleCash == 2)rewards = (int)(rewards*1.7f);
@@ -679,9 +680,9 @@ public class shootControl : MonoBehaviour
 	/// Score is 60 percent of the rewards field, which excludes picked-up money, times the factor.
 	/// Example: 2000 and factor 1 gives 1200.
 	/// </summary>
-	public virtual void scores(float value1){
+	public virtual void scores(float factor){
 		score = (int)(rewards*0.6f);
-		score = (int)(score*value1);
+		score = (int)(score*factor);
 		dataControlS.scoreSave_(dataControlS.score+score);
 		if(PlayerPrefs.GetInt("diie_cjr_iejj5_fk") == 2) gameObject.SendMessage("submitScore_",dataControlS.score);
 	}
@@ -693,16 +694,16 @@ public class shootControl : MonoBehaviour
 	/// </summary>
 	public virtual void rateIt_scene()
 	{
-		int temp_ = 0;
+		int days = 0;
 		if(dataControlS.rateCheck == 0)
 		{
-			temp_ = dataControlS.days;
-			if(temp_ > 4 && temp_ < 15)
+			days = dataControlS.days;
+			if(days > 4 && days < 15)
 			{
 				// The else binds to the inner Random check, not to the day check. So
 				// rateLaterCheck becomes 1 only on a matching day (5 or 10) when the roll fails;
 				// other days leave it untouched.
-				if(temp_%5 == 0) if(Random.Range(0,100)>50) 
+				if(days%5 == 0) if(Random.Range(0,100)>50) 
 				{
 					gameObject.SendMessage("RateDialogPopUp");
 					dataControlS.rateSave(1);
@@ -711,9 +712,9 @@ public class shootControl : MonoBehaviour
 				}
 				else dataControl.rateLaterCheck = 1;
 			}
-			else if(temp_ > 14 && temp_ < 300)
+			else if(days > 14 && days < 300)
 			{
-				if((temp_+1)%4 == 0) 
+				if((days+1)%4 == 0) 
 				{						
 					if(Random.Range(0,100)>50) 
 					{
@@ -728,9 +729,9 @@ public class shootControl : MonoBehaviour
 		}
 		else if(dataControlS.rateCheck == 10)
 		{
-			temp_ = dataControlS.days;
-			if(temp_ > 35){
-				if((temp_+1)%10 == 0) 
+			days = dataControlS.days;
+			if(days > 35){
+				if((days+1)%10 == 0) 
 				{
 					if(Random.Range(0,100)>50) 
 					{
@@ -828,7 +829,7 @@ public class shootControl : MonoBehaviour
 				dataControlS.save_level(1);
 				var xpTemps = (int)(dataControlS.xp-dataControlS.level_xp[(dataControlS.level)-1]);
 				dataControlS.reset_xp();
-				dataControlS.save_xp((int)xpTemps);
+				dataControlS.save_xp(xpTemps);
 			
 			}
 		}
@@ -995,10 +996,9 @@ public class shootControl : MonoBehaviour
 						PopUpShopList.SetActive(false);
 						// Going back puts the shop list at y -7.6. The retry countdown is 9 on the
 						// list and 7 on the purchase screen.
-						var temp1_ = -7.6f;
-						var posi1_ = PopUpShopList.transform.localPosition;
-						posi1_.y = temp1_;
-						PopUpShopList.transform.localPosition = posi1_;
+						var listPosition = PopUpShopList.transform.localPosition;
+						listPosition.y = -7.6f;
+						PopUpShopList.transform.localPosition = listPosition;
 						((retryControl)menu_retry[0].GetComponent(typeof(retryControl))).sec = 7;
 					}
 				}
@@ -1178,10 +1178,9 @@ public class shootControl : MonoBehaviour
 		        		{
 		        			popUpPurchase.SetActive(true);
 		        			PopUpShopList.SetActive(false);
-		        			var temp1_ = -7.6f;
-		        			var posi1_ = PopUpShopList.transform.localPosition;
-		        			posi1_.y = temp1_;
-		        			PopUpShopList.transform.localPosition = posi1_;
+		        			var listPosition = PopUpShopList.transform.localPosition;
+		        			listPosition.y = -7.6f;
+		        			PopUpShopList.transform.localPosition = listPosition;
 		        			((retryControl)menu_retry[0].GetComponent(typeof(retryControl))).sec = 7;
 		        		}
 		        		else if(hit.collider.name == "tutorial_tap")
@@ -1407,11 +1406,11 @@ public class shootControl : MonoBehaviour
 	
 	
 	//-------------------  LAUNCH ENEMY GRENADE------------------------------ LAUNCH ENEMY GRENADE---------------LAUNCH ENEMY GRENADE------------
-	public virtual IEnumerator launch_enemy(float value1){
+	public virtual IEnumerator launch_enemy(float yOffset){
 		// The launched shell appears at the player, and 0.3 s later the explosion appears where the
 		// target was hit. The target and its place are kept: other shots and touches overwrite the
 		// hit field during the wait, and the target may be gone by then.
-		Instantiate(grenade_launcher, new Vector3(transform.position.x,transform.position.y+value1,12.6f),transform.rotation);
+		Instantiate(grenade_launcher, new Vector3(transform.position.x,transform.position.y+yOffset,12.6f),transform.rotation);
 		var target = hit.collider.gameObject;
 		var transx = target.transform.position.x;
 		var transy = target.transform.position.y;
@@ -1430,11 +1429,11 @@ public class shootControl : MonoBehaviour
 		if(target && target.tag == "throw") Destroy(target);
 	}
 	
-	public virtual IEnumerator launch_ground(float value1){
+	public virtual IEnumerator launch_ground(float yOffset){
 		var transx = transform.position.x;
 		// The hit point is kept: other shots and touches overwrite the hit field during the wait.
 		var hitPoint = hit.point;
-		Instantiate(grenade_launcher, new Vector3(transform.position.x,transform.position.y+value1,12.6f),transform.rotation);
+		Instantiate(grenade_launcher, new Vector3(transform.position.x,transform.position.y+yOffset,12.6f),transform.rotation);
 		yield return new WaitForSeconds(0.3f);
 		
 		// Maps hit height onto depth: y 2 gives 0 and y -5 gives 12. Example: y -1.5 gives 6, and
@@ -2055,13 +2054,11 @@ public class shootControl : MonoBehaviour
 	public virtual void muzzleFlashD(){
 		// The kick puts the gun below rest by the weapon's reaction on x and 1.2 times it on y.
 		// Example: reaction 0.1 gives -0.1 and -0.12, which Update recovers in about 0.04 s.
-		var temp1_ = gunPositionStart.x - gunReaction[selectWeapon]; 
 		var gunPosition = gunOBJ[0].transform.localPosition;
-		gunPosition.x = temp1_;
+		gunPosition.x = gunPositionStart.x - gunReaction[selectWeapon];
 		gunOBJ[0].transform.localPosition = gunPosition;
-		temp1_ = gunPositionStart.y - gunReaction[selectWeapon]*1.2f;
 		gunPosition = gunOBJ[0].transform.localPosition;
-		gunPosition.y = temp1_;
+		gunPosition.y = gunPositionStart.y - gunReaction[selectWeapon]*1.2f;
 		gunOBJ[0].transform.localPosition = gunPosition;
 	}
 	
@@ -2076,14 +2073,14 @@ public class shootControl : MonoBehaviour
 		clones.transform.localScale = cloneScale;
 	}
 	
-	public virtual void debrised_debris(int value1){
+	public virtual void debrised_debris(int sizeMult){
 		clones = (GameObject)Instantiate(debrisParticle,new Vector3(hit.point.x,hit.point.y,hit.point.z+0.5f),transform.rotation);
-		// Debris grows as the hit is lower: y -5 adds 0.5. value1 multiplies the result, and
+		// Debris grows as the hit is lower: y -5 adds 0.5. sizeMult multiplies the result, and
 		// thrown objects use 2.
 		bloodSizeTemp = clones.transform.localPosition.y*-0.1f;
 		var cloneScale = clones.transform.localScale;
-		cloneScale.x = (cloneScale.x+bloodSizeTemp)*value1;
-		cloneScale.y = (cloneScale.y+bloodSizeTemp)*value1;
+		cloneScale.x = (cloneScale.x+bloodSizeTemp)*sizeMult;
+		cloneScale.y = (cloneScale.y+bloodSizeTemp)*sizeMult;
 		clones.transform.localScale = cloneScale;
 	}
 	
@@ -2091,15 +2088,13 @@ public class shootControl : MonoBehaviour
 	/// Removes only objects tagged enemy1 and throw; bosses tagged enemy_boss stay.
 	/// </summary>
 	public virtual void delEnemy(){
-		GameObject[] cusObjects = null;
-		GameObject[] cusObjects2 = null;
-		cusObjects = GameObject.FindGameObjectsWithTag("enemy1");
-		cusObjects2 = GameObject.FindGameObjectsWithTag("throw");
-		for(var i = 0; i < cusObjects.Length; i++) {
-			Destroy( cusObjects[i] );
+		GameObject[] enemies = GameObject.FindGameObjectsWithTag("enemy1");
+		GameObject[] thrownObjects = GameObject.FindGameObjectsWithTag("throw");
+		for(var i = 0; i < enemies.Length; i++) {
+			Destroy( enemies[i] );
 		}
-		for(var j = 0; j < cusObjects2.Length; j++) {
-			Destroy( cusObjects2[j] );
+		for(var j = 0; j < thrownObjects.Length; j++) {
+			Destroy( thrownObjects[j] );
 		}
 	}
 	
@@ -2119,13 +2114,13 @@ public class shootControl : MonoBehaviour
 		var value_ = currentValue*(maxValue-minValue)+minValue;
 		return value_;
 	}
-	public virtual void killPlus(int value1){
+	public virtual void killPlus(int count){
 		
-		kills += value1;
-		StartCoroutine(killTextLogic(value1));
+		kills += count;
+		StartCoroutine(killTextLogic(count));
 	}
 	
-	public virtual IEnumerator killTextLogic(int value1){
+	public virtual IEnumerator killTextLogic(int count){
 		killCheck = false;
 		// Every kilRate-th kill, 5 by default, the count pulses on screen for about 1.35 s.
 		if(kills%kilRate == 0)
@@ -2175,21 +2170,21 @@ public class shootControl : MonoBehaviour
 	/// Indices: 0 reload, 1 grenade, 2 first aid, 3 buy ammo, 4 pause, 5 launcher. The button
 	/// pulses to 1.2 times size for 0.05 s of scaled time.
 	/// </summary>
-	public virtual IEnumerator buttonLogic(int value1){
+	public virtual IEnumerator buttonLogic(int index){
 		var sizeTemp = new Vector3();
 		var sizeTemp2 = new Vector3();
 		var effectSpeed = 1.2f;
 		
-		buttonEffectObj[value1].SetActive(true);
-		sizeTemp.x = buttonEffectObj[value1].transform.localScale.x;
-		sizeTemp.y = buttonEffectObj[value1].transform.localScale.y;
-		sizeTemp.z = buttonEffectObj[value1].transform.localScale.z;
+		buttonEffectObj[index].SetActive(true);
+		sizeTemp.x = buttonEffectObj[index].transform.localScale.x;
+		sizeTemp.y = buttonEffectObj[index].transform.localScale.y;
+		sizeTemp.z = buttonEffectObj[index].transform.localScale.z;
 		sizeTemp2 =sizeTemp;
-		buttonEffectObj[value1].transform.localScale = sizeTemp*effectSpeed;
+		buttonEffectObj[index].transform.localScale = sizeTemp*effectSpeed;
 		yield return new WaitForSeconds(0.05f);
-		buttonEffectObj[value1].transform.localScale = sizeTemp2;
+		buttonEffectObj[index].transform.localScale = sizeTemp2;
 		yield return new WaitForSeconds(0.05f);
-		buttonEffectObj[value1].SetActive(false);
+		buttonEffectObj[index].SetActive(false);
 	}
 
 	//-------------LAUNCH GRENADE ---------------------
