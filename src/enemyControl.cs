@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class enemyControl : MonoBehaviour
@@ -124,11 +122,11 @@ public class enemyControl : MonoBehaviour
         this.mainCam = Camera.main.transform;
         // days is mapped onto 0..1 over 0..100 days with no clamp, so day 150 gives 1.5. Every
         // scaling below grows from this value.
-        this.valueTemp1 = this.valueConvert((float) this.dataControlS.days, (float) 0, (float) 100);
-        this.valueTemp3 = this.valueConvert2(this.valueTemp1, (float) 1, 1.5f);
+        this.valueTemp1 = this.valueConvert(this.dataControlS.days, 0, 100);
+        this.valueTemp3 = this.valueConvert2(this.valueTemp1, 1, 1.5f);
         this.eventControlS.animSpeed_walk = this.shootControlS.animSpeed_enemy;
         // Attack animation speed is held to 1..1.3 while walk speed follows the shared value.
-        this.eventControlS.animSpeed_attack = Mathf.Clamp(this.shootControlS.animSpeed_enemy, (float) 1, 1.3f);
+        this.eventControlS.animSpeed_attack = Mathf.Clamp(this.shootControlS.animSpeed_enemy, 1, 1.3f);
         // Zig chance rises by 10 for every 10 days from day 10 and reaches 100 at day 90.
         if ((-1 < this.dataControlS.days) && (this.dataControlS.days < 10))
         {
@@ -197,7 +195,7 @@ public class enemyControl : MonoBehaviour
         // Health multiplier = 1 + (days/100)*9.5. Day 0 gives 1, day 50 gives 5.75, day 100 gives
         // 10.5. The cap of 20 is reached at day 200.
         this.valueTemp2 = this.valueConvert2(this.valueTemp1, 1, 10.5f);
-        this.valueTemp2 = Mathf.Clamp(this.valueTemp2, (float) 1, (float) 20);
+        this.valueTemp2 = Mathf.Clamp(this.valueTemp2, 1, 20);
         this.health = this.health * this.valueTemp2;
         if ((-1 < this.dataControlS.days) && (this.dataControlS.days < 30))
         {
@@ -245,7 +243,7 @@ public class enemyControl : MonoBehaviour
         // Only non-bosses are capped at 1.6, so boss speed keeps growing with days.
         if (!this.isBoss)
         {
-            this.valueTemp2 = Mathf.Clamp(this.valueTemp2, (float) 1, 1.6f);
+            this.valueTemp2 = Mathf.Clamp(this.valueTemp2, 1, 1.6f);
         }
         this.forwardSpeed = this.forwardSpeed * this.valueTemp2;
         // Applied after the cap, so a rushed enemy can reach 1.6*1.15 = 1.84 times base speed.
@@ -259,13 +257,13 @@ public class enemyControl : MonoBehaviour
             // Factor 1..3 (day 0 to day 200). At day 0 the zig rate is scaled by 1.4 and the width
             // halved.
             this.valueTemp2 = this.valueConvert2(this.valueTemp1, 1, 2);
-            this.valueTemp2 = Mathf.Clamp(this.valueTemp2, (float) 1, (float) 3);
+            this.valueTemp2 = Mathf.Clamp(this.valueTemp2, 1, 3);
             this.zigSec_ = this.zigSec_ * valueTemp2 * 1.4f;
             this.zigDist_ = this.zigDist_ * valueTemp2 * 0.5f;
         }
         // 30 at day 0, 35 at day 50, 40 at day 100, still rising after that. The cast truncates
         // and replaces the inspector value.
-        this.headShotBonus = (int) this.valueConvert2(this.valueTemp1, (float) 30, (float) 40);
+        this.headShotBonus = (int) this.valueConvert2(this.valueTemp1, 30, 40);
         // These are exclusive upper bounds of the drop windows in genItem. Negative days match no
         // branch and keep the inspector values.
         if ((-1 < this.dataControlS.days) && (this.dataControlS.days < 4))
@@ -579,15 +577,15 @@ public class enemyControl : MonoBehaviour
         }
     }
 
-    public virtual void healthMinus(float val1)
+    public virtual void healthMinus(float damage)
     {
         if (isBoss)
         {
             // Any hit opens the 0.5 s window in which the boss may retreat.
             bossDamage = 0.5f;
         }
-        this.health -= val1*damagePlus;
-        this.healthBarControlS.healthBarUpdate(-val1*damagePlus);
+        this.health -= damage*damagePlus;
+        this.healthBarControlS.healthBarUpdate(-damage*damagePlus);
         if (this.health <= 0 && !this.deadCheck)
         {
             if (!this.isBomberman)
@@ -597,9 +595,9 @@ public class enemyControl : MonoBehaviour
                 this.deadCheck = true;
                 this.eventControlS.sprite.Stop();
                 this.eventControlS.anim_dead();
-                ((CapsuleCollider) ((CapsuleCollider) this.gameObject.GetComponent(typeof (CapsuleCollider)))).enabled =
+                ((CapsuleCollider) this.gameObject.GetComponent(typeof (CapsuleCollider))).enabled =
                     false;
-                ((BoxCollider) ((BoxCollider) this.headOBJ.GetComponent(typeof (BoxCollider)))).enabled = false;
+                ((BoxCollider) this.headOBJ.GetComponent(typeof (BoxCollider))).enabled = false;
                 this.healthOBJ.active = false;
                 this.genItem();
                 this.shootControlS.killPlus(1);
@@ -622,7 +620,6 @@ public class enemyControl : MonoBehaviour
                 if ((this.transform.position.z > 10) && !this.deadCheck)
                 {
                     ((mainHealthBarControl)
-                        (mainHealthBarControl)
                             GameObject.Find("healthBar_trans").GetComponent(typeof (mainHealthBarControl)))
                         .healthBarUpdate(-35);
                 }
@@ -640,15 +637,15 @@ public class enemyControl : MonoBehaviour
         }
     }
 
-    public virtual void healthMinus_headShot(float val1)
+    public virtual void healthMinus_headShot(float damage)
     {
         if (isBoss)
         {
             bossDamage = 0.5f;
         }
         // A headshot deals 1.3 times damage and ignores damagePlus.
-        this.health -= val1 * 1.3f;
-        this.healthBarControlS.healthBarUpdate(-val1 * 1.3f);
+        this.health -= damage * 1.3f;
+        this.healthBarControlS.healthBarUpdate(-damage * 1.3f);
         if (this.health <= 0 && !this.deadCheck)
         {
             if (!this.isBomberman)
@@ -656,12 +653,12 @@ public class enemyControl : MonoBehaviour
                 this.deadCheck = true;
                 this.eventControlS.sprite.Stop();
                 this.eventControlS.anim_dead();
-                ((CapsuleCollider) ((CapsuleCollider) this.gameObject.GetComponent(typeof (CapsuleCollider)))).enabled =
+                ((CapsuleCollider) this.gameObject.GetComponent(typeof (CapsuleCollider))).enabled =
                     false;
-                ((BoxCollider) ((BoxCollider) this.headOBJ.GetComponent(typeof (BoxCollider)))).enabled = false;
-                this.healthBarControlS.healthBarUpdate(val1);
+                ((BoxCollider) this.headOBJ.GetComponent(typeof (BoxCollider))).enabled = false;
+                this.healthBarControlS.healthBarUpdate(damage);
                 this.healthOBJ.active = false;
-                ((AudioSource) (AudioSource) GameObject.Find("main_voice_headShot").GetComponent(
+                ((AudioSource) GameObject.Find("main_voice_headShot").GetComponent(
                     typeof (AudioSource)))
                     .Play();
                 this.genItem();
@@ -694,7 +691,6 @@ public class enemyControl : MonoBehaviour
                 if ((this.transform.position.z > 10) && !this.deadCheck)
                 {
                     ((mainHealthBarControl)
-                        (mainHealthBarControl)
                             GameObject.Find("healthBar_trans").GetComponent(typeof (mainHealthBarControl)))
                         .healthBarUpdate(-35);
                 }
@@ -757,7 +753,7 @@ public class enemyControl : MonoBehaviour
     public virtual IEnumerator destroyCH()
     {
         // Keeps the dead enemy for 0.8 s before removing it.
-        yield return new WaitForSeconds((float) 0.8);
+        yield return new WaitForSeconds(0.8f);
         // bossGameOver must run before Destroy so that the dying boss is counted and the count can
         // reach exactly 1.
         if (isBoss)
@@ -782,14 +778,14 @@ public class enemyControl : MonoBehaviour
     {
         GameObject messageClone =
             (GameObject) Instantiate(this.textMessase, positions, this.transform.rotation);
-        ((TextMesh) (TextMesh) messageClone.GetComponent(typeof (TextMesh))).text = texts;
+        ((TextMesh) messageClone.GetComponent(typeof (TextMesh))).text = texts;
     }
 
     public virtual void textMessaseControl2(string texts, Vector3 positions)
     {
         GameObject messageClone =
             (GameObject) Instantiate(this.textMessase2, positions, this.transform.rotation);
-        ((TextMesh) (TextMesh) messageClone.GetComponent(typeof (TextMesh))).text = texts;
+        ((TextMesh) messageClone.GetComponent(typeof (TextMesh))).text = texts;
     }
 
     /// <summary>
