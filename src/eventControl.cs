@@ -72,12 +72,10 @@ public class eventControl : MonoBehaviour
 
 		sprite.Play("walk", true);
 		
-		int i ;
-		
-		Color tempColor = GetComponent<Renderer>().material.color ;
+		Color color = GetComponent<Renderer>().material.color ;
 		// Starts fully transparent so the Update fade-in is not preceded by one opaque frame.
-		tempColor.a     = i = 0 ;
-		GetComponent<Renderer>().material.color = tempColor ;
+		color.a = 0 ;
+		GetComponent<Renderer>().material.color = color ;
 		
 		// First special ability is held back 3 to 4 seconds; the int overload of Random.Range
 		// excludes 5.
@@ -112,9 +110,9 @@ public class eventControl : MonoBehaviour
 
 				enemyControlS.forwardSpeed = enemyControlS.forwardSpeed * runSpeedMulti ;
 				
-				float tempZ = Random.Range(3.0f,5.0f) ;
+				float startZ = Random.Range(3.0f,5.0f) ;
 				
-				transform.parent.localPosition = new Vector3(transform.parent.localPosition.x, transform.parent.localPosition.y,tempZ);
+				transform.parent.localPosition = new Vector3(transform.parent.localPosition.x, transform.parent.localPosition.y,startZ);
 				
 				enemyControlS.scaleCal() ;
 			}
@@ -152,11 +150,11 @@ public class eventControl : MonoBehaviour
 				{
 					// The jump moves at transSpeed * 2 units per second, so 2 units take about 1.4
 					// s at the default 0.7.
-					float tempFloat = transform.parent.transform.position.z - Time.deltaTime * transSpeed * 2 ;
+					float newZ = transform.parent.transform.position.z - Time.deltaTime * transSpeed * 2 ;
 					
-					Vector3 tempVector = transform.parent.transform.position;
+					Vector3 position = transform.parent.transform.position;
 					
-					transform.parent.transform.position = tempVector = new Vector3(tempVector.x,tempVector.y,tempFloat);
+					transform.parent.transform.position = new Vector3(position.x,position.y,newZ);
 				}
 				else
 				{
@@ -167,11 +165,11 @@ public class eventControl : MonoBehaviour
 			{
 				if(!(transform.parent.transform.position.z >= jumpStartPosition + 2 ))
 				{
-					float tempFloat = transform.parent.transform.position.z + Time.deltaTime * transSpeed * 2 ;
+					float newZ = transform.parent.transform.position.z + Time.deltaTime * transSpeed * 2 ;
 					
-					Vector3 tempVector = transform.parent.transform.position;
+					Vector3 position = transform.parent.transform.position;
 					
-					transform.parent.transform.position = tempVector = new Vector3(tempVector.x,tempVector.y,tempFloat);
+					transform.parent.transform.position = new Vector3(position.x,position.y,newZ);
 				}
 				else
 				{
@@ -212,7 +210,7 @@ public class eventControl : MonoBehaviour
 						}
 						else if(characters == choose_.survival)
 						{
-							StartCoroutine_Auto(anim_jump()) ;;
+							StartCoroutine_Auto(anim_jump()) ;
 						}
 						else if(characters == choose_.dragon1)
 						{
