@@ -28,10 +28,10 @@ public class noBannerControl : MonoBehaviour {
 				
 		
 				
-				int temp=Random.Range(0, 100);
+				int roll=Random.Range(0, 100);
 				// With chance 30 the roll must be 71 to 99, 29 outcomes in 100, so the real odds
 				// are one below chance.
-				if(temp>100-chance){
+				if(roll>100-chance){
 					StartCoroutine(bannerShow());	
 				}else{
 					Destroy(gameObject);

@@ -30,23 +30,23 @@ public class weatherControl : MonoBehaviour {
 	public void weatherSelect(){
 		int mapNumber=dontDestroyControl.currentMap-1;
 		if(mapNumber>-1){
-			int temp=Random.Range(0,100);
+			int roll=Random.Range(0,100);
 
-			// Each outcome has a 50% chance, since temp is 0 to 99 and values 0 to 49 pick fire.
+			// Each outcome has a 50% chance, since roll is 0 to 99 and values 0 to 49 pick fire.
 			if(fireOn[mapNumber] && rainOn[mapNumber]){
-				if(temp>-1 && temp<50){
+				if(roll>-1 && roll<50){
 					fireGroup[mapNumber].SetActive(true);
 				}else{
 					rainOBJ.SetActive(true);
 				}
 			}else if(rainOn[mapNumber]){
-				if(temp>-1 && temp<50){
+				if(roll>-1 && roll<50){
 
 				}else{
 					rainOBJ.SetActive(true);
 				}
 			}else if(fireOn[mapNumber]){
-				if(temp>-1 && temp<50){
+				if(roll>-1 && roll<50){
 					fireGroup[mapNumber].SetActive(true);
 				}
 			}
@@ -58,22 +58,22 @@ public class weatherControl : MonoBehaviour {
 	public void weatherSelect_mission(){
 		int mapNumber=dontDestroyControl.mission_map;
 		if(mapNumber>-1){
-			int temp=Random.Range(0,100);
+			int roll=Random.Range(0,100);
 
 			if(fireOn_mission[mapNumber] && rainOn_mission[mapNumber]){
-				if(temp>-1 && temp<50){
+				if(roll>-1 && roll<50){
 					fireGroup_mission[mapNumber].SetActive(true);
 				}else{
 					rainOBJ.SetActive(true);
 				}
 			}else if(rainOn_mission[mapNumber]){
-				if(temp>-1 && temp<50){
+				if(roll>-1 && roll<50){
 
 				}else{
 					rainOBJ.SetActive(true);
 				}
 			}else if(fireOn_mission[mapNumber]){
-				if(temp>-1 && temp<50){
+				if(roll>-1 && roll<50){
 					fireGroup_mission[mapNumber].SetActive(true);
 				}
 			}
