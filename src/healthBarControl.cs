@@ -44,9 +44,7 @@ public class healthBarControl : MonoBehaviour {
 
 			healthBar.localScale = new Vector3(healthValueManager, healthBar.localScale.y, healthBar.localScale.z);
 		} else {
-			int temp1 = 0;
-
-			healthBar.localScale = new Vector3(temp1, healthBar.localScale.y, healthBar.localScale.z);
+			healthBar.localScale = new Vector3(0, healthBar.localScale.y, healthBar.localScale.z);
 		}
 	}
 
