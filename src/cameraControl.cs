@@ -58,8 +58,8 @@ public class cameraControl : MonoBehaviour
 		if(vibrateOn) Handheld.Vibrate();
 	}
 
-	public void vibrateOnOff(bool value1)
+	public void vibrateOnOff(bool on)
 	{
-		vibrateOn = value1;
+		vibrateOn = on;
 	}
 }

@@ -10,11 +10,11 @@ public class gasTankControl : MonoBehaviour
 	/// The hit that takes health to 0 or below does not explode; the next hit does, e.g. health 5
 	/// with damage 1 explodes on the sixth hit.
 	/// </summary>
-	public void healthUpdate(float value1)
+	public void healthUpdate(float damage)
 	{
 		if(!(health <=0))
 		{
-			health -= value1 ;
+			health -= damage ;
 			return ;
 		}
 		else
@@ -29,23 +29,23 @@ public class gasTankControl : MonoBehaviour
 
 	public void bomb_()
 	{
-		GameObject bomb_GG = (GameObject) Instantiate(bomb, new Vector3(transform.position.x,transform.position.y + 2,transform.position.z + 0.5f) , bomb.transform.rotation);
+		GameObject blast = (GameObject) Instantiate(bomb, new Vector3(transform.position.x,transform.position.y + 2,transform.position.z + 0.5f) , bomb.transform.rotation);
 	
 		// Blast width and height grow with depth: z = 10 gives 3, and the result is clamped to 0.5
 		// through 5; depth itself is left unscaled.
-		float range1     = Mathf.Clamp(transform.position.z * 0.3f, 0.5f, 5.0f);
+		float blastSize  = Mathf.Clamp(transform.position.z * 0.3f, 0.5f, 5.0f);
 
-		float scaleXTemp = (bomb_GG).transform.localScale.x * range1;
-		Vector3 scaleX   = bomb_GG.transform.localScale;
+		float scaleXTemp = (blast).transform.localScale.x * blastSize;
+		Vector3 scaleX   = blast.transform.localScale;
 		scaleX.x         = scaleXTemp;
-		bomb_GG.transform.localScale = scaleX;
+		blast.transform.localScale = scaleX;
 		
-		float scaleYTemp = (bomb_GG).transform.localScale.y * range1;
-		Vector3 scaleY   = bomb_GG.transform.localScale;
+		float scaleYTemp = (blast).transform.localScale.y * blastSize;
+		Vector3 scaleY   = blast.transform.localScale;
 		scaleY.y         = scaleYTemp;
-		bomb_GG.transform.localScale = scaleY;
+		blast.transform.localScale = scaleY;
 		shootControl shootControlS = (shootControl)GameObject.Find("Main Camera").GetComponent(typeof(shootControl));
-		shootControlS.blastDamage(bomb_GG.transform.position, range1, shootControlS.gasTankPower);
+		shootControlS.blastDamage(blast.transform.position, blastSize, shootControlS.gasTankPower);
 	}
 
 

@@ -138,9 +138,9 @@ public class throwControl : MonoBehaviour
 
 
 
-	public void healthMinus(float val1){
+	public void healthMinus(float damage){
 
-		health-=val1;
+		health-=damage;
 
 		if(health<=0){
 

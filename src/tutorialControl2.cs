@@ -132,12 +132,12 @@ public class tutorialControl2 : MonoBehaviour {
 	}
 	public void Update () {
 	}
-	public void tuto_next(int value1){
-		tutoNumber=value1;
+	public void tuto_next(int step){
+		tutoNumber=step;
 
-		// This hides the previous prompt. With value1 = 0 the index clamps to 0, so prompt 0 is
+		// This hides the previous prompt. With step = 0 the index clamps to 0, so prompt 0 is
 		// hidden and then shown again.
-		tutos[Mathf.Clamp((value1-1),0,100)].SetActive(false);
-		tutos[value1].SetActive(true);
+		tutos[Mathf.Clamp((step-1),0,100)].SetActive(false);
+		tutos[step].SetActive(true);
 	}
 }
