@@ -42,14 +42,14 @@ public class slider3d : MonoBehaviour
 		if (sliderValueInverse){
 			// When inverted, the button goes to 1-startValue so that Update's inversion reads
 			// startValue back: 0.3 puts it at 70% of the track.
-			float x_ = valueConvert2(1-startValue , sliderStart.localPosition.x , sliderEnd.localPosition.x);
-			Vector3 pos_ = sliderButton.localPosition;
-			sliderButton.localPosition = pos_ = new Vector3(x_,pos_.y,pos_.z);
+			float x = valueConvert2(1-startValue , sliderStart.localPosition.x , sliderEnd.localPosition.x);
+			Vector3 position = sliderButton.localPosition;
+			sliderButton.localPosition = new Vector3(x,position.y,position.z);
 		}
 		else{
-			float x_ = valueConvert2(startValue , sliderStart.localPosition.x , sliderEnd.localPosition.x);
-			Vector3 pos_ = sliderButton.localPosition;
-			sliderButton.localPosition = pos_ = new Vector3(x_,pos_.y,pos_.z);
+			float x = valueConvert2(startValue , sliderStart.localPosition.x , sliderEnd.localPosition.x);
+			Vector3 position = sliderButton.localPosition;
+			sliderButton.localPosition = new Vector3(x,position.y,position.z);
 		}
 
 		// The screen ends are cached only here, so startSetting must run before any drag, and they
@@ -97,7 +97,6 @@ public class slider3d : MonoBehaviour
 								// drags it.
 								if (hit.collider.name == sliderButton.name){
 									
-									Touch t = Input.GetTouch(i);
 									touchPositionX = Input.GetTouch(i).position.x;
 
 									// ボタン座標を設定
@@ -136,12 +135,11 @@ public class slider3d : MonoBehaviour
 		// Touch x becomes a fraction of the cached screen span, then a local x: with ends at 100
 		// and 500 px, a touch at 300 gives 0.5, midway between the local ends. Not clamped; Update
 		// pulls overshoots back.
-		float range1 = valueConvert(touchPositionX, sliderStartP, sliderEndP);
-		float range2 = valueConvert2(range1, sliderStart.localPosition.x, sliderEnd.localPosition.x);
-		float _x = range2;
+		float fraction = valueConvert(touchPositionX, sliderStartP, sliderEndP);
+		float x = valueConvert2(fraction, sliderStart.localPosition.x, sliderEnd.localPosition.x);
 		
-		Vector3 pos = sliderButton.transform.localPosition;
-		sliderButton.transform.localPosition = pos = new Vector3(_x,pos.y,pos.z);
+		Vector3 position = sliderButton.transform.localPosition;
+		sliderButton.transform.localPosition = new Vector3(x,position.y,position.z);
     }
 	
 	// 値を変換

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine;
 
 
 [System.Serializable]
@@ -34,9 +33,9 @@ public class sliderControl : MonoBehaviour
 	{
 		// Slider 0..1 maps to 0..0.25: 0.5 gives 0.125 vertical and 0.15 horizontal. The unscaled
 		// value is saved, matching what Start reads back.
-		float _senseValue = valueConvert2(senseValue , 0 , 0.25f);
-		((cameraControl)GameObject.Find("Main Camera").GetComponent(typeof(cameraControl))).sensivity_touch.x = _senseValue*1.2f;
-		((cameraControl)GameObject.Find("Main Camera").GetComponent(typeof(cameraControl))).sensivity_touch.y = _senseValue;
+		float sensitivity = valueConvert2(senseValue , 0 , 0.25f);
+		((cameraControl)GameObject.Find("Main Camera").GetComponent(typeof(cameraControl))).sensivity_touch.x = sensitivity*1.2f;
+		((cameraControl)GameObject.Find("Main Camera").GetComponent(typeof(cameraControl))).sensivity_touch.y = sensitivity;
 		((dataControl)GameObject.Find("dataManager").GetComponent(typeof(dataControl))).save_touchSense(senseValue);
 	}
 	
