@@ -125,7 +125,7 @@ public class levelControl : MonoBehaviour
 			}
 			// Converts the 1-based map number to an index, so map 1 uses bgPan[0]. Values of 0 or
 			// below also select bgPan[0].
-			bgPan[Mathf.Clamp((int)(dontDestroyControl.currentMap - 1), (int)0, (int)20)].SetActive(true);
+			bgPan[Mathf.Clamp(dontDestroyControl.currentMap - 1, 0, 20)].SetActive(true);
 		}
 	}
 
