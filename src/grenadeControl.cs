@@ -33,9 +33,7 @@ public class grenadeControl : MonoBehaviour {
 		            transform.rotation
 		        );
 
-						GameObject[] enemys;
-
-						enemys = GameObject.FindGameObjectsWithTag("enemy1");
+						GameObject[] enemys = GameObject.FindGameObjectsWithTag("enemy1");
 						for(int i = 0; i < enemys.Length; i++){
 							if(enemys[i].transform.position.z > bombDistance){
 								if(enemys[i].transform.position.x > shootControlS.grenadePositionX-bombRangeX){

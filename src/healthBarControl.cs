@@ -49,21 +49,13 @@ public class healthBarControl : MonoBehaviour {
 	}
 
 	public float valueConvert (float currentValue, float minValue, float maxValue) {
-		float resultValue;
-
 		// Normalises into 0..1. maxValue must differ from minValue.
-		resultValue = (currentValue - minValue) /  (maxValue - minValue);
-
-		return resultValue;
+		return (currentValue - minValue) /  (maxValue - minValue);
 	}
 
 	public float valueConvert2 (float currentValue, float minValue, float maxValue) {
-		float resultValue;
-
 		// Inverse of valueConvert, an unclamped linear interpolation.
-		resultValue = currentValue * (maxValue - minValue) + minValue;
-
-		return resultValue;
+		return currentValue * (maxValue - minValue) + minValue;
 	}
 
 }

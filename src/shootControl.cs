@@ -2103,16 +2103,14 @@ public class shootControl : MonoBehaviour
 	/// (0.12, 0.14, 0.1) also gives 0.5. Equal bounds divide by zero.
 	/// </summary>
 	public virtual float valueConvert(float currentValue,float minValue,float maxValue){
-		var value_ = (currentValue-minValue)/(maxValue-minValue);
-		return value_;
+		return (currentValue-minValue)/(maxValue-minValue);
 	}
 	
 	/// <summary>
 	/// Inverse of valueConvert. Example: (0.5, 30, 90) gives 60.
 	/// </summary>
 	public virtual float valueConvert2(float currentValue,float minValue,float maxValue){
-		var value_ = currentValue*(maxValue-minValue)+minValue;
-		return value_;
+		return currentValue*(maxValue-minValue)+minValue;
 	}
 	public virtual void killPlus(int count){
 		
