@@ -9,10 +9,9 @@ public class retryControl : MonoBehaviour
 	public TextMesh text_sec;
 	private shootControl shootControlS;
 	private spawn_enemy spawn_enemyS;
-	public retryControl() : base()
+	public retryControl()
 	{
 		this.sec = 6;
-		return;
 	}
 
 	public virtual void Awake()
@@ -20,7 +19,6 @@ public class retryControl : MonoBehaviour
 		// Both lookups need these exact object names to exist when Awake runs.
 		shootControlS = (GameObject.Find("Main Camera").GetComponent(typeof(shootControl))) as shootControl;
 		spawn_enemyS = (GameObject.Find("pivot_enemyLine").GetComponent(typeof(spawn_enemy))) as spawn_enemy;
-		return;
 	}
 
 	public virtual void Update()
@@ -39,11 +37,9 @@ public class retryControl : MonoBehaviour
 			this.shootControlS.menu_retry[0].SetActive(false);
 			this.spawn_enemyS.rushCount = 0;
 		}
-		return;
 	}
 
 	public virtual void Main()
 	{
-		return;
 	}
 }
