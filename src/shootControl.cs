@@ -527,7 +527,7 @@ public class shootControl : MonoBehaviour
 	/// multipliers, then the cap.
 	/// </summary>
 	public virtual IEnumerator clearLogic(int roundType,int rewardMult){
-		float ratio_ = 1.3f,ratio_2 = 1.2f,ratio_3 = 1.1f,ratio_4 = 0.9f,ratio_5 = 0.8f,ratio_6 = 1f;
+		float rankMultA = 1.3f,rankMultB = 1.2f,rankMultC = 1.1f,rankMultE = 0.9f,rankMultF = 0.8f,rankMultD = 1f;
 		
 		Screen.lockCursor = false;
 		button_tapToContinue.SetActive(false);
@@ -597,12 +597,12 @@ public class shootControl : MonoBehaviour
 		
 		if(roundType == 0)
 		{
-			if(mainHealthBarControlS.hitCount > -1 && mainHealthBarControlS.hitCount < 3)   {moneyPlus_ = ratio_; rankTemp = "A";} // Armor A
-			else if(mainHealthBarControlS.hitCount > 2 && mainHealthBarControlS.hitCount < 5) {moneyPlus_ = ratio_2;rankTemp = "B";} //Armor B
-			else if(mainHealthBarControlS.hitCount > 4 && mainHealthBarControlS.hitCount < 7) {moneyPlus_ = ratio_3;rankTemp = "C";} //Armor C
-			else if(mainHealthBarControlS.hitCount > 6 && mainHealthBarControlS.hitCount < 9) {moneyPlus_ = ratio_6;rankTemp = "D";} // Armor D
-			else if(mainHealthBarControlS.hitCount > 8 && mainHealthBarControlS.hitCount < 11) {moneyPlus_ = ratio_4;rankTemp = "E";} // armor E
-			else {moneyPlus_ = ratio_5;rankTemp = "F";} // armor F
+			if(mainHealthBarControlS.hitCount > -1 && mainHealthBarControlS.hitCount < 3)   {moneyPlus_ = rankMultA; rankTemp = "A";} // Armor A
+			else if(mainHealthBarControlS.hitCount > 2 && mainHealthBarControlS.hitCount < 5) {moneyPlus_ = rankMultB;rankTemp = "B";} //Armor B
+			else if(mainHealthBarControlS.hitCount > 4 && mainHealthBarControlS.hitCount < 7) {moneyPlus_ = rankMultC;rankTemp = "C";} //Armor C
+			else if(mainHealthBarControlS.hitCount > 6 && mainHealthBarControlS.hitCount < 9) {moneyPlus_ = rankMultD;rankTemp = "D";} // Armor D
+			else if(mainHealthBarControlS.hitCount > 8 && mainHealthBarControlS.hitCount < 11) {moneyPlus_ = rankMultE;rankTemp = "E";} // armor E
+			else {moneyPlus_ = rankMultF;rankTemp = "F";} // armor F
 			
 			
 			text_bonus.text = "$"+incom_money;
@@ -610,12 +610,12 @@ public class shootControl : MonoBehaviour
 		}
 		else if(roundType == 1)
 		{
-			if(mainHealthBarControlS.hitCount > -1 && mainHealthBarControlS.hitCount < 6)   {moneyPlus_ = ratio_; rankTemp = "A";} // Armor A
-			else if(mainHealthBarControlS.hitCount > 5 && mainHealthBarControlS.hitCount < 10) {moneyPlus_ = ratio_2;rankTemp = "B";} //Armor B
-			else if(mainHealthBarControlS.hitCount > 9 && mainHealthBarControlS.hitCount < 15) {moneyPlus_ = ratio_3;rankTemp = "C";} //Armor C
-			else if(mainHealthBarControlS.hitCount > 14 && mainHealthBarControlS.hitCount < 20) {moneyPlus_ = ratio_6;rankTemp = "D";} // Armor D
-			else if(mainHealthBarControlS.hitCount > 19 && mainHealthBarControlS.hitCount < 25) {moneyPlus_ = ratio_4;rankTemp = "E";} // armor E
-			else {moneyPlus_ = ratio_5;rankTemp = "F";} // armor F
+			if(mainHealthBarControlS.hitCount > -1 && mainHealthBarControlS.hitCount < 6)   {moneyPlus_ = rankMultA; rankTemp = "A";} // Armor A
+			else if(mainHealthBarControlS.hitCount > 5 && mainHealthBarControlS.hitCount < 10) {moneyPlus_ = rankMultB;rankTemp = "B";} //Armor B
+			else if(mainHealthBarControlS.hitCount > 9 && mainHealthBarControlS.hitCount < 15) {moneyPlus_ = rankMultC;rankTemp = "C";} //Armor C
+			else if(mainHealthBarControlS.hitCount > 14 && mainHealthBarControlS.hitCount < 20) {moneyPlus_ = rankMultD;rankTemp = "D";} // Armor D
+			else if(mainHealthBarControlS.hitCount > 19 && mainHealthBarControlS.hitCount < 25) {moneyPlus_ = rankMultE;rankTemp = "E";} // armor E
+			else {moneyPlus_ = rankMultF;rankTemp = "F";} // armor F
 
 			text_bonus.text = "$"+incom_money;
 			// Example: 30 kills with rewardMult 1 gives 50 times 40, so 1800 to 2200 before upgrades.
