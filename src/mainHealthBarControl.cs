@@ -117,12 +117,12 @@ public class mainHealthBarControl : MonoBehaviour
 	/// </summary>
 	public virtual void barUpdate()
 	{
-		Vector3 localScale = armorBar.localScale;
-		localScale.x = valueConvert(armorValue, 0f, healthValueMax);
-		armorBar.localScale = localScale;
-		Vector3 localScale2 = healthBar.localScale;
-		localScale2.x = valueConvert(healthValue, 0f, healthValueMax);
-		healthBar.localScale = localScale2;
+		Vector3 armorScale = armorBar.localScale;
+		armorScale.x = valueConvert(armorValue, 0f, healthValueMax);
+		armorBar.localScale = armorScale;
+		Vector3 healthScale = healthBar.localScale;
+		healthScale.x = valueConvert(healthValue, 0f, healthValueMax);
+		healthBar.localScale = healthScale;
 	}
 
 	public virtual void armorBarPlus(float value)
@@ -153,41 +153,41 @@ public class mainHealthBarControl : MonoBehaviour
 		if (armorValue > 0)
 		{
 			armorValue += value * 0.9f;
-			Vector3 localScale = armorBar.localScale;
-			localScale.x = valueConvert(armorValue, 0f, healthValueMax);
-			armorBar.localScale = localScale;
+			Vector3 armorScale = armorBar.localScale;
+			armorScale.x = valueConvert(armorValue, 0f, healthValueMax);
+			armorBar.localScale = armorScale;
 		}
 		else
 		{
 			armorValue = 0f;
-			Vector3 localScale2 = armorBar.localScale;
-			localScale2.x = 0f;
-			armorBar.localScale = localScale2;
+			Vector3 armorScale = armorBar.localScale;
+			armorScale.x = 0f;
+			armorBar.localScale = armorScale;
 			// Only hits that reach health are counted.
 			hitCount++;
 			healthValue += value;
 			if (healthValue > 0)
 			{
-				Vector3 localScale3 = healthBar.localScale;
-				localScale3.x = valueConvert(healthValue, 0f, healthValueMax);
-				healthBar.localScale = localScale3;
+				Vector3 healthScale = healthBar.localScale;
+				healthScale.x = valueConvert(healthValue, 0f, healthValueMax);
+				healthBar.localScale = healthScale;
 			}
 			else if (spawn_enemyS.playOn)
 			{
 				// The bar shows empty health.
-				Vector3 localScale6 = healthBar.localScale;
-				localScale6.x = 0f;
-				healthBar.localScale = localScale6;
+				Vector3 healthScale = healthBar.localScale;
+				healthScale.x = 0f;
+				healthBar.localScale = healthScale;
 				spawn_enemyS.playOn = false;
 				shootControlS.clearLogic_retry();
 			}
-			Vector3 localScale4 = armorBar.localScale;
-			localScale4.x = 0f;
-			armorBar.localScale = localScale4;
+			armorScale = armorBar.localScale;
+			armorScale.x = 0f;
+			armorBar.localScale = armorScale;
 			armorValue = 0f;
-			Vector3 localScale5 = armorBar.localScale;
-			localScale5.x = 0f;
-			armorBar.localScale = localScale5;
+			armorScale = armorBar.localScale;
+			armorScale.x = 0f;
+			armorBar.localScale = armorScale;
 		}
 		bloodScreenValue = 1f;
 	}
@@ -200,15 +200,15 @@ public class mainHealthBarControl : MonoBehaviour
 		healthValue = value;
 		if (healthValue > 0)
 		{
-			Vector3 localScale = healthBar.localScale;
-			localScale.x = valueConvert(healthValue, 0f, healthValueMax);
-			healthBar.localScale = localScale;
+			Vector3 healthScale = healthBar.localScale;
+			healthScale.x = valueConvert(healthValue, 0f, healthValueMax);
+			healthBar.localScale = healthScale;
 		}
 		else
 		{
-			Vector3 localScale2 = healthBar.localScale;
-			localScale2.x = 0f;
-			healthBar.localScale = localScale2;
+			Vector3 healthScale = healthBar.localScale;
+			healthScale.x = 0f;
+			healthBar.localScale = healthScale;
 		}
 		bloodScreenValue = 0f;
 	}
