@@ -44,28 +44,18 @@ public class healthBarControl : MonoBehaviour {
 
 			healthBar.localScale = new Vector3(healthValueManager, healthBar.localScale.y, healthBar.localScale.z);
 		} else {
-			int temp1 = 0;
-
-			healthBar.localScale = new Vector3(temp1, healthBar.localScale.y, healthBar.localScale.z);
+			healthBar.localScale = new Vector3(0, healthBar.localScale.y, healthBar.localScale.z);
 		}
 	}
 
 	public float valueConvert (float currentValue, float minValue, float maxValue) {
-		float resultValue;
-
 		// Normalises into 0..1. maxValue must differ from minValue.
-		resultValue = (currentValue - minValue) /  (maxValue - minValue);
-
-		return resultValue;
+		return (currentValue - minValue) /  (maxValue - minValue);
 	}
 
 	public float valueConvert2 (float currentValue, float minValue, float maxValue) {
-		float resultValue;
-
 		// Inverse of valueConvert, an unclamped linear interpolation.
-		resultValue = currentValue * (maxValue - minValue) + minValue;
-
-		return resultValue;
+		return currentValue * (maxValue - minValue) + minValue;
 	}
 
 }
