@@ -57,7 +57,7 @@ public class dcControl : MonoBehaviour
 				dateCal ();
 				// The constructor sizes timeText to two entries, so index 2 only exists if the
 				// Inspector assigns a longer array.
-				timeText [2].text = ((Boo.Lang.Runtime.RuntimeServices.op_Addition (salePer, "%OFF")));
+				timeText [2].text = salePer + "%OFF";
 				StartCoroutine (mainMenuControlS.shopButtonOnOff ());
 		}
 
@@ -182,8 +182,8 @@ public class dcControl : MonoBehaviour
 						PlayerPrefs.SetInt ("sdk87hh93_dk_39", salePer);
 						PlayerPrefs.SetString ("sdkk993_dk_=3jd9_sdSS", System.DateTime.Now.ToString (System.Globalization.CultureInfo.InvariantCulture));
 						popUpSaleStart [0].SetActive (true);
-						popUpSaleStart [1].GetComponent < TextMesh > ().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition (salePer, "% OFF!"));
-						popUpSaleStart [2].GetComponent < TextMesh > ().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition (salePer, "% OFF!"));
+						popUpSaleStart [1].GetComponent < TextMesh > ().text = salePer + "% OFF!";
+						popUpSaleStart [2].GetComponent < TextMesh > ().text = salePer + "% OFF!";
 						popUpTimeOn = true;
 						dateCal ();
 						print ("saleAlarm2");
@@ -218,9 +218,9 @@ public class dcControl : MonoBehaviour
 								timeCal ();
 						}
 			
-						timeText [1].text = ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition (sumHour.ToString ("00"), ":")), sumMinute.ToString ("00"))), ":")), sumSeconds.ToString ("00"))));
+						timeText [1].text = sumHour.ToString ("00") + ":" + sumMinute.ToString ("00") + ":" + sumSeconds.ToString ("00");
 						if (popUpTimeOn) {
-								popUpTime.text = ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition (sumHour.ToString ("00"), ":")), sumMinute.ToString ("00"))), ":")), sumSeconds.ToString ("00"))));
+								popUpTime.text = sumHour.ToString ("00") + ":" + sumMinute.ToString ("00") + ":" + sumSeconds.ToString ("00");
 						}
 
 						if (sumTime < 1) {

@@ -58,7 +58,7 @@ using System.Collections;
 					// leaveLogicOn is set 0.2 s after Start, so a pause during startup does not
 					// overwrite the stored remaining time.
 					if (leaveLogicOn) {
-							print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("sumTime : ", sumTime));
+							print ("sumTime : " + sumTime);
 							dateCal ();
 					}
 			}
@@ -71,29 +71,29 @@ using System.Collections;
 							currentHour = int.Parse (temps.Substring (11, 2));
 							currentMinute = int.Parse (temps.Substring (14, 2));
 							lastDates = PlayerPrefs.GetString ("sdkk993_dk_=3jd9_sd");
-							print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("lastDates : ", lastDates));
+							print ("lastDates : " + lastDates);
 							lastSaveDate = int.Parse (lastDates.Substring (3, 2));
 							lastSaveHour = int.Parse (lastDates.Substring (11, 2));
 							lastSaveMinute = int.Parse (lastDates.Substring (14, 2));
 							sumTime = PlayerPrefs.GetInt ("sdkk993_dk_=3jd9");
-							print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("sumTime First : ", sumTime));
+							print ("sumTime First : " + sumTime);
 							// Each day since the last save adds 24 hours (a month end counted as after
 							// day 31), so 23:00 to 01:00 the next day subtracts 2 hours.
 							sumTime -= (((currentDate - lastSaveDate + (currentDate < lastSaveDate ? 31 : 0)) * 24 + currentHour - lastSaveHour) * 3600);
-							print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("sumTime : ", sumTime));
+							print ("sumTime : " + sumTime);
 							// Both branches subtract the minute difference, e.g. 10:50 to 11:05
 							// gives 3600 + (-45*60) = 900 seconds in all.
 							if ((currentMinute - lastSaveMinute) > -1) {
 									sumTime -= ((currentMinute - lastSaveMinute) * 60);
-									print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("sumTime : ", sumTime));
+									print ("sumTime : " + sumTime);
 							} else {
 									sumTime += ((lastSaveMinute - currentMinute) * 60);
-									print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("sumTime : ", sumTime));
+									print ("sumTime : " + sumTime);
 							}
 
 							PlayerPrefs.SetString ("sdkk993_dk_=3jd9_sd", temps);
 							PlayerPrefs.SetInt ("sdkk993_dk_=3jd9", (int)sumTime);
-							print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("sumTime Final : ", sumTime));
+							print ("sumTime Final : " + sumTime);
 							if (sumTime < 1) {
 									endLogic ();
 							} else if ((sumTime > 64800) && (sumTime < 68400)) {
@@ -137,9 +137,9 @@ using System.Collections;
 					sumHour = (int)(sumTime / 3600);
 					sumMinute = (int)(sumTime % 3600 / 60);
 					sumSeconds = (sumTime % 3600 % 60);
-					print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("h : ", 13));
-					print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("m : ", 53));
-					print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("s : ", 20));
+					print ("h : " + 13);
+					print ("m : " + 53);
+					print ("s : " + 20);
 			}
 
 			public virtual IEnumerator  Start ()
@@ -161,8 +161,8 @@ using System.Collections;
 							PlayerPrefs.SetInt ("sdkk993_dk_=3jd9", (int)sumTime);
 							currentTimeSave ();
 							popUpSaleStart [0].SetActive (true);
-							popUpSaleStart [1].GetComponent < TextMesh > ().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition (salePer, "% OFF!"));
-							popUpSaleStart [2].GetComponent < TextMesh > ().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition (salePer, "% OFF!"));
+							popUpSaleStart [1].GetComponent < TextMesh > ().text = salePer + "% OFF!";
+							popUpSaleStart [2].GetComponent < TextMesh > ().text = salePer + "% OFF!";
 					}
 			}
 
@@ -189,7 +189,7 @@ using System.Collections;
 									timeCal ();
 							}
 
-							timeText [1].text = ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition (sumHour.ToString ("00"), ":")), sumMinute.ToString ("00"))), ":")), sumSeconds.ToString ("00"))));
+							timeText [1].text = sumHour.ToString ("00") + ":" + sumMinute.ToString ("00") + ":" + sumSeconds.ToString ("00");
 							if (sumTime < 1) {
 									endLogic ();
 							}

@@ -27,7 +27,7 @@ using System.Collections;
 			/// </summary>
 			public virtual IEnumerator  Start ()
 			{
-					print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("earnCount Gold : ", PlayerPrefs.GetInt ("fjjr__94ir80i49__dd__f33")));
+					print ("earnCount Gold : " + PlayerPrefs.GetInt ("fjjr__94ir80i49__dd__f33"));
 					buttons [0].SetActive (false);
 					buttons [1].SetActive (false);
 					buttons [2].SetActive (false);
@@ -40,7 +40,7 @@ using System.Collections;
 							buttons [2].SetActive (true);
 					} else if ((dataControlS.days > 3) && (dataControlS.days < 6)) {
 							print ("1��..........");
-							print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("earnGoldReady : ", earnGoldReady));
+							print ("earnGoldReady : " + earnGoldReady);
 							if (earnGoldReady) {
 									buttons [0].SetActive (true);
 									earnGoldValue = 4;
@@ -112,7 +112,7 @@ using System.Collections;
 					dataControlS.save_gold (earnGoldValue);
 					buttons [4].SetActive (false);
 					yield return new WaitForSeconds (0.5f);
-					text_earn [0].text = ((Boo.Lang.Runtime.RuntimeServices.op_Addition (earnGoldValue, "G")));
+					text_earn [0].text = earnGoldValue + "G";
 					this.gameObject.audio.Play ();
 					this.gameObject.audio.Play ();
 					// Counts gold rewards taken; Start uses this to stop offering gold after five.
