@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 using System.Collections;
-using UnityScript.Lang;
 using SpriteFactory;
 
 [System.Serializable]
@@ -249,9 +247,8 @@ public class cardGamblingControl : MonoBehaviour
 		{
 			_randCard = 21;
 		}
-		// op_Addition is the UnityScript runtime string concatenation, so this prints the label
-		// followed by the drawn number.
-		print(RuntimeServices.op_Addition("randVar pay : ", _randVar1));
+		// Prints the label followed by the drawn number.
+		print("randVar pay : " + _randVar1);
 		// _randCard indexes cards directly, so cards must hold at least 27 entries (index 26 is
 		// the highest used) or this throws. cardPivot must hold an entry for value1, which the
 		// callers pass as 0..3.
