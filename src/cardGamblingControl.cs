@@ -46,15 +46,15 @@ public class cardGamblingControl : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// val1 must be 0..3. cardSelection needs at least four entries, since all four are indexed.
+	/// slot must be 0..3. cardSelection needs at least four entries, since all four are indexed.
 	/// </summary>
-	public virtual void cardSel( int val1 )
+	public virtual void cardSel( int slot )
 	{
 		cardSelection[0].SetActive(false);
 		cardSelection[1].SetActive(false);
 		cardSelection[2].SetActive(false);
 		cardSelection[3].SetActive(false);
-		cardSelection[val1].SetActive(true);
+		cardSelection[slot].SetActive(true);
 	}
 	
 	public virtual void replay()
@@ -100,7 +100,7 @@ public class cardGamblingControl : MonoBehaviour
 		}
 	}
 	
-	public virtual void randomCard( int value1, bool value2 )
+	public virtual void randomCard( int slot, bool rewardOn )
 	{
 		print("card p");
 		// Draws an int in 0..529, since Random.Range with int arguments excludes the upper bound.
@@ -250,14 +250,14 @@ public class cardGamblingControl : MonoBehaviour
 		// Prints the label followed by the drawn number.
 		print("randVar pay : " + _randVar1);
 		// _randCard indexes cards directly, so cards must hold at least 27 entries (index 26 is
-		// the highest used) or this throws. cardPivot must hold an entry for value1, which the
+		// the highest used) or this throws. cardPivot must hold an entry for slot, which the
 		// callers pass as 0..3.
-		GameObject _card1 = (GameObject)UnityEngine.Object.Instantiate(cards[_randCard], ((Component)cardPivot[value1]).transform.position, Quaternion.identity);
-		((cardLogic)_card1.GetComponent(typeof(cardLogic))).rewardOn = value2;
+		GameObject card = (GameObject)UnityEngine.Object.Instantiate(cards[_randCard], cardPivot[slot].transform.position, Quaternion.identity);
+		((cardLogic)card.GetComponent(typeof(cardLogic))).rewardOn = rewardOn;
 		goldUpdate();
 	}
 	
-	public virtual void randomCard_phising( int value1, bool value2 )
+	public virtual void randomCard_phising( int slot, bool rewardOn )
 	{
 		// Draws 0..12, so 13 outcomes. Values 0..11 each map to a card at 1 in 13, and 12 falls to
 		// the else branch for index 8.
@@ -315,8 +315,8 @@ public class cardGamblingControl : MonoBehaviour
 		{
 			_randCard = 8;
 		}
-		GameObject _card1 = (GameObject)UnityEngine.Object.Instantiate(cards[_randCard], ((Component)cardPivot[value1]).transform.position, Quaternion.identity);
-		((cardLogic)_card1.GetComponent(typeof(cardLogic))).rewardOn = value2;
+		GameObject card = (GameObject)UnityEngine.Object.Instantiate(cards[_randCard], cardPivot[slot].transform.position, Quaternion.identity);
+		((cardLogic)card.GetComponent(typeof(cardLogic))).rewardOn = rewardOn;
 		goldUpdate();
 	}
 	
@@ -324,7 +324,7 @@ public class cardGamblingControl : MonoBehaviour
 	/// Holds the same 13-way table as randomCard_phising. Change both together to keep the paid and
 	/// free rare pools the same.
 	/// </summary>
-	public virtual void randomCard_free_phising( int value1, bool value2 )
+	public virtual void randomCard_free_phising( int slot, bool rewardOn )
 	{
 		int _randVar1 = UnityEngine.Random.Range(0,13);
 		int _randCard = default(int);
@@ -380,12 +380,12 @@ public class cardGamblingControl : MonoBehaviour
 		{
 			_randCard = 8;
 		}
-		GameObject _card1 = (GameObject)UnityEngine.Object.Instantiate(cards[_randCard], ((Component)cardPivot[value1]).transform.position, Quaternion.identity);
-		((cardLogic)_card1.GetComponent(typeof(cardLogic))).rewardOn = value2;
+		GameObject card = (GameObject)UnityEngine.Object.Instantiate(cards[_randCard], cardPivot[slot].transform.position, Quaternion.identity);
+		((cardLogic)card.GetComponent(typeof(cardLogic))).rewardOn = rewardOn;
 		goldUpdate();
 	}
 	
-	public virtual void randomCard_free( int value1, bool value2 )
+	public virtual void randomCard_free( int slot, bool rewardOn )
 	{
 		print("card f");
 		// Draws 0..399 for the free table. Bands are width over 400, and everything from 290 up
@@ -470,8 +470,8 @@ public class cardGamblingControl : MonoBehaviour
 		{
 			_randCard = 21;
 		}
-		GameObject _card1 = (GameObject)UnityEngine.Object.Instantiate(cards[_randCard], ((Component)cardPivot[value1]).transform.position, Quaternion.identity);
-		((cardLogic)_card1.GetComponent(typeof(cardLogic))).rewardOn = value2;
+		GameObject card = (GameObject)UnityEngine.Object.Instantiate(cards[_randCard], cardPivot[slot].transform.position, Quaternion.identity);
+		((cardLogic)card.GetComponent(typeof(cardLogic))).rewardOn = rewardOn;
 		goldUpdate();
 	}
 	
