@@ -106,140 +106,140 @@ public class cardGamblingControl : MonoBehaviour
 		// Draws an int in 0..529, since Random.Range with int arguments excludes the upper bound.
 		// Each else-if band covers a run of that range, so a card's odds are its band width over
 		// 530. Example: 0..19 is 20 of 530, about 3.8%.
-		int _randVar1 = UnityEngine.Random.Range(0,530);
+		int roll = UnityEngine.Random.Range(0,530);
 		int _randCard = default(int);
 		// Card 22 appears in three separate bands (0..19, 40..59, 222..249) and card 5 in three
 		// (20..39, 85..114, 250..279). A card's total odds are the sum of all its bands, so change
 		// every band when retuning one card.
-		if (_randVar1 > - 1 && _randVar1 < 20)
+		if (roll > - 1 && roll < 20)
 		{
 			_randCard = 22;
 		}
-		else if (_randVar1 > 19 && _randVar1 < 40)
+		else if (roll > 19 && roll < 40)
 		{
 			_randCard = 5;
 		}
-		else if (_randVar1 > 39 && _randVar1 < 60)
+		else if (roll > 39 && roll < 60)
 		{
 			_randCard = 22;
 		}
-		else if (_randVar1 > 59 && _randVar1 < 77)
+		else if (roll > 59 && roll < 77)
 		{
 			_randCard = 1;
 		}
-		else if (_randVar1 > 76 && _randVar1 < 82)
+		else if (roll > 76 && roll < 82)
 		{
 			_randCard = 2;
 		}
-		else if (_randVar1 > 81 && _randVar1 < 83)
+		else if (roll > 81 && roll < 83)
 		{
 			_randCard = 23;
 		}
-		else if (_randVar1 > 82 && _randVar1 < 84)
+		else if (roll > 82 && roll < 84)
 		{
 			_randCard = 3;
 		}
-		else if (_randVar1 > 83 && _randVar1 < 85)
+		else if (roll > 83 && roll < 85)
 		{
 			_randCard = 4;
 		}
-		else if (_randVar1 > 84 && _randVar1 < 115)
+		else if (roll > 84 && roll < 115)
 		{
 			_randCard = 5;
 		}
-		else if (_randVar1 > 114 && _randVar1 < 120)
+		else if (roll > 114 && roll < 120)
 		{
 			_randCard = 6;
 		}
-		else if (_randVar1 > 119 && _randVar1 < 124)
+		else if (roll > 119 && roll < 124)
 		{
 			_randCard = 7;
 		}
-		else if (_randVar1 > 123 && _randVar1 < 128)
+		else if (roll > 123 && roll < 128)
 		{
 			_randCard = 8;
 		}
-		else if (_randVar1 > 127 && _randVar1 < 129)
+		else if (roll > 127 && roll < 129)
 		{
 			_randCard = 9;
 		}
-		else if (_randVar1 > 128 && _randVar1 < 130)
+		else if (roll > 128 && roll < 130)
 		{
 			_randCard = 10;
 		}
-		else if (_randVar1 > 129 && _randVar1 < 150)
+		else if (roll > 129 && roll < 150)
 		{
 			_randCard = 11;
 		}
-		else if (_randVar1 > 149 && _randVar1 < 170)
+		else if (roll > 149 && roll < 170)
 		{
 			_randCard = 12;
 		}
-		else if (_randVar1 > 169 && _randVar1 < 175)
+		else if (roll > 169 && roll < 175)
 		{
 			_randCard = 13;
 		}
-		else if (_randVar1 > 174 && _randVar1 < 176)
+		else if (roll > 174 && roll < 176)
 		{
 			_randCard = 14;
 		}
-		else if (_randVar1 > 175 && _randVar1 < 177)
+		else if (roll > 175 && roll < 177)
 		{
 			_randCard = 15;
 		}
-		else if (_randVar1 > 176 && _randVar1 < 196)
+		else if (roll > 176 && roll < 196)
 		{
 			_randCard = 16;
 		}
-		else if (_randVar1 > 195 && _randVar1 < 215)
+		else if (roll > 195 && roll < 215)
 		{
 			_randCard = 17;
 		}
-		else if (_randVar1 > 214 && _randVar1 < 220)
+		else if (roll > 214 && roll < 220)
 		{
 			_randCard = 18;
 		}
-		else if (_randVar1 > 219 && _randVar1 < 221)
+		else if (roll > 219 && roll < 221)
 		{
 			_randCard = 19;
 		}
-		else if (_randVar1 > 220 && _randVar1 < 222)
+		else if (roll > 220 && roll < 222)
 		{
 			_randCard = 20;
 		}
-		else if (_randVar1 > 221 && _randVar1 < 250)
+		else if (roll > 221 && roll < 250)
 		{
 			_randCard = 22;
 		}
-		else if (_randVar1 > 249 && _randVar1 < 280)
+		else if (roll > 249 && roll < 280)
 		{
 			_randCard = 5;
 		}
-		else if (_randVar1 > 279 && _randVar1 < 285)
+		else if (roll > 279 && roll < 285)
 		{
 			_randCard = 1;
 		}
-		else if (_randVar1 > 284 && _randVar1 < 295)
+		else if (roll > 284 && roll < 295)
 		{
 			_randCard = 6;
 		}
-		else if (_randVar1 > 294 && _randVar1 < 297)
+		else if (roll > 294 && roll < 297)
 		{
 			_randCard = 2;
 		}
-		else if (_randVar1 > 296 && _randVar1 < 299)
+		else if (roll > 296 && roll < 299)
 		{
 			_randCard = 7;
 		}
-		else if (_randVar1 > 298 && _randVar1 < 300)
+		else if (roll > 298 && roll < 300)
 		{
 			_randCard = 24;
 		}
-		else if (_randVar1 > 299 && _randVar1 < 301)
+		else if (roll > 299 && roll < 301)
 		{
 			_randCard = 25;
 		}
-		else if (_randVar1 > 300 && _randVar1 < 302)
+		else if (roll > 300 && roll < 302)
 		{
 			_randCard = 26;
 		}
@@ -248,7 +248,7 @@ public class cardGamblingControl : MonoBehaviour
 			_randCard = 21;
 		}
 		// Prints the label followed by the drawn number.
-		print("randVar pay : " + _randVar1);
+		print("randVar pay : " + roll);
 		// _randCard indexes cards directly, so cards must hold at least 27 entries (index 26 is
 		// the highest used) or this throws. cardPivot must hold an entry for slot, which the
 		// callers pass as 0..3.
@@ -261,53 +261,53 @@ public class cardGamblingControl : MonoBehaviour
 	{
 		// Draws 0..12, so 13 outcomes. Values 0..11 each map to a card at 1 in 13, and 12 falls to
 		// the else branch for index 8.
-		int _randVar1 = UnityEngine.Random.Range(0,13);
+		int roll = UnityEngine.Random.Range(0,13);
 		int _randCard = default(int);
-		if (_randVar1 == 0)
+		if (roll == 0)
 		{
 			_randCard = 23;
 		}
-		else if (_randVar1 == 1)
+		else if (roll == 1)
 		{
 			_randCard = 3;
 		}
-		else if (_randVar1 == 2)
+		else if (roll == 2)
 		{
 			_randCard = 4;
 		}
-		else if (_randVar1 == 3)
+		else if (roll == 3)
 		{
 			_randCard = 26;
 		}
-		else if (_randVar1 == 4)
+		else if (roll == 4)
 		{
 			_randCard = 9;
 		}
-		else if (_randVar1 == 5)
+		else if (roll == 5)
 		{
 			_randCard = 10;
 		}
-		else if (_randVar1 == 6)
+		else if (roll == 6)
 		{
 			_randCard = 14;
 		}
-		else if (_randVar1 == 7)
+		else if (roll == 7)
 		{
 			_randCard = 15;
 		}
-		else if (_randVar1 == 8)
+		else if (roll == 8)
 		{
 			_randCard = 19;
 		}
-		else if (_randVar1 == 9)
+		else if (roll == 9)
 		{
 			_randCard = 20;
 		}
-		else if (_randVar1 == 10)
+		else if (roll == 10)
 		{
 			_randCard = 24;
 		}
-		else if (_randVar1 == 11)
+		else if (roll == 11)
 		{
 			_randCard = 25;
 		}
@@ -326,53 +326,53 @@ public class cardGamblingControl : MonoBehaviour
 	/// </summary>
 	public virtual void randomCard_free_phising( int slot, bool rewardOn )
 	{
-		int _randVar1 = UnityEngine.Random.Range(0,13);
+		int roll = UnityEngine.Random.Range(0,13);
 		int _randCard = default(int);
-		if (_randVar1 == 0)
+		if (roll == 0)
 		{
 			_randCard = 23;
 		}
-		else if (_randVar1 == 1)
+		else if (roll == 1)
 		{
 			_randCard = 3;
 		}
-		else if (_randVar1 == 2)
+		else if (roll == 2)
 		{
 			_randCard = 4;
 		}
-		else if (_randVar1 == 3)
+		else if (roll == 3)
 		{
 			_randCard = 26;
 		}
-		else if (_randVar1 == 4)
+		else if (roll == 4)
 		{
 			_randCard = 9;
 		}
-		else if (_randVar1 == 5)
+		else if (roll == 5)
 		{
 			_randCard = 10;
 		}
-		else if (_randVar1 == 6)
+		else if (roll == 6)
 		{
 			_randCard = 14;
 		}
-		else if (_randVar1 == 7)
+		else if (roll == 7)
 		{
 			_randCard = 15;
 		}
-		else if (_randVar1 == 8)
+		else if (roll == 8)
 		{
 			_randCard = 19;
 		}
-		else if (_randVar1 == 9)
+		else if (roll == 9)
 		{
 			_randCard = 20;
 		}
-		else if (_randVar1 == 10)
+		else if (roll == 10)
 		{
 			_randCard = 24;
 		}
-		else if (_randVar1 == 11)
+		else if (roll == 11)
 		{
 			_randCard = 25;
 		}
@@ -390,79 +390,79 @@ public class cardGamblingControl : MonoBehaviour
 		print("card f");
 		// Draws 0..399 for the free table. Bands are width over 400, and everything from 290 up
 		// goes to index 21 (110 of 400, 27.5%, plus any value no band covers).
-		int _randVar1 = UnityEngine.Random.Range(0,400);
+		int roll = UnityEngine.Random.Range(0,400);
 		int _randCard = default(int);
 		// Index 0 appears only in the free table, in two bands (0..39 and 220..249), so 70 of 400,
 		// 17.5%.
-		if (_randVar1 > - 1 && _randVar1 < 40)
+		if (roll > - 1 && roll < 40)
 		{
 			_randCard = 0;
 		}
-		else if (_randVar1 > 39 && _randVar1 < 60)
+		else if (roll > 39 && roll < 60)
 		{
 			_randCard = 22;
 		}
-		else if (_randVar1 > 59 && _randVar1 < 77)
+		else if (roll > 59 && roll < 77)
 		{
 			_randCard = 1;
 		}
-		else if (_randVar1 > 76 && _randVar1 < 82)
+		else if (roll > 76 && roll < 82)
 		{
 			_randCard = 2;
 		}
-		else if (_randVar1 > 81 && _randVar1 < 83)
+		else if (roll > 81 && roll < 83)
 		{
 			_randCard = 23;
 		}
-		else if (_randVar1 > 84 && _randVar1 < 115)
+		else if (roll > 84 && roll < 115)
 		{
 			_randCard = 5;
 		}
-		else if (_randVar1 > 114 && _randVar1 < 120)
+		else if (roll > 114 && roll < 120)
 		{
 			_randCard = 6;
 		}
-		else if (_randVar1 > 119 && _randVar1 < 124)
+		else if (roll > 119 && roll < 124)
 		{
 			_randCard = 7;
 		}
-		else if (_randVar1 > 123 && _randVar1 < 128)
+		else if (roll > 123 && roll < 128)
 		{
 			_randCard = 8;
 		}
-		else if (_randVar1 > 129 && _randVar1 < 150)
+		else if (roll > 129 && roll < 150)
 		{
 			_randCard = 11;
 		}
-		else if (_randVar1 > 149 && _randVar1 < 170)
+		else if (roll > 149 && roll < 170)
 		{
 			_randCard = 12;
 		}
-		else if (_randVar1 > 169 && _randVar1 < 175)
+		else if (roll > 169 && roll < 175)
 		{
 			_randCard = 13;
 		}
-		else if (_randVar1 > 176 && _randVar1 < 196)
+		else if (roll > 176 && roll < 196)
 		{
 			_randCard = 16;
 		}
-		else if (_randVar1 > 195 && _randVar1 < 215)
+		else if (roll > 195 && roll < 215)
 		{
 			_randCard = 17;
 		}
-		else if (_randVar1 > 214 && _randVar1 < 220)
+		else if (roll > 214 && roll < 220)
 		{
 			_randCard = 18;
 		}
-		else if (_randVar1 > 219 && _randVar1 < 250)
+		else if (roll > 219 && roll < 250)
 		{
 			_randCard = 0;
 		}
-		else if (_randVar1 > 249 && _randVar1 < 270)
+		else if (roll > 249 && roll < 270)
 		{
 			_randCard = 11;
 		}
-		else if (_randVar1 > 269 && _randVar1 < 290)
+		else if (roll > 269 && roll < 290)
 		{
 			_randCard = 16;
 		}
