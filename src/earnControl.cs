@@ -98,9 +98,9 @@ using System.Collections;
 			/// <summary>
 			/// Called with whether a rewarded ad is ready; gates the gold button.
 			/// </summary>
-			public virtual void  adOnOff (bool value1)
+			public virtual void  adOnOff (bool ready)
 			{
-					earnGoldReady = value1;
+					earnGoldReady = ready;
 			}
 
 			/// <summary>

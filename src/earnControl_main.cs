@@ -112,13 +112,13 @@ public class earnControl_main : MonoBehaviour {
 		buttons[2].SetActive(false);
 			buttons[3].SetActive(false);
 	}
-	public IEnumerator earnStart (int value1) {
+	public IEnumerator earnStart (int weapon) {
 		
 				
 			if(dataControlS.days >0){
 			// An offer is considered only when both cash and ammo for the given slot are under the
-			// day-based caps; value1 must be a valid index into wholeAmmo.
-			if ( dataControlS.money < limitMoney &&  dataControlS.wholeAmmo[value1]<limitAmmo) {
+			// day-based caps; weapon must be a valid index into wholeAmmo.
+			if ( dataControlS.money < limitMoney &&  dataControlS.wholeAmmo[weapon]<limitAmmo) {
 		
 		buttons[0].SetActive(false);
 		buttons[1].SetActive(false);
@@ -159,8 +159,8 @@ public class earnControl_main : MonoBehaviour {
 		}
 	}
 	
-	public void adOnOff ( bool value1 ) {
-		earnGoldReady = value1;
+	public void adOnOff ( bool ready ) {
+		earnGoldReady = ready;
 		
 	}
 	
