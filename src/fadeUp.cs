@@ -12,9 +12,9 @@ public class fadeUp : MonoBehaviour {
 	void Update () {
 		if(starts){
 			times+=Time.deltaTime;
-			var T=renderer.material.color;
-			T.a=Mathf.Clamp(times/fadeTime, 0, 1);
-			renderer.material.color=T;
+			var color=renderer.material.color;
+			color.a=Mathf.Clamp(times/fadeTime, 0, 1);
+			renderer.material.color=color;
 			if(times>=fadeTime){
 				starts=false;
 				times=0;

@@ -97,7 +97,7 @@ public class giftSelctLogic : MonoBehaviour {
             }
         }
 
-        GameObject clone = (GameObject)Instantiate(cards[card], cardPivot.transform.position, cardPivot.transform.rotation);
+        Instantiate(cards[card], cardPivot.transform.position, cardPivot.transform.rotation);
     }
 
 }

@@ -6,7 +6,7 @@ public class iconOnOff : MonoBehaviour {
 	public int number = 0;
 	public float changeRate = 0.5f;
 	public int numberLimit = 2;
-	private float nextFireG;
+	private float nextChange;
 
 	public void Start () {
 	}
@@ -14,8 +14,8 @@ public class iconOnOff : MonoBehaviour {
 	public void Update () {
 		// Shows icons[0] up to icons[numberLimit-1] in turn, each for changeRate seconds.
 		// numberLimit must not exceed icons.Length.
-		if(Time.time > nextFireG){
-			nextFireG = Time.time + changeRate;
+		if(Time.time > nextChange){
+			nextChange = Time.time + changeRate;
 			GetComponent<Renderer>().material.mainTexture = icons[number];
 			number ++;
 			if(number == numberLimit){

@@ -22,16 +22,16 @@ public class movePingPong : MonoBehaviour {
 			times+=Time.deltaTime*speeds;
 
 			// delaySec shifts the phase so several copies can run out of step.
-			float temp=Mathf.PingPong(times+delaySec, distances);
+			float x=Mathf.PingPong(times+delaySec, distances);
 			
 			Vector3 position =transform.localPosition;
-			position.x = temp;
+			position.x = x;
 			transform.localPosition=position;
 			
 			
-			float temp2= Mathf.PingPong(times+delaySec, distances);
+			float y= Mathf.PingPong(times+delaySec, distances);
 			Vector3 position2 =transform.localPosition;
-			position2.y = temp2;
+			position2.y = y;
 			
 			
 			transform.localPosition=position2;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class rank_textControl : MonoBehaviour
@@ -27,9 +26,9 @@ public class rank_textControl : MonoBehaviour
 		Vector3 scale = this.transform.localScale;
 		scale.x = x;
 		this.transform.localScale = scale;
-		float num = this.startSize;
+		float y = this.startSize;
 		Vector3 vector = this.transform.localScale;
-		vector.y = num;
+		vector.y = y;
 		this.transform.localScale = vector;
 		float z = this.startSize;
 		Vector3 vector2 = this.transform.localScale;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class rotation1 : MonoBehaviour
@@ -15,7 +14,7 @@ public class rotation1 : MonoBehaviour
 	public virtual void Update()
 	{
 		// speeds is degrees per second around the local z axis.
-		this.transform.Rotate((float)0, (float)0, Time.deltaTime * this.speeds);
+		this.transform.Rotate(0, 0, Time.deltaTime * this.speeds);
 		return;
 	}
 

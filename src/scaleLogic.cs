@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class scaleLogic : MonoBehaviour
@@ -14,10 +13,9 @@ public class scaleLogic : MonoBehaviour
 	{
 		// Range(0, 10) gives 0..9; values 5..9 pass, so about half of instances mirror.
 		if ( UnityEngine.Random.Range(0, 10) > 4) {
-			int tile = -1;
 			Vector3 localScale = this.transform.localScale;
 			// Sets x to -1 rather than negating it, so any authored x size is lost.
-			localScale.x = tile;
+			localScale.x = -1;
 			this.transform.localScale = localScale;
 		}
 		return;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class scalePingPong : MonoBehaviour
@@ -20,7 +19,7 @@ public class scalePingPong : MonoBehaviour
 		this.sizes = 5;
 		this.logicOn = true;
 		this.logicDelay = 0.5f;
-		this.ratios = new Vector2((float)1, (float)1);
+		this.ratios = new Vector2(1, 1);
 		return;
 	}
 
@@ -35,15 +34,15 @@ public class scalePingPong : MonoBehaviour
 	public virtual void Update()
 	{
 		if ( this.logicOn) {
-			// num runs 0 up to sizes and back; with speeds 5 and sizes 5 one sweep takes one
+			// pulse runs 0 up to sizes and back; with speeds 5 and sizes 5 one sweep takes one
 			// second.
-			float num = Mathf.PingPong(Time.time * this.speeds, this.sizes);
+			float pulse = Mathf.PingPong(Time.time * this.speeds, this.sizes);
 			// ratios scales the pulse per axis; a 0 freezes that axis at its base.
-			float x = this.currentScale.x + (num * this.ratios.x);
+			float x = this.currentScale.x + (pulse * this.ratios.x);
 			Vector3 localScale = this.transform.localScale;
 			localScale.x = x;
 			this.transform.localScale = localScale;
-			float y = this.currentScale.y + (num * this.ratios.y);
+			float y = this.currentScale.y + (pulse * this.ratios.y);
 			Vector3 vector = this.transform.localScale;
 			vector.y = y;
 			this.transform.localScale = vector;

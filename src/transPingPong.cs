@@ -29,11 +29,11 @@ public class transPingPong : MonoBehaviour {
 
 			// The peak is speeds, not a rate: alpha rises from 0 to speeds and back, clamped to
 			// minTrans..maxTrans. delaySec shifts the phase.
-			var val1=Mathf.Clamp(Mathf.PingPong(times+delaySec, speeds),minTrans,maxTrans);				
+			var alpha=Mathf.Clamp(Mathf.PingPong(times+delaySec, speeds),minTrans,maxTrans);				
 				
-			var T=GUIT.color;
-			T.a=val1;
-			GUIT.color=T;
+			var color=GUIT.color;
+			color.a=alpha;
+			GUIT.color=color;
 
 		}
 

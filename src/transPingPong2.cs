@@ -29,11 +29,11 @@ public class transPingPong2 : MonoBehaviour {
 
 			// Alpha sweeps from 0 to distances and back, with speeds scaling the rate. The result
 			// is not clamped.
-			var val1=Mathf.PingPong(times*speeds,distances);
+			var alpha=Mathf.PingPong(times*speeds,distances);
 		    
-		    var T=GUIT.color;
-			T.a=val1;
-			GUIT.color=T;
+		    var color=GUIT.color;
+			color.a=alpha;
+			GUIT.color=color;
 
 		}
 

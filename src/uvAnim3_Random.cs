@@ -25,7 +25,7 @@ using UnityEngine;
 			offset.y = times * (scrollSpeed.y);
 			// Reading renderer.material gives this object its own material copy, so other
 			// renderers are not scrolled.
-			renderer.material.SetTextureOffset ("_MainTex", new Vector2(offset.x, offset.y)); 
+			renderer.material.SetTextureOffset ("_MainTex", offset); 
 }
 		
 		public virtual void Main (){}
