@@ -703,50 +703,50 @@ public class dataControl : MonoBehaviour
 	/// <summary>
 	/// This adds to the counter. To set it to a specific value, pass the difference.
 	/// </summary>
-	public void save_popUpCheck(int value1) {
-		popUpCheck = popUpCheck + value1;
+	public void save_popUpCheck(int amount) {
+		popUpCheck = popUpCheck + amount;
 		PlayerPrefs.SetString("hy56rf__kr943ki9i7khkuku9if",enc(popUpCheck));
 	}
 	
 	/// <summary>
 	/// This replaces the stored value rather than adding to it.
 	/// </summary>
-	public void save_gamblingCheck(int value1) {
-		gamblingCheck = value1;
+	public void save_gamblingCheck(int check) {
+		gamblingCheck = check;
 		PlayerPrefs.SetString("ir4fje484ufjf_dfkfjj",enc(gamblingCheck));
 	}
 	
 	/// <summary>
-	/// This adds value1 to the day count.
+	/// This adds amount to the day count.
 	/// </summary>
-	public void save_days(int value1) {
-		days = days + value1;
+	public void save_days(int amount) {
+		days = days + amount;
 		PlayerPrefs.SetString("ocldoo430j",enc(days));
 	}
 	
-	public void save_postFX(int value1) {
-		postFX = value1;
+	public void save_postFX(int setting) {
+		postFX = setting;
 		PlayerPrefs.SetString("iekpclqc93_kdjm3",enc(postFX));
 	}
 	
-	public void save_equip(int value1) {//save equip weapon
-		equip = value1;
+	public void save_equip(int weapon) {//save equip weapon
+		equip = weapon;
 		PlayerPrefs.SetString("xidkooikl",enc(equip));
 	}
 	
 	/// <summary>
-	/// This adds value1 to the level, so pass 1 to level up once.
+	/// This adds amount to the level, so pass 1 to level up once.
 	/// </summary>
-	public void save_level(int value1) {//save user level
-		level = level + value1;
+	public void save_level(int amount) {//save user level
+		level = level + amount;
 		PlayerPrefs.SetString("xidkooikluuu",enc(level));
 	}
 	
 	/// <summary>
 	/// This adds to the XP. reset_xp is what sets it back to 0.
 	/// </summary>
-	public void save_xp(float value1) {//save user xp
-		xp = xp + value1;
+	public void save_xp(float amount) {//save user xp
+		xp = xp + amount;
 		PlayerPrefs.SetString("mhtcvhi6",enc(xp));
 	}
 	
@@ -755,40 +755,40 @@ public class dataControl : MonoBehaviour
 		PlayerPrefs.SetString("mhtcvhi6",enc(xp));
 	}
 	
-	public void save_mapLevel(float value1) {//save map level
-		mapLevel = value1;
+	public void save_mapLevel(float newMapLevel) {//save map level
+		mapLevel = newMapLevel;
 		PlayerPrefs.SetString("diiekdjlsll",enc(mapLevel));
 	}
 	
 	/// <summary>
-	/// The count is added to, so a negative value1 spends items. Nothing here stops the count going
+	/// The count is added to, so a negative amount spends items. Nothing here stops the count going
 	/// below zero.
 	/// </summary>
-	public void save_grenade(int value1) {
-		grenade = grenade + value1;
+	public void save_grenade(int amount) {
+		grenade = grenade + amount;
 		PlayerPrefs.SetString("gyghhhjkhkj",enc(grenade));
 	}
 	
-	public void save_healthKit(int value1) {
-		healthKit = healthKit + value1;
+	public void save_healthKit(int amount) {
+		healthKit = healthKit + amount;
 		PlayerPrefs.SetString("zswzszx",enc(healthKit));
 	}
 	
 	/// <summary>
-	/// The amount is added, so a negative value1 spends money. The result is what Start compares
+	/// The amount is added, so a negative amount spends money. The result is what Start compares
 	/// against 9000000.
 	/// </summary>
-	public void save_money(int value1) {
-		money = money + value1;
+	public void save_money(int amount) {
+		money = money + amount;
 		PlayerPrefs.SetString("kljljkln",enc(money));
 	}
 	
 	/// <summary>
-	/// The amount is added, so a negative value1 spends gold. The result is what Start compares
+	/// The amount is added, so a negative amount spends gold. The result is what Start compares
 	/// against 30000.
 	/// </summary>
-	public void save_gold(int value1) {
-		gold = gold + value1;
+	public void save_gold(int amount) {
+		gold = gold + amount;
 		PlayerPrefs.SetString("bnvhft",enc(gold));
 	}
 	
@@ -1171,18 +1171,18 @@ public class dataControl : MonoBehaviour
 		
 	}
 	
-	public void save_touchSense(float value1) {//save sense_num
-		touchSense = value1;
+	public void save_touchSense(float sense) {//save sense_num
+		touchSense = sense;
 		PlayerPrefs.SetString("dkiel039djj_28",enc(touchSense));
 	}
 	
-	public void save_infiniteBullet(float value1) {//save upgrade_infiniteBullet
-		upgrade_infiniteBullet = value1;
+	public void save_infiniteBullet(float upgrade) {//save upgrade_infiniteBullet
+		upgrade_infiniteBullet = upgrade;
 		PlayerPrefs.SetString("bbionionoin",enc(upgrade_infiniteBullet));
 	}
 
-	public void save_noReload(float value1) {//save upgrade__noReload
-		upgrade_noReload = value1;
+	public void save_noReload(float upgrade) {//save upgrade__noReload
+		upgrade_noReload = upgrade;
 		PlayerPrefs.SetString("crxressfvhv",enc(upgrade_noReload));
 	}
 	
@@ -1190,8 +1190,8 @@ public class dataControl : MonoBehaviour
 	/// The price triples on each purchase, for example 6 becomes 18 and then 54. Both values are
 	/// saved together so the level and price stay paired.
 	/// </summary>
-	public void save_armor(float value1) {//save upgrade_armor
-		upgrade_armor = upgrade_armor + value1;
+	public void save_armor(float amount) {//save upgrade_armor
+		upgrade_armor = upgrade_armor + amount;
 		price_armor = price_armor*3;
 		PlayerPrefs.SetString("mnvdrtyu_ie39",enc(upgrade_armor));
 		PlayerPrefs.SetString("mnvsxchtj_494jf",enc(price_armor));
@@ -1200,8 +1200,8 @@ public class dataControl : MonoBehaviour
 	/// <summary>
 	/// The price is multiplied by 2.5 and truncated, for example 12 becomes 30 and then 75.
 	/// </summary>
-	public void save_power(float value1) {//save upgrade_power
-		upgrade_power = upgrade_power + value1;
+	public void save_power(float amount) {//save upgrade_power
+		upgrade_power = upgrade_power + amount;
 		price_power = (int)(price_power*2.5f);
 		PlayerPrefs.SetString("mnvdrtyu",enc(upgrade_power));
 		PlayerPrefs.SetString("mnvsxchtj",enc(price_power));
@@ -1211,8 +1211,8 @@ public class dataControl : MonoBehaviour
 	/// Multiplying by 2.5 and truncating turns 8 into 20, then 50. An odd price loses its half, for
 	/// example 75 becomes 187.
 	/// </summary>
-	public void save_fireRate(float value1) {//save upgrade_fireRate
-		upgrade_fireRate = upgrade_fireRate + value1;
+	public void save_fireRate(float amount) {//save upgrade_fireRate
+		upgrade_fireRate = upgrade_fireRate + amount;
 		price_fireRate = (int)(price_fireRate*2.5f);
 		PlayerPrefs.SetString("pyhtrwqs",enc(upgrade_fireRate));
 		PlayerPrefs.SetString("pyhtykejecue",enc(price_fireRate));
@@ -1221,8 +1221,8 @@ public class dataControl : MonoBehaviour
 	/// <summary>
 	/// The price doubles, for example 6 becomes 12 and then 24.
 	/// </summary>
-	public void save_doubleXP(float value1) {//save upgrade_doubleXP
-		upgrade_doubleXP = upgrade_doubleXP + value1;
+	public void save_doubleXP(float amount) {//save upgrade_doubleXP
+		upgrade_doubleXP = upgrade_doubleXP + amount;
 		price_doubleXP = price_doubleXP*2;
 		PlayerPrefs.SetString("mnbvcfry",enc(upgrade_doubleXP));
 		PlayerPrefs.SetString("mnb,kkjdj",enc(price_doubleXP));
@@ -1231,8 +1231,8 @@ public class dataControl : MonoBehaviour
 	/// <summary>
 	/// The price triples, for example 19 becomes 57 and then 171.
 	/// </summary>
-	public void save_doubleCash(float value1) {//save upgrade_doubleCash
-		upgrade_doubleCash = upgrade_doubleCash + value1;
+	public void save_doubleCash(float amount) {//save upgrade_doubleCash
+		upgrade_doubleCash = upgrade_doubleCash + amount;
 		price_doubleCash = price_doubleCash*3;
 		PlayerPrefs.SetString("rercghjiu",enc(upgrade_doubleCash));
 		PlayerPrefs.SetString("rercg389jdjd",enc(price_doubleCash));
@@ -1241,43 +1241,43 @@ public class dataControl : MonoBehaviour
 	/// <summary>
 	/// The price doubles, for example 6 becomes 12 and then 24.
 	/// </summary>
-	public void save_magazine(float value1) {//save upgrade_magazine
-		upgrade_magazine = upgrade_magazine + value1;
+	public void save_magazine(float amount) {//save upgrade_magazine
+		upgrade_magazine = upgrade_magazine + amount;
 		price_magazine = price_magazine*2;
 		PlayerPrefs.SetString("rercg8hhgt",enc(upgrade_magazine));
 		PlayerPrefs.SetString("rercg38987jh",enc(price_magazine));
 	}
 
-	public void rateSave(int value1) {
-		rateCheck = rateCheck + value1;
+	public void rateSave(int amount) {
+		rateCheck = rateCheck + amount;
 		PlayerPrefs.SetString("ikjyyuukjh",enc(rateCheck));
 	}
 	
-	public void playTimeSave_(int value1) {
-		playTime = playTime + value1;
+	public void playTimeSave_(int amount) {
+		playTime = playTime + amount;
 		PlayerPrefs.SetString("ikykkjkyy",enc(playTime));
 	}
 	
-	public void startCheckSave_(int value1) {
-		startCheck = value1;
+	public void startCheckSave_(int check) {
+		startCheck = check;
 		PlayerPrefs.SetString("ikyyy",enc(startCheck));
 	}
 	
-	public void rankSave_(int value1) {
-		rank = value1;
+	public void rankSave_(int newRank) {
+		rank = newRank;
 		PlayerPrefs.SetString("sokktklk",enc(rank));
 	}
 	
 	/// <summary>
 	/// The float is added and then truncated, so 0.5 added to 3 stores 3.
 	/// </summary>
-	public void adVertiseSave_(float value1) {
-		adVertiseCount = (int)(value1 + adVertiseCount);
+	public void adVertiseSave_(float amount) {
+		adVertiseCount = (int)(amount + adVertiseCount);
 		PlayerPrefs.SetString("sotklk",enc(adVertiseCount));
 	}
 
-	public void adVertiseSave_reset(float value1) {
-		adVertiseCount = (int)value1;
+	public void adVertiseSave_reset(float count) {
+		adVertiseCount = (int)count;
 		PlayerPrefs.SetString("sotklk",enc(adVertiseCount));
 	}
 
@@ -1286,8 +1286,8 @@ public class dataControl : MonoBehaviour
 		PlayerPrefs.SetString("cioejk",enc(rankCheck));
 	}
 	
-	public void scoreSave_(float value1) {
-		score = value1;
+	public void scoreSave_(float newScore) {
+		score = newScore;
 		PlayerPrefs.SetString("sldsom_dko_k",enc(score));
 	}
 
