@@ -90,21 +90,21 @@ public class dcControl : MonoBehaviour
 						startDate = int.Parse (startDates.Substring (3, 2));
 						startHour = int.Parse (startDates.Substring (11, 2));
 						startMinute = int.Parse (startDates.Substring (14, 2));
-						var sumTimeTemp = 0;
+						var elapsed = 0;
 						// Same day: elapsed seconds are just the hour and minute difference, e.g.
 						// 09:30 to 14:10 gives 5*3600 - 20*60 = 16800.
 						if (currentDate == startDate) { 
-								sumTimeTemp += (currentHour - startHour) * 3600;
-								sumTimeTemp += (currentMinute - startMinute) * 60;
+								elapsed += (currentHour - startHour) * 3600;
+								elapsed += (currentMinute - startMinute) * 60;
 						} else if (currentDate > startDate) {
 								// Next day: hours left in the start day plus hours into today,
 								// e.g. start 22:00, now 03:15 gives 2*3600 + 3*3600 + 15*60 =
 								// 18900.
 								if (currentDate - startDate == 1) {
-										sumTimeTemp += (24 - startHour) * 3600;
-										sumTimeTemp += currentHour * 3600;
-										sumTimeTemp += (currentMinute - startMinute) * 60;
-										if (sumTimeTemp > 86400) {
+										elapsed += (24 - startHour) * 3600;
+										elapsed += currentHour * 3600;
+										elapsed += (currentMinute - startMinute) * 60;
+										if (elapsed > 86400) {
 												endLogic ();
 										}
 								} else if (currentDate - startDate > 1) {
@@ -115,7 +115,7 @@ public class dcControl : MonoBehaviour
 						}
 
 						// Remaining seconds of the 24-hour window; 86400 - 16800 = 69600 left.
-						sumTime = (86400 - sumTimeTemp);
+						sumTime = (86400 - elapsed);
 						PlayerPrefs.SetString ("sdkk993_dk_=3jd9_sd", (temps));
 						if (sumTime >= 1) {
 								// Each band marks one hour of the sale in a stage flag (1 at 18 to
