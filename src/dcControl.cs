@@ -57,7 +57,7 @@ public class dcControl : MonoBehaviour
 				dateCal ();
 				// The constructor sizes timeText to two entries, so index 2 only exists if the
 				// Inspector assigns a longer array.
-				timeText [2].text = ((Boo.Lang.Runtime.RuntimeServices.op_Addition (salePer, "%OFF")));
+				timeText [2].text = salePer + "%OFF";
 				StartCoroutine (mainMenuControlS.shopButtonOnOff ());
 		}
 
@@ -90,21 +90,21 @@ public class dcControl : MonoBehaviour
 						startDate = int.Parse (startDates.Substring (3, 2));
 						startHour = int.Parse (startDates.Substring (11, 2));
 						startMinute = int.Parse (startDates.Substring (14, 2));
-						var sumTimeTemp = 0;
+						var elapsed = 0;
 						// Same day: elapsed seconds are just the hour and minute difference, e.g.
 						// 09:30 to 14:10 gives 5*3600 - 20*60 = 16800.
 						if (currentDate == startDate) { 
-								sumTimeTemp += (currentHour - startHour) * 3600;
-								sumTimeTemp += (currentMinute - startMinute) * 60;
+								elapsed += (currentHour - startHour) * 3600;
+								elapsed += (currentMinute - startMinute) * 60;
 						} else if (currentDate > startDate) {
 								// Next day: hours left in the start day plus hours into today,
 								// e.g. start 22:00, now 03:15 gives 2*3600 + 3*3600 + 15*60 =
 								// 18900.
 								if (currentDate - startDate == 1) {
-										sumTimeTemp += (24 - startHour) * 3600;
-										sumTimeTemp += currentHour * 3600;
-										sumTimeTemp += (currentMinute - startMinute) * 60;
-										if (sumTimeTemp > 86400) {
+										elapsed += (24 - startHour) * 3600;
+										elapsed += currentHour * 3600;
+										elapsed += (currentMinute - startMinute) * 60;
+										if (elapsed > 86400) {
 												endLogic ();
 										}
 								} else if (currentDate - startDate > 1) {
@@ -115,7 +115,7 @@ public class dcControl : MonoBehaviour
 						}
 
 						// Remaining seconds of the 24-hour window; 86400 - 16800 = 69600 left.
-						sumTime = (86400 - sumTimeTemp);
+						sumTime = (86400 - elapsed);
 						PlayerPrefs.SetString ("sdkk993_dk_=3jd9_sd", (temps));
 						if (sumTime >= 1) {
 								// Each band marks one hour of the sale in a stage flag (1 at 18 to
@@ -182,8 +182,8 @@ public class dcControl : MonoBehaviour
 						PlayerPrefs.SetInt ("sdk87hh93_dk_39", salePer);
 						PlayerPrefs.SetString ("sdkk993_dk_=3jd9_sdSS", System.DateTime.Now.ToString (System.Globalization.CultureInfo.InvariantCulture));
 						popUpSaleStart [0].SetActive (true);
-						popUpSaleStart [1].GetComponent < TextMesh > ().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition (salePer, "% OFF!"));
-						popUpSaleStart [2].GetComponent < TextMesh > ().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition (salePer, "% OFF!"));
+						popUpSaleStart [1].GetComponent < TextMesh > ().text = salePer + "% OFF!";
+						popUpSaleStart [2].GetComponent < TextMesh > ().text = salePer + "% OFF!";
 						popUpTimeOn = true;
 						dateCal ();
 						print ("saleAlarm2");
@@ -218,9 +218,9 @@ public class dcControl : MonoBehaviour
 								timeCal ();
 						}
 			
-						timeText [1].text = ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition (sumHour.ToString ("00"), ":")), sumMinute.ToString ("00"))), ":")), sumSeconds.ToString ("00"))));
+						timeText [1].text = sumHour.ToString ("00") + ":" + sumMinute.ToString ("00") + ":" + sumSeconds.ToString ("00");
 						if (popUpTimeOn) {
-								popUpTime.text = ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition ((Boo.Lang.Runtime.RuntimeServices.op_Addition (sumHour.ToString ("00"), ":")), sumMinute.ToString ("00"))), ":")), sumSeconds.ToString ("00"))));
+								popUpTime.text = sumHour.ToString ("00") + ":" + sumMinute.ToString ("00") + ":" + sumSeconds.ToString ("00");
 						}
 
 						if (sumTime < 1) {
