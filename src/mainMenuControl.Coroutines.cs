@@ -7,33 +7,31 @@ using UnityEngine;
 
 public partial class mainMenuControl : MonoBehaviour
 {
-    internal sealed partial class ct : GenericGenerator<WaitForSeconds>
+    internal sealed class WeaponStatsNowGenerator : GenericGenerator<WaitForSeconds>
     {
-        internal mainMenuControl kr;
+        internal mainMenuControl owner;
 
-        public ct(mainMenuControl self_)
+        public WeaponStatsNowGenerator(mainMenuControl self_)
         {
-            kr = self_;
+            owner = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new cu(kr);
+            return new WeaponStatsNowEnumerator(owner);
         }
 
-        internal sealed partial class cu : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class WeaponStatsNowEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
-            internal mainMenuControl kr;
+            internal mainMenuControl owner;
 
-            internal float jo, jp, jq, jr, js, jt, ju, jv, jw, jx, jy, jz, ka, kc, kd, kh, kj, kl, kn;
+            internal float barStretch, powerFactor, fireRateFactor, accuracyFactor, reloadFactor, clipFactor;
 
-            internal int kb, kf, kp;
+            internal float power, fireRate, accuracy, reload, clipAmmo, plainPower;
 
-            internal Vector3 ke, kg, ki, kk, km, ko, kq;
-
-            public cu(mainMenuControl self_)
+            public WeaponStatsNowEnumerator(mainMenuControl self_)
             {
-                kr = self_;
+                owner = self_;
             }
 
             /// <summary>
@@ -49,114 +47,108 @@ public partial class mainMenuControl : MonoBehaviour
                         return false;
                     case 2:
                     {
-                        // Power maps 0..18.5 onto 0..1 and is clamped before the 1.07 factor jo,
+                        Vector3 scale;
+                        // Power maps 0..18.5 onto 0..1 and is clamped before the 1.07 factor barStretch,
                         // so the result can reach 1.07; the branch below caps the bar width at 1.
-                        ka = Mathf.Clamp(kr.valueConvert(ju, 0f, 18.5f), 0f, 1f) * jo;
-                        if (!(ka >= 1f))
+                        float powerWidth = Mathf.Clamp(owner.valueConvert(power, 0f, 18.5f), 0f, 1f) * barStretch;
+                        if (!(powerWidth >= 1f))
                         {
                             // Width stays below 1 here; at 1 or above the bar is pinned to exactly
                             // 1 so it never overflows its frame.
-                            kd = ka;
-                            ke = kr.bar_gunPower_now.localScale;
-                            ke.x = kd;
-                            kr.bar_gunPower_now.localScale = ke;
+                            scale = owner.bar_gunPower_now.localScale;
+                            scale.x = powerWidth;
+                            owner.bar_gunPower_now.localScale = scale;
                         }
                         else
                         {
-                            kf = 1;
-                            kg = kr.bar_gunPower_now.localScale;
-                            kg.x = kf;
-                            kr.bar_gunPower_now.localScale = kg;
+                            scale = owner.bar_gunPower_now.localScale;
+                            scale.x = 1;
+                            owner.bar_gunPower_now.localScale = scale;
                         }
                         // All 3x labels are hidden first so that only the one matching the
                         // selected weapon remains visible afterwards.
-                        for (kb = 0; kb < kr.text_3x.Length; kb++)
+                        for (int i = 0; i < owner.text_3x.Length; i++)
                         {
-                            kr.text_3x[kb].SetActive(false);
+                            owner.text_3x[i].SetActive(false);
                         }
                         // Weapons 15 to 21 map in order to text_3x[0] to [6], so text_3x must hold
                         // at least 7 entries; any other weapon shows none.
-                        if (kr.selectWeapon == 15)
+                        if (owner.selectWeapon == 15)
                         {
-                            kr.text_3x[0].SetActive(true);
+                            owner.text_3x[0].SetActive(true);
                         }
-                        else if (kr.selectWeapon == 16)
+                        else if (owner.selectWeapon == 16)
                         {
-                            kr.text_3x[1].SetActive(true);
+                            owner.text_3x[1].SetActive(true);
                         }
-                        else if (kr.selectWeapon == 17)
+                        else if (owner.selectWeapon == 17)
                         {
-                            kr.text_3x[2].SetActive(true);
+                            owner.text_3x[2].SetActive(true);
                         }
-                        else if (kr.selectWeapon == 18)
+                        else if (owner.selectWeapon == 18)
                         {
-                            kr.text_3x[3].SetActive(true);
+                            owner.text_3x[3].SetActive(true);
                         }
-                        else if (kr.selectWeapon == 19)
+                        else if (owner.selectWeapon == 19)
                         {
-                            kr.text_3x[4].SetActive(true);
+                            owner.text_3x[4].SetActive(true);
                         }
-                        else if (kr.selectWeapon == 20)
+                        else if (owner.selectWeapon == 20)
                         {
-                            kr.text_3x[5].SetActive(true);
+                            owner.text_3x[5].SetActive(true);
                         }
-                        else if (kr.selectWeapon == 21)
+                        else if (owner.selectWeapon == 21)
                         {
-                            kr.text_3x[6].SetActive(true);
+                            owner.text_3x[6].SetActive(true);
                         }
                         // This weapon set uses an inverted fire-rate scale (1 down to 0, times
                         // 0.3, taken as absolute value), unlike the 0.15 to 0.08 range of the
                         // others; the same set is listed in the accuracy step and must stay in
                         // step with it.
-                        if (kr.selectWeapon == 6 || kr.selectWeapon == 9 || kr.selectWeapon == 12 || kr.selectWeapon == 15 || kr.selectWeapon == 19)
+                        if (owner.selectWeapon == 6 || owner.selectWeapon == 9 || owner.selectWeapon == 12 || owner.selectWeapon == 15 || owner.selectWeapon == 19)
                         {
                             // Example: with a converted value of 0.5, the width is 0.5 * 0.3 *
                             // 1.07 = 0.1605.
-                            kh = Mathf.Abs(kr.valueConvert(jv, 1f, 0f) * 0.3f) * jo;
-                            ki = kr.bar_fireRate_now.localScale;
-                            ki.x = kh;
-                            kr.bar_fireRate_now.localScale = ki;
+                            scale = owner.bar_fireRate_now.localScale;
+                            scale.x = Mathf.Abs(owner.valueConvert(fireRate, 1f, 0f) * 0.3f) * barStretch;
+                            owner.bar_fireRate_now.localScale = scale;
                         }
                         else
                         {
-                            kj = kr.valueConvert(jv, 0.15f, 0.08f) * jo;
-                            kk = kr.bar_fireRate_now.localScale;
-                            kk.x = kj;
-                            kr.bar_fireRate_now.localScale = kk;
+                            scale = owner.bar_fireRate_now.localScale;
+                            scale.x = owner.valueConvert(fireRate, 0.15f, 0.08f) * barStretch;
+                            owner.bar_fireRate_now.localScale = scale;
                         }
                         // Accuracy maps from 3.3 down to 0.5, so lower raw accuracy values give a
                         // wider bar; unlike power and reload it is not capped at 1.
-                        kl = kr.valueConvert(jw, 3.3f, 0.5f) * jo;
-                        km = kr.bar_gunAcc_now.localScale;
-                        km.x = kl;
-                        kr.bar_gunAcc_now.localScale = km;
-                        // Reload is scaled by 0.97 as well as jo, so the combined factor is about
+                        scale = owner.bar_gunAcc_now.localScale;
+                        scale.x = owner.valueConvert(accuracy, 3.3f, 0.5f) * barStretch;
+                        owner.bar_gunAcc_now.localScale = scale;
+                        // Reload is scaled by 0.97 as well as barStretch, so the combined factor is about
                         // 1.038; the same cap at 1 as for power applies.
-                        kc = kr.valueConvert(jx, 2.5f, 1f) * jo * 0.97f;
-                        if (!(kc >= 1f))
+                        float reloadWidth = owner.valueConvert(reload, 2.5f, 1f) * barStretch * 0.97f;
+                        if (!(reloadWidth >= 1f))
                         {
-                            kn = kc;
-                            ko = kr.bar_reload_now.localScale;
-                            ko.x = kn;
-                            kr.bar_reload_now.localScale = ko;
+                            scale = owner.bar_reload_now.localScale;
+                            scale.x = reloadWidth;
+                            owner.bar_reload_now.localScale = scale;
                         }
                         else
                         {
-                            kp = 1;
-                            kq = kr.bar_reload_now.localScale;
-                            kq.x = kp;
-                            kr.bar_reload_now.localScale = kq;
+                            scale = owner.bar_reload_now.localScale;
+                            scale.x = 1;
+                            owner.bar_reload_now.localScale = scale;
                         }
                         // The upgrade level is a stored float and is truncated to int for the
                         // level display.
-                        kr.gunLevelLogic_now((int)kr.dataControlS.upgrade_weapon[kr.selectWeapon]);
+                        owner.gunLevelLogic_now((int)owner.dataControlS.upgrade_weapon[owner.selectWeapon]);
                         // The clip size is shown rounded with grouping separators, for example
                         // 34.5 shows as "35" and 1234 shows as "1,234".
-                        kr.text_clipAmmo.text = jy.ToString("N0");
-                        kr.text_wholeAmmo.text = kr.dataControlS.wholeAmmo[kr.selectWeapon].ToString("N0");
-                        kr.text_ammoPrice.text = RuntimeServices.op_Addition("$", kr.dataControlS.ammoPrice[kr.selectWeapon].ToString("N0"));
-                        kr.upgradeLogic();
-                        kr.sealLogic();
+                        owner.text_clipAmmo.text = clipAmmo.ToString("N0");
+                        owner.text_wholeAmmo.text = owner.dataControlS.wholeAmmo[owner.selectWeapon].ToString("N0");
+                        owner.text_ammoPrice.text = RuntimeServices.op_Addition("$", owner.dataControlS.ammoPrice[owner.selectWeapon].ToString("N0"));
+                        owner.upgradeLogic();
+                        owner.sealLogic();
                         // Marks the enumerator finished, so a later MoveNext lands in case 1 and
                         // returns false.
                         YieldDefault(1);
@@ -166,169 +158,169 @@ public partial class mainMenuControl : MonoBehaviour
                     {
                         // Each factor below keeps 0 when the level is above 5, which zeroes the
                         // matching stat; a level below 1 gives the neutral factor 1.
-                        var level = kr.dataControlS.upgrade_weapon[kr.selectWeapon];
+                        var level = owner.dataControlS.upgrade_weapon[owner.selectWeapon];
                         // Fixed stretch applied to every *_now bar so it can extend slightly past
                         // the plain bars.
-                        jo = 1.07f;
-                        jp = 0f;
+                        barStretch = 1.07f;
+                        powerFactor = 0f;
                         if (!(level >= 1))
                         {
-                            jp = 1f;
+                            powerFactor = 1f;
                         }
                         else if (level == 1)
                         {
-                            jp = 1.07f;
+                            powerFactor = 1.07f;
                         }
                         else if (level == 2)
                         {
-                            jp = 1.13f;
+                            powerFactor = 1.13f;
                         }
                         else if (level == 3)
                         {
-                            jp = 1.17f;
+                            powerFactor = 1.17f;
                         }
                         else if (level == 4)
                         {
-                            jp = 1.23f;
+                            powerFactor = 1.23f;
                         }
                         else if (level == 5)
                         {
-                            jp = 1.35f;
+                            powerFactor = 1.35f;
                         }
                         // Fire-rate factor falls by 0.01 per level, so upgrades lower the raw
                         // fire-rate value.
-                        jq = 0f;
+                        fireRateFactor = 0f;
                         if (!(level >= 1))
                         {
-                            jq = 1f;
+                            fireRateFactor = 1f;
                         }
                         else if (level == 1)
                         {
-                            jq = 0.99f;
+                            fireRateFactor = 0.99f;
                         }
                         else if (level == 2)
                         {
-                            jq = 0.98f;
+                            fireRateFactor = 0.98f;
                         }
                         else if (level == 3)
                         {
-                            jq = 0.97f;
+                            fireRateFactor = 0.97f;
                         }
                         else if (level == 4)
                         {
-                            jq = 0.96f;
+                            fireRateFactor = 0.96f;
                         }
                         else if (level == 5)
                         {
-                            jq = 0.95f;
+                            fireRateFactor = 0.95f;
                         }
                         // Accuracy factor falls with level, and lower accuracy values widen the
                         // accuracy bar.
-                        jr = 0f;
+                        accuracyFactor = 0f;
                         if (!(level >= 1))
                         {
-                            jr = 1f;
+                            accuracyFactor = 1f;
                         }
                         else if (level == 1)
                         {
-                            jr = 0.97f;
+                            accuracyFactor = 0.97f;
                         }
                         else if (level == 2)
                         {
-                            jr = 0.93f;
+                            accuracyFactor = 0.93f;
                         }
                         else if (level == 3)
                         {
-                            jr = 0.9f;
+                            accuracyFactor = 0.9f;
                         }
                         else if (level == 4)
                         {
-                            jr = 0.85f;
+                            accuracyFactor = 0.85f;
                         }
                         else if (level == 5)
                         {
-                            jr = 0.8f;
+                            accuracyFactor = 0.8f;
                         }
-                        js = 0f;
+                        reloadFactor = 0f;
                         if (!(level >= 1))
                         {
-                            js = 1f;
+                            reloadFactor = 1f;
                         }
                         else if (level == 1)
                         {
-                            js = 0.98f;
+                            reloadFactor = 0.98f;
                         }
                         else if (level == 2)
                         {
-                            js = 0.93f;
+                            reloadFactor = 0.93f;
                         }
                         else if (level == 3)
                         {
-                            js = 0.9f;
+                            reloadFactor = 0.9f;
                         }
                         else if (level == 4)
                         {
-                            js = 0.85f;
+                            reloadFactor = 0.85f;
                         }
                         else if (level == 5)
                         {
-                            js = 0.8f;
+                            reloadFactor = 0.8f;
                         }
                         // Clip factor rises with level, for example a clip of 30 at level 5
                         // becomes 30 * 1.7 = 51.
-                        jt = 0f;
+                        clipFactor = 0f;
                         if (!(level >= 1))
                         {
-                            jt = 1f;
+                            clipFactor = 1f;
                         }
                         else if (level == 1)
                         {
-                            jt = 1.15f;
+                            clipFactor = 1.15f;
                         }
                         else if (level == 2)
                         {
-                            jt = 1.25f;
+                            clipFactor = 1.25f;
                         }
                         else if (level == 3)
                         {
-                            jt = 1.35f;
+                            clipFactor = 1.35f;
                         }
                         else if (level == 4)
                         {
-                            jt = 1.45f;
+                            clipFactor = 1.45f;
                         }
                         else if (level == 5)
                         {
-                            jt = 1.7f;
+                            clipFactor = 1.7f;
                         }
-                        ju = 0f;
+                        power = 0f;
                         // These weapons take their power from the next weapon's entry, scaled by
                         // 0.95, so gunPower must hold an entry at selectWeapon + 1.
-                        if (kr.selectWeapon == 6 || kr.selectWeapon == 12 || kr.selectWeapon == 19)
+                        if (owner.selectWeapon == 6 || owner.selectWeapon == 12 || owner.selectWeapon == 19)
                         {
-                            ju = kr.dataControlS.gunPower[kr.selectWeapon + 1] * jp * 0.95f;
+                            power = owner.dataControlS.gunPower[owner.selectWeapon + 1] * powerFactor * 0.95f;
                         }
                         else
                         {
-                            ju = kr.dataControlS.gunPower[kr.selectWeapon] * jp;
+                            power = owner.dataControlS.gunPower[owner.selectWeapon] * powerFactor;
                         }
-                        jv = kr.dataControlS.gunFireRate[kr.selectWeapon] * jq;
-                        jw = 0f;
+                        fireRate = owner.dataControlS.gunFireRate[owner.selectWeapon] * fireRateFactor;
+                        accuracy = 0f;
                         // This is the same weapon set as the fire-rate branch; their accuracy
                         // value is further reduced by 0.7.
-                        if (kr.selectWeapon == 6 || kr.selectWeapon == 9 || kr.selectWeapon == 12 || kr.selectWeapon == 15 || kr.selectWeapon == 19)
+                        if (owner.selectWeapon == 6 || owner.selectWeapon == 9 || owner.selectWeapon == 12 || owner.selectWeapon == 15 || owner.selectWeapon == 19)
                         {
-                            jw = kr.dataControlS.gunAcc[kr.selectWeapon] * jr * 0.7f;
+                            accuracy = owner.dataControlS.gunAcc[owner.selectWeapon] * accuracyFactor * 0.7f;
                         }
                         else
                         {
-                            jw = kr.dataControlS.gunAcc[kr.selectWeapon] * jr;
+                            accuracy = owner.dataControlS.gunAcc[owner.selectWeapon] * accuracyFactor;
                         }
-                        jx = kr.dataControlS.gunReload[kr.selectWeapon] * js;
-                        jy = kr.dataControlS.clipAmmo[kr.selectWeapon] * jt;
-                        // jz is the unmodified power for the selected weapon at this level and
+                        reload = owner.dataControlS.gunReload[owner.selectWeapon] * reloadFactor;
+                        clipAmmo = owner.dataControlS.clipAmmo[owner.selectWeapon] * clipFactor;
+                        // plainPower is the unmodified power for the selected weapon at this level and
                         // does not use the next-weapon lookup above.
-                        jz = kr.dataControlS.gunPower[kr.selectWeapon] * jp;
+                        plainPower = owner.dataControlS.gunPower[owner.selectWeapon] * powerFactor;
                         // The bars are only drawn after this half-second wait, in state 2.
                         return Yield(2, new WaitForSeconds(0.5f));
                     }

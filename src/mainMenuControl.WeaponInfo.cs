@@ -268,7 +268,7 @@ value3 = valueConvert2(value1, 0.25f, 1);
 	// and no particle.
 	gunLevelLogic_now((int)(dataControlS.upgrade_weapon[selectWeapon] + 1));
 	// The current-stats coroutine draws the *_now bars and the texts.
-	StartCoroutine(new ct(this).GetEnumerator());
+	StartCoroutine(new WeaponStatsNowGenerator(this).GetEnumerator());
 	yield return new WaitForSeconds(0.25f);
 
 	yield return new WaitForSeconds(0.1f);
