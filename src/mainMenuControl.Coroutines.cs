@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 public partial class mainMenuControl : MonoBehaviour
@@ -146,7 +145,7 @@ public partial class mainMenuControl : MonoBehaviour
                         // 34.5 shows as "35" and 1234 shows as "1,234".
                         owner.text_clipAmmo.text = clipAmmo.ToString("N0");
                         owner.text_wholeAmmo.text = owner.dataControlS.wholeAmmo[owner.selectWeapon].ToString("N0");
-                        owner.text_ammoPrice.text = RuntimeServices.op_Addition("$", owner.dataControlS.ammoPrice[owner.selectWeapon].ToString("N0"));
+                        owner.text_ammoPrice.text = "$" + owner.dataControlS.ammoPrice[owner.selectWeapon].ToString("N0");
                         owner.upgradeLogic();
                         owner.sealLogic();
                         // Marks the enumerator finished, so a later MoveNext lands in case 1 and
@@ -585,7 +584,7 @@ public partial class mainMenuControl : MonoBehaviour
                         owner.gunLevelLogic((int)owner.dataControlS.upgrade_weapon[owner.selectWeapon]);
                         owner.text_clipAmmo.text = clipAmmo.ToString("N0");
                         owner.text_wholeAmmo.text = owner.dataControlS.wholeAmmo[owner.selectWeapon].ToString("N0");
-                        owner.text_ammoPrice.text = RuntimeServices.op_Addition("$", owner.dataControlS.ammoPrice[owner.selectWeapon].ToString("N0"));
+                        owner.text_ammoPrice.text = "$" + owner.dataControlS.ammoPrice[owner.selectWeapon].ToString("N0");
                         owner.upgradeLogic();
                         owner.sealLogic();
                         // Finishes the coroutine; any further MoveNext returns false.
@@ -743,7 +742,7 @@ public partial class mainMenuControl : MonoBehaviour
                     case 2:
                         // The message reads, for example, "You have earned 100$ + 5Gold", with no
                         // space before "Gold".
-                        owner.popUpMessage(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You have earned ", (object)money), "$"), " + "), (object)gold), "Gold"));
+                        owner.popUpMessage("You have earned " + money + "$" + " + " + gold + "Gold");
                         // The values are saved only after the wait, so if the coroutine stops
                         // during those 4 s nothing is credited.
                         owner.dataControlS.save_money(money);
@@ -808,7 +807,7 @@ public partial class mainMenuControl : MonoBehaviour
                     case 1:
                         return false;
                     case 2:
-                        owner.popUpMessage(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You have earned ", (object)money), "$"), " + "), (object)gold), "Gold"));
+                        owner.popUpMessage("You have earned " + money + "$" + " + " + gold + "Gold");
                         // The save happens only after the delay; stopping the coroutine earlier
                         // credits nothing.
                         owner.dataControlS.save_money(money);
