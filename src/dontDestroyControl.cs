@@ -61,7 +61,7 @@ using System.Collections;
 
 			public virtual IEnumerator  Start ()
 			{
-					print (Boo.Lang.Runtime.RuntimeServices.op_Addition ("currentMap : ", currentMap));
+					print ("currentMap : " + currentMap);
 					// Opening the main menu scene clears the mission and boss flags for the next
 					// battle.
 					if (GameObject.Find ("mainGUI")) {
@@ -75,62 +75,62 @@ using System.Collections;
 					}
 			}
 
-			public virtual void  weaponInfoUpdate (int val1)
+			public virtual void  weaponInfoUpdate (int weapon)
 			{
-					int i = val1;
-					float temp1 = 0;
-					float temp2 = 0;
-					float temp3 = 0;
-					float temp4 = 0;
-					float temp5 = 0;
+					int i = weapon;
+					float powerFactor = 0;
+					float fireRateFactor = 0;
+					float accuracyFactor = 0;
+					float clipFactor = 0;
+					float reloadFactor = 0;
 					// Each upgrade level maps to fixed multipliers; levels above 5 keep all five
 					// at 0 and zero every stat.
 					if (dataControlS.upgrade_weapon [i] < 1) {
-							temp1 = 1;
-							temp2 = 1;
-							temp3 = 1;
-							temp4 = 1;
-							temp5 = 1;
+							powerFactor = 1;
+							fireRateFactor = 1;
+							accuracyFactor = 1;
+							clipFactor = 1;
+							reloadFactor = 1;
 					} else if (dataControlS.upgrade_weapon [i] == 1) {
 							// Power and clip size grow while fire rate, accuracy and reload values
 							// shrink, e.g. level 3 turns power 100 into 117 and a 10-round clip
 							// into 13.5.
-							temp1 = 1.07f;
-							temp2 = 0.99f;
-							temp3 = 0.97f;
-							temp4 = 1.15f;
-							temp5 = 0.97f;
+							powerFactor = 1.07f;
+							fireRateFactor = 0.99f;
+							accuracyFactor = 0.97f;
+							clipFactor = 1.15f;
+							reloadFactor = 0.97f;
 					} else if (dataControlS.upgrade_weapon [i] == 2) {
-							temp1 = 1.13f;
-							temp2 = 0.98f;
-							temp3 = 0.93f;
-							temp4 = 1.25f;
-							temp5 = 0.93f;
+							powerFactor = 1.13f;
+							fireRateFactor = 0.98f;
+							accuracyFactor = 0.93f;
+							clipFactor = 1.25f;
+							reloadFactor = 0.93f;
 					} else if (dataControlS.upgrade_weapon [i] == 3) {
-							temp1 = 1.17f;
-							temp2 = 0.97f;
-							temp3 = 0.9f;
-							temp4 = 1.35f;
-							temp5 = 0.9f;
+							powerFactor = 1.17f;
+							fireRateFactor = 0.97f;
+							accuracyFactor = 0.9f;
+							clipFactor = 1.35f;
+							reloadFactor = 0.9f;
 					} else if (dataControlS.upgrade_weapon [i] == 4) {
-							temp1 = 1.23f;
-							temp2 = 0.96f;
-							temp3 = 0.85f;
-							temp4 = 1.45f;
-							temp5 = 0.85f;
+							powerFactor = 1.23f;
+							fireRateFactor = 0.96f;
+							accuracyFactor = 0.85f;
+							clipFactor = 1.45f;
+							reloadFactor = 0.85f;
 					} else if (dataControlS.upgrade_weapon [i] == 5) {
-							temp1 = 1.35f;
-							temp2 = 0.95f;
-							temp3 = 0.8f;
-							temp4 = 1.7f;
-							temp5 = 0.8f;
+							powerFactor = 1.35f;
+							fireRateFactor = 0.95f;
+							accuracyFactor = 0.8f;
+							clipFactor = 1.7f;
+							reloadFactor = 0.8f;
 					}
 
 					// Results stay floats, so clip ammo can be fractional.
-					powerTemp = dataControlS.gunPower [i] * temp1;
-					fireRateTemp = dataControlS.gunFireRate [i] * temp2;
-					accurTemp = dataControlS.gunAcc [i] * temp3;
-					clipAmmoTemp = dataControlS.clipAmmo [i] * temp4;
-					reloadSpeedTemp = dataControlS.gunReload [i] * temp5;
+					powerTemp = dataControlS.gunPower [i] * powerFactor;
+					fireRateTemp = dataControlS.gunFireRate [i] * fireRateFactor;
+					accurTemp = dataControlS.gunAcc [i] * accuracyFactor;
+					clipAmmoTemp = dataControlS.clipAmmo [i] * clipFactor;
+					reloadSpeedTemp = dataControlS.gunReload [i] * reloadFactor;
 			}
 }
