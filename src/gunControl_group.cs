@@ -41,48 +41,48 @@ public class gunControl_group : MonoBehaviour
 	public GameObject clone_equip;
 	
 	/// <summary>
-	/// value1 is the category, value2 the index, value3 turns the animation on, and value4 0 means
+	/// weapon is the category, tier the index, animate turns the animation on, and slot 0 means
 	/// the equipped slot while any other value means the recommended slot.
 	/// </summary>
-	public virtual void  gunChange_play ( int value1   , int value2   , bool value3   , int value4   )
+	public virtual void  gunChange_play (int weapon, int tier, bool animate, int slot)
 {
-		// Only value4 0 removes the shown models first; any other value keeps the equipped model in
+		// Only slot 0 removes the shown models first; any other value keeps the equipped model in
 		// the scene beside the recommended one, as clone_equip.
-		if (value4 == 0) { Destroy(clone); Destroy(clone_equip); }
+		if (slot == 0) { Destroy(clone); Destroy(clone_equip); }
 		else clone_equip = clone;
 				
-		// value2 must be below the chosen array's length or this throws IndexOutOfRangeException;
-		// a value1 outside 0 to 21 spawns nothing and keeps the old clone. The spawn position here
+		// tier must be below the chosen array's length or this throws IndexOutOfRangeException;
+		// a weapon outside 0 to 21 spawns nothing and keeps the old clone. The spawn position here
 		// is overwritten below, so only gunPosition_equip or gunPosition_recommend decides where
 		// the model ends up.
-		if(value1 == 0) clone = (GameObject)Instantiate(gunGroup_0[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 1) clone = (GameObject)Instantiate(gunGroup_1[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 2) clone = (GameObject)Instantiate(gunGroup_2[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 3) clone = (GameObject)Instantiate(gunGroup_3[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 4) clone = (GameObject)Instantiate(gunGroup_4[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 5) clone = (GameObject)Instantiate(gunGroup_5[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 6) clone = (GameObject)Instantiate(gunGroup_6[value2], gunPanPivot_equip.localPosition, Quaternion.identity);	
-		else if(value1 == 7) clone = (GameObject)Instantiate(gunGroup_7[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 8) clone = (GameObject)Instantiate(gunGroup_8[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 9) clone = (GameObject)Instantiate(gunGroup_9[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 10) clone = (GameObject)Instantiate(gunGroup_10[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 11) clone = (GameObject)Instantiate(gunGroup_11[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 12) clone = (GameObject)Instantiate(gunGroup_12[value2], gunPanPivot_equip.localPosition, Quaternion.identity);	
-		else if(value1 == 13) clone = (GameObject)Instantiate(gunGroup_13[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 14) clone = (GameObject)Instantiate(gunGroup_14[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 15) clone = (GameObject)Instantiate(gunGroup_15[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 16) clone = (GameObject)Instantiate(gunGroup_16[value2], gunPanPivot_equip.localPosition, Quaternion.identity);	
-		else if(value1 == 17) clone = (GameObject)Instantiate(gunGroup_17[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 18) clone = (GameObject)Instantiate(gunGroup_18[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 19) clone = (GameObject)Instantiate(gunGroup_19[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 20) clone = (GameObject)Instantiate(gunGroup_20[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
-		else if(value1 == 21) clone = (GameObject)Instantiate(gunGroup_21[value2], gunPanPivot_equip.localPosition, Quaternion.identity);
+		if(weapon == 0) clone = (GameObject)Instantiate(gunGroup_0[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 1) clone = (GameObject)Instantiate(gunGroup_1[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 2) clone = (GameObject)Instantiate(gunGroup_2[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 3) clone = (GameObject)Instantiate(gunGroup_3[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 4) clone = (GameObject)Instantiate(gunGroup_4[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 5) clone = (GameObject)Instantiate(gunGroup_5[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 6) clone = (GameObject)Instantiate(gunGroup_6[tier], gunPanPivot_equip.localPosition, Quaternion.identity);	
+		else if(weapon == 7) clone = (GameObject)Instantiate(gunGroup_7[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 8) clone = (GameObject)Instantiate(gunGroup_8[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 9) clone = (GameObject)Instantiate(gunGroup_9[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 10) clone = (GameObject)Instantiate(gunGroup_10[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 11) clone = (GameObject)Instantiate(gunGroup_11[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 12) clone = (GameObject)Instantiate(gunGroup_12[tier], gunPanPivot_equip.localPosition, Quaternion.identity);	
+		else if(weapon == 13) clone = (GameObject)Instantiate(gunGroup_13[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 14) clone = (GameObject)Instantiate(gunGroup_14[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 15) clone = (GameObject)Instantiate(gunGroup_15[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 16) clone = (GameObject)Instantiate(gunGroup_16[tier], gunPanPivot_equip.localPosition, Quaternion.identity);	
+		else if(weapon == 17) clone = (GameObject)Instantiate(gunGroup_17[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 18) clone = (GameObject)Instantiate(gunGroup_18[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 19) clone = (GameObject)Instantiate(gunGroup_19[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 20) clone = (GameObject)Instantiate(gunGroup_20[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
+		else if(weapon == 21) clone = (GameObject)Instantiate(gunGroup_21[tier], gunPanPivot_equip.localPosition, Quaternion.identity);
 		
 		// The prefab needs a gunManager_ component or this throws NullReferenceException; false
 		// does not switch animOn off, it keeps the prefab's value.
-		if(value3) clone.GetComponent<gunManager_>().animOn = true;
+		if(animate) clone.GetComponent<gunManager_>().animOn = true;
 		
-		if (value4 == 0)
+		if (slot == 0)
 		{
 			clone.transform.localPosition = gunPosition_equip;
 			// The scale comes fresh from the prefab, so halving never builds up across calls: a
@@ -97,130 +97,130 @@ public class gunControl_group : MonoBehaviour
 }
 
 /// <summary>
-/// Shows a model in the main slot, unscaled. It always removes the previous clone when value1 is 0
+/// Shows a model in the main slot, unscaled. It always removes the previous clone when weapon is 0
 /// to 21, and the equipped model kept by gunChange_play.
 /// </summary>
-public virtual void  gunChange ( int value1   , int value2   , bool value3   ){
+public virtual void  gunChange (int weapon, int tier, bool animate){
 		Destroy(clone_equip);
-		if(value1 == 0)
+		if(weapon == 0)
 		{
 			Destroy(clone);
 			// The prefab's own position is used only for the spawn; gunPosition replaces it after
 			// the branch.
-			clone = (GameObject)Instantiate(gunGroup_0[value2], gunGroup_0[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_0[tier], gunGroup_0[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 1) 
+		else if(weapon == 1) 
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_1[value2], gunGroup_1[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_1[tier], gunGroup_1[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 2)
+		else if(weapon == 2)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_2[value2], gunGroup_2[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_2[tier], gunGroup_2[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 3)
+		else if(weapon == 3)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_3[value2], gunGroup_3[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_3[tier], gunGroup_3[tier].transform.position, Quaternion.identity);
 		}
 		
-		else if(value1 == 4)
+		else if(weapon == 4)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_4[value2], gunGroup_4[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_4[tier], gunGroup_4[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 5)
+		else if(weapon == 5)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_5[value2], gunGroup_5[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_5[tier], gunGroup_5[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 6)
+		else if(weapon == 6)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_6[value2], gunGroup_6[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_6[tier], gunGroup_6[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 7)
+		else if(weapon == 7)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_7[value2], gunGroup_7[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_7[tier], gunGroup_7[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 8)
+		else if(weapon == 8)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_8[value2], gunGroup_8[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_8[tier], gunGroup_8[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 9)
+		else if(weapon == 9)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_9[value2], gunGroup_9[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_9[tier], gunGroup_9[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 10)
+		else if(weapon == 10)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_10[value2], gunGroup_10[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_10[tier], gunGroup_10[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 11)
+		else if(weapon == 11)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_11[value2], gunGroup_11[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_11[tier], gunGroup_11[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 12)
+		else if(weapon == 12)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_12[value2], gunGroup_12[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_12[tier], gunGroup_12[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 13)
+		else if(weapon == 13)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_13[value2], gunGroup_13[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_13[tier], gunGroup_13[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 14)
+		else if(weapon == 14)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_14[value2], gunGroup_14[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_14[tier], gunGroup_14[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 15)
+		else if(weapon == 15)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_15[value2], gunGroup_15[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_15[tier], gunGroup_15[tier].transform.position, Quaternion.identity);
 		}		
-		else if(value1 == 16)
+		else if(weapon == 16)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_16[value2], gunGroup_16[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_16[tier], gunGroup_16[tier].transform.position, Quaternion.identity);
 		}		
-		else if(value1 == 17)
+		else if(weapon == 17)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_17[value2], gunGroup_17[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_17[tier], gunGroup_17[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 18)
+		else if(weapon == 18)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_18[value2], gunGroup_18[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_18[tier], gunGroup_18[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 19)
+		else if(weapon == 19)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_19[value2], gunGroup_19[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_19[tier], gunGroup_19[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 20)
+		else if(weapon == 20)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_20[value2], gunGroup_20[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_20[tier], gunGroup_20[tier].transform.position, Quaternion.identity);
 		}
-		else if(value1 == 21)
+		else if(weapon == 21)
 		{
 			Destroy(clone);
-			clone = (GameObject)Instantiate(gunGroup_21[value2], gunGroup_21[value2].transform.position, Quaternion.identity);
+			clone = (GameObject)Instantiate(gunGroup_21[tier], gunGroup_21[tier].transform.position, Quaternion.identity);
 		}
 
 		// Same rule as the equip path: this needs a gunManager_ on the prefab, and false leaves
 		// the prefab's setting as it is.
-		if(value3) clone.GetComponent<gunManager_>().animOn = true;
+		if(animate) clone.GetComponent<gunManager_>().animOn = true;
 		
-		// If value1 matched no branch, this moves the existing clone instead.
+		// If weapon matched no branch, this moves the existing clone instead.
 		clone.transform.localPosition = gunPosition;
 }	
 
