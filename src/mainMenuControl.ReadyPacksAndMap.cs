@@ -69,162 +69,162 @@ public partial class mainMenuControl : MonoBehaviour
 		purchasedSeal[dataControlS.equip].renderer.material.mainTexture = icon_purchase[1];
 	}
 	
-	public void moveWeapon(int value1)
+	public void moveWeapon(int direction)
 	{
-		weaponGroupChange(value1);
+		weaponGroupChange(direction);
 	}
 	
-	public void gunIconMove(int value1)
+	public void gunIconMove(int weapon)
 	{
 		// Indices 0 to 2 share y = 0, and later indices step about 1.7 units. Values outside 0..21
 		// leave the group where it is.
-		if(value1 == 0)
+		if(weapon == 0)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 0;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
-		else if(value1 == 1)
-		{
-		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
-		pos.y = 0;
-		gunIcon_leftGroup.transform.localPosition = pos;
-		}
-		
-		else if(value1 == 2)
+		else if(weapon == 1)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 0;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 3)
+		else if(weapon == 2)
+		{
+		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
+		pos.y = 0;
+		gunIcon_leftGroup.transform.localPosition = pos;
+		}
+		
+		else if(weapon == 3)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 1.748137f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 4)
+		else if(weapon == 4)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 3.463639f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 5)
+		else if(weapon == 5)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 5.08885f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 6)
+		else if(weapon == 6)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 6.849496f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 7)
+		else if(weapon == 7)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 8.450555f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 8)
+		else if(weapon == 8)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 10.18245f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 9)
+		else if(weapon == 9)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 11.9197f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 10)
+		else if(weapon == 10)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 13.58142f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 11)
+		else if(weapon == 11)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 15.37955f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 12)
+		else if(weapon == 12)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 17.08049f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 13)
+		else if(weapon == 13)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 18.73283f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 14)
+		else if(weapon == 14)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 20.38517f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 15)
+		else if(weapon == 15)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 22.1347f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 16)
+		else if(weapon == 16)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 23.87867f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 17)
+		else if(weapon == 17)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 23.87867f;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 18)
+		else if(weapon == 18)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 27;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 19)
+		else if(weapon == 19)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 29;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 20)
+		else if(weapon == 20)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 29;
 		gunIcon_leftGroup.transform.localPosition = pos;
 		}
 		
-		else if(value1 == 21)
+		else if(weapon == 21)
 		{
 		Vector3 pos = gunIcon_leftGroup.transform.localPosition;
 		pos.y = 29;
@@ -248,9 +248,9 @@ public partial class mainMenuControl : MonoBehaviour
 		}
 	}
 	//limitedPack
-	public void limitedPackMove (int value1)
+	public void limitedPackMove (int step)
 	{
-		limitedPackIndex += value1;
+		limitedPackIndex += step;
 		// Three carousel pages exist. Each page shifts the strip 1.5 units left, so page 2 sits at
 		// x = -3.
 		limitedPackIndex = Mathf.Clamp(limitedPackIndex, 0, 2);
@@ -297,10 +297,10 @@ public partial class mainMenuControl : MonoBehaviour
 		if(dataControlS.packBuyCheck[7] > 0)popUp_limitedPack[8].SetActive(false);
 	}
 	//messageTool
-	public void popUpMessage (string value1)
+	public void popUpMessage (string message)
 	{
 		popUp_message[0].SetActive(true);
-		popUp_message[1].GetComponent<TextMesh>().text = value1;
+		popUp_message[1].GetComponent<TextMesh>().text = message;
 	}
 	
 	public void purchased_pack1 ()
@@ -443,14 +443,14 @@ public partial class mainMenuControl : MonoBehaviour
 	}
 	
 	///////gunInfoPan///////////////////////////////////////
-	public void gunName_ (int value1)
-	{etcItem_Text[15].text = gunName[value1];}
+	public void gunName_ (int weapon)
+	{etcItem_Text[15].text = gunName[weapon];}
 	
-	public IEnumerator gunSelectLogic (int value1)
+	public IEnumerator gunSelectLogic (int weapon)
 	{
-		gunName_(value1);
-		gunControl_groupS.gunChange(value1, (int)Mathf.Clamp(dataControlS.upgrade_weapon[value1], 0, 4), false);
-		selectWeapon = value1;
+		gunName_(weapon);
+		gunControl_groupS.gunChange(weapon, (int)Mathf.Clamp(dataControlS.upgrade_weapon[weapon], 0, 4), false);
+		selectWeapon = weapon;
 		StartCoroutine(weaponInfoUpdate(0.0f));
 		gunSelectionPan();
 		GameObject.Find("gunIcon_group").GetComponent<gunDragControl>().resetAccel();
@@ -462,19 +462,19 @@ public partial class mainMenuControl : MonoBehaviour
 	}
 	
 	//boss
-	public void bossOnOff(int value1)
+	public void bossOnOff(int mapNumber)
 	{
-		// value1 is a 1-based map number, so it indexes mapClear at value1-1. The boss flag is set
+		// mapNumber is 1-based, so it indexes mapClear at mapNumber-1. The boss flag is set
 		// only when the clear count sits exactly one below bossRate or one below twice bossRate.
 		// With bossRate 5 that means a count of 4 or 9, and a count of 0 never counts.
-		if(dataControlS.mapClear[value1- 1] != 0 && dataControlS.mapClear[value1- 1] == bossRate -1)dontDestroyControl.bossOn = true;
-		else if(dataControlS.mapClear[value1- 1] != 0 && dataControlS.mapClear[value1- 1] == bossRate*2 -1)dontDestroyControl.bossOn = true;
+		if(dataControlS.mapClear[mapNumber- 1] != 0 && dataControlS.mapClear[mapNumber- 1] == bossRate -1)dontDestroyControl.bossOn = true;
+		else if(dataControlS.mapClear[mapNumber- 1] != 0 && dataControlS.mapClear[mapNumber- 1] == bossRate*2 -1)dontDestroyControl.bossOn = true;
 		else dontDestroyControl.bossOn = false;
 		
-		bossImgLogic(value1 -1);
+		bossImgLogic(mapNumber -1);
 	}
 	
-	public void bossImgLogic (int value1) 
+	public void bossImgLogic (int map) 
 	{
 		////bossOBJ[0] img///
 		
@@ -484,15 +484,15 @@ public partial class mainMenuControl : MonoBehaviour
 		bossOBJ[3].SetActive(false);
 		
 		/////bossSelect len=1 or 2////
-		if(dataControlS.bossSelect[value1].Length < 9)
+		if(dataControlS.bossSelect[map].Length < 9)
 		{
 		int vsVal1;
 		int vsVal2;
-			if(dataControlS.bossSelect[value1].Length == 1)
+			if(dataControlS.bossSelect[map].Length == 1)
 			{
 			// A one-character bossSelect entry is a single digit used directly as an index into
 			// bossImg. A non-digit character makes int.Parse throw.
-			vsVal1 = int.Parse(dataControlS.bossSelect[value1]);
+			vsVal1 = int.Parse(dataControlS.bossSelect[map]);
 			bossOBJ[0].SetActive(true);
 			bossOBJ[3].SetActive(true);
 			bossOBJ[0].renderer.material.mainTexture = bossImg[vsVal1];
@@ -502,8 +502,8 @@ public partial class mainMenuControl : MonoBehaviour
 			// A longer entry uses only its first two characters, each a single-digit bossImg
 			// index. For example "37" shows bossImg[3] and bossImg[7]. Entries of 9 or more
 			// characters leave all four boss objects hidden.
-			vsVal1 = int.Parse(dataControlS.bossSelect[value1].Substring(0, 1));
-			vsVal2 = int.Parse(dataControlS.bossSelect[value1].Substring(1, 1));
+			vsVal1 = int.Parse(dataControlS.bossSelect[map].Substring(0, 1));
+			vsVal2 = int.Parse(dataControlS.bossSelect[map].Substring(1, 1));
 			bossOBJ[1].SetActive(true);
 			bossOBJ[2].SetActive(true);
 			bossOBJ[3].SetActive(true);
@@ -570,19 +570,19 @@ public partial class mainMenuControl : MonoBehaviour
 		}
 	}
 	
-	public void mapOn(int value1, bool value2)
+	public void mapOn(int count, bool show)
 	{
-		for(int i =0; i < value1; i++)
+		for(int i =0; i < count; i++)
 		{
-			map_location[i].SetActive(value2);
+			map_location[i].SetActive(show);
 			// A mapClear of -1 means the map has not yet been revealed. Saving 1 here makes the
 			// new-map pop-up and sound play only once per map.
 			if(dataControlS.mapClear[i] == -1)
 			{
-			if(value2)
+			if(show)
 				{
 					{
-						map_new[i].SetActive(value2);
+						map_new[i].SetActive(show);
 						dataControlS.save_mapClear(i, 1);
 						popUp_newMap[0].SetActive(true);
 						popUp_newMap[1].renderer.material.mainTexture = mapTexture[i];
@@ -591,55 +591,55 @@ public partial class mainMenuControl : MonoBehaviour
 					}
 				}
 			}
-			if(dataControlS.mapClear[i] == 0)map_new[i].SetActive(value2);
+			if(dataControlS.mapClear[i] == 0)map_new[i].SetActive(show);
 		}
 	}
 	
-	public void mapColorChange (int value1)
+	public void mapColorChange (int map)
 	{
 		// A count of exactly 10 pays the clear reward once and is then saved back as 1, so the
 		// reward does not repeat on the next refresh.
-		if(dataControlS.mapClear[value1] == 10)
+		if(dataControlS.mapClear[map] == 10)
 		{
-			dataControlS.save_mapClear(value1, 1);
+			dataControlS.save_mapClear(map, 1);
 			popUp_reward[0].SetActive(true);
-			popUp_reward[1].renderer.material.mainTexture = mapTexture[value1];
-			popUp_reward[2].GetComponent<TextMesh>().text = mapName[value1] + " CLEARED";
-			popUp_reward[3].GetComponent<TextMesh>().text = mapReward[value1] + " GOLD.";
+			popUp_reward[1].renderer.material.mainTexture = mapTexture[map];
+			popUp_reward[2].GetComponent<TextMesh>().text = mapName[map] + " CLEARED";
+			popUp_reward[3].GetComponent<TextMesh>().text = mapReward[map] + " GOLD.";
 			
-			dataControlS.save_gold(mapReward[value1]);
+			dataControlS.save_gold(mapReward[map]);
 			moneyUpdate();
 			audio_cong.Play();
 		}
 		
-		if(dataControlS.mapClear[value1] > (bossRate * 2) -1)
+		if(dataControlS.mapClear[map] > (bossRate * 2) -1)
 		{
-			map_location[value1].renderer.material.color = mapColor[2];
+			map_location[map].renderer.material.color = mapColor[2];
 			// Past the second boss the shown percentage is offset by one step. Clamping to 0..100
 			// happens before the multiply, so a count of 11 reads "100%".
-			map_complete[value1].text = Mathf.Clamp(dataControlS.mapClear[value1], 0, 100) * 10 - 10 + "%";
+			map_complete[map].text = Mathf.Clamp(dataControlS.mapClear[map], 0, 100) * 10 - 10 + "%";
 		}
-		else if(dataControlS.mapClear[value1] != 0 && dataControlS.mapClear[value1] == bossRate -1)
+		else if(dataControlS.mapClear[map] != 0 && dataControlS.mapClear[map] == bossRate -1)
 		{
-			map_location[value1].renderer.material.color = mapColor[1];
+			map_location[map].renderer.material.color = mapColor[1];
 			
-			bossSelectLogic(value1);
+			bossSelectLogic(map);
 			
-			map_complete[value1].text = "BOSS";
+			map_complete[map].text = "BOSS";
 		}
-		else if(dataControlS.mapClear[value1] != 0 && dataControlS.mapClear[value1] == bossRate * 2 -1)
+		else if(dataControlS.mapClear[map] != 0 && dataControlS.mapClear[map] == bossRate * 2 -1)
 		{
-			map_location[value1].renderer.material.color = mapColor[1];
+			map_location[map].renderer.material.color = mapColor[1];
 			
-			bossSelectLogic(value1);
+			bossSelectLogic(map);
 			
-			map_complete[value1].text = "BOSS";
+			map_complete[map].text = "BOSS";
 		}
 		else
 		{
-			map_location[value1].renderer.material.color = mapColor[0];
+			map_location[map].renderer.material.color = mapColor[0];
 			// Below the boss thresholds each clear is 10%. For example, a count of 3 reads "30%".
-			map_complete[value1].text = Mathf.Clamp(dataControlS.mapClear[value1], 0, 100) * 10 + "%";
+			map_complete[map].text = Mathf.Clamp(dataControlS.mapClear[map], 0, 100) * 10 + "%";
 		}
 	}
 }
