@@ -4,13 +4,13 @@ using System.Collections;
 public partial class mainMenuControl : MonoBehaviour {
 
 /// <summary>
-/// Re-rolls the boss choice for slot value1 only when its stored string is longer than 8
+/// Re-rolls the boss choice of map only when its stored string is longer than 8
 /// characters. Before day 50 it saves one digit, from day 50 on two digits, so each later call
 /// leaves the slot alone.
 /// </summary>
-public virtual void bossSelectLogic(int value1)
+public virtual void bossSelectLogic(int map)
 {
-if (dataControlS.bossSelect[value1].Length > 8)
+if (dataControlS.bossSelect[map].Length > 8)
 {
 int startNum;
 int endNum;
@@ -22,43 +22,43 @@ if (dataControlS.days > -1 && dataControlS.days < 6)
 startNum = 0; endNum = 0; 
 // Unity's integer Random.Range returns min when min equals max, so days 0 to 19 always save "0".
 randomNum = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0"));
 }
 else if (dataControlS.days > 5 && dataControlS.days < 10)
 {
 startNum = 0; endNum = 0; 
 randomNum = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0"));
 }
 else if (dataControlS.days > 9 && dataControlS.days < 20)
 {
 startNum = 0; endNum = 0; 
 randomNum = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0"));
 }
 else if (dataControlS.days > 19 && dataControlS.days < 30)
 {
 // Range(0, 100) yields 0..99, so 41..99 (59 of 100) give 0 and 0..40 (41 of 100) give 1.
 if (Random.Range(0, 100)>40) {randomNum=0;} else {randomNum=1;}
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0"));
 }
 else if (dataControlS.days > 29 && dataControlS.days < 40)
 {
 // 51..99 (49 of 100) give 0 and 0..50 (51 of 100) give 1.
 if (Random.Range(0, 100)>50) {randomNum=0;} else {randomNum=1;}
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0"));
 }
 else if (dataControlS.days > 39 && dataControlS.days < 50)
 {
 // 71..99 (29 of 100) give 0 and 0..70 (71 of 100) give 1.
 if (Random.Range(0, 100)>70) {randomNum=0;} else {randomNum=1;}
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0"));
 }
 else if (dataControlS.days > 49 && dataControlS.days < 55)
 {
 // The two digits always differ, so this saves "01" 49% of the time and "10" 51% of the time.
 if (Random.Range(0, 100)>50) {randomNum=0; randomNum2=1;} else {randomNum=1; randomNum2=0;}
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 54 && dataControlS.days < 70)
 {
@@ -67,105 +67,105 @@ else if (dataControlS.days > 54 && dataControlS.days < 70)
 startNum = 1; endNum = 3; 
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 69 && dataControlS.days < 80)
 {
 startNum = 1; endNum = 3; 
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 79 && dataControlS.days < 90)
 {
 startNum = 1; endNum = 4; 
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 89 && dataControlS.days < 100)
 {
 startNum = 2; endNum = 4; 
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 99 && dataControlS.days < 110)
 {
 startNum = 2; endNum = 5; 
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 109 && dataControlS.days < 120)
 {
 startNum = 2; endNum = 6;
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 119 && dataControlS.days < 130)
 {
 startNum = 3; endNum = 6;
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 129 && dataControlS.days < 140)
 {
 startNum = 3; endNum = 7;
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 139 && dataControlS.days < 150)
 {
 startNum = 3; endNum = 7;
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 149 && dataControlS.days < 160)
 {
 startNum = 3; endNum = 7;
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 159 && dataControlS.days < 170)
 {
 startNum = 4; endNum = 7;
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 169 && dataControlS.days < 180)
 {
 startNum = 4; endNum = 7;
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 179 && dataControlS.days < 190)
 {
 startNum = 4; endNum = 7;
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 189 && dataControlS.days < 200)
 {
 startNum = 4; endNum = 7;
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else if (dataControlS.days > 199 && dataControlS.days < 210)
 {
 startNum = 4; endNum = 7;
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 else
 {
@@ -173,16 +173,16 @@ else
 startNum = 4; endNum = 7;
 randomNum = Random.Range(startNum, endNum);
 randomNum2 = Random.Range(startNum, endNum);
-dataControlS.save_bossSelect(value1, randomNum.ToString("N0") + randomNum2.ToString("N0"));
+dataControlS.save_bossSelect(map, randomNum.ToString("N0") + randomNum2.ToString("N0"));
 }
 }
 }
 
-public virtual void weaponGroupChange(int value1)
+public virtual void weaponGroupChange(int direction)
 {
 // weaponGroupNumber stays within 0..4. Stepping up at 4 or down at 0 changes nothing, and the y
 // offsets here must match the ones used when stepping down.
-if (value1 == 1)
+if (direction == 1)
 {
 	if (weaponGroupNumber == 0)
 	{
@@ -206,7 +206,7 @@ if (value1 == 1)
 		weaponGroupNumber++;
 	}
 }	
-else if (value1 == -1)
+else if (direction == -1)
 {
 	if (weaponGroupNumber == 1)
 	{
@@ -553,61 +553,61 @@ selectionPan[k].SetActive(false);
 selectionPan[selectWeapon].SetActive(true);
 }
 
-public virtual void gunLevelLogic_now(int value1)
+public virtual void gunLevelLogic_now(int markers)
 {
 for (int i=0; i<5; i++)
 {
 gunLevel[i].SetActive(false);
 }
 
-for (int i=0; i<value1; i++)
+for (int i=0; i<markers; i++)
 {
 gunLevel[i].SetActive(true);
 }
 
 
 	// The particle appears on the newest marker for 1 to 4. At 5 (fully upgraded) no particle
-	// plays. value1 must not exceed 5, since gunLevel is indexed up to value1 - 1.
-	if (value1 == 1)
+	// plays. markers must not exceed 5, since gunLevel is indexed up to markers - 1.
+	if (markers == 1)
 	{
 	Instantiate(gunLevelParticle, gunLevel[0].transform.position, Quaternion.identity);
 	}
-	else if (value1 == 2)
+	else if (markers == 2)
 	{
 	Instantiate(gunLevelParticle, gunLevel[1].transform.position, Quaternion.identity);
 	}
-	else if (value1 == 3)
+	else if (markers == 3)
 	{
 	Instantiate(gunLevelParticle, gunLevel[2].transform.position, Quaternion.identity);
 	}
-	else if (value1 == 4)
+	else if (markers == 4)
 	{
 	Instantiate(gunLevelParticle, gunLevel[3].transform.position, Quaternion.identity);
 	}
 }
 
-public virtual void gunLevelLogic(int value1)
+public virtual void gunLevelLogic(int markers)
 {
 for (int i=0; i<5; i++)
 {
 gunLevel[i].SetActive(false);
 }
 
-for (int i=0; i<value1; i++)
+for (int i=0; i<markers; i++)
 {
 gunLevel[i].SetActive(true);
 }
 }
 
-public virtual void gunLevelLogic_play(int value1)
+public virtual void gunLevelLogic_play(int markers)
 {
-// The in-play display has only 4 markers, so value1 here must be 0 to 4.
+// The in-play display has only 4 markers, so markers here must be 0 to 4.
 for (int i=0; i<4; i++)
 {
 gunLevel_play[i].SetActive(false);
 }
 
-for (int i=0; i<value1; i++)
+for (int i=0; i<markers; i++)
 {
 gunLevel_play[i].SetActive(true);
 }
