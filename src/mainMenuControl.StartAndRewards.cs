@@ -5,24 +5,24 @@ using System.Collections;
 public partial class mainMenuControl : MonoBehaviour
 {
 	/// <summary>
-	/// value1 is a one-based map number, so map 1 reads index 0 of mapName, mapTexture, mapClear
+	/// mapNumber is one-based, so map 1 reads index 0 of mapName, mapTexture, mapClear
 	/// and mapReward; 0 would index out of range.
 	/// </summary>
-	public virtual void popUp_map_(int value1)
+	public virtual void popUp_map_(int mapNumber)
 	{
 		// Map dragging is stopped while the popup is open.
 		mapDragControl2S.mapMoveOn = false;
 		popUp_map[0].SetActive(true);
-		(((TextMesh)popUp_map[1].GetComponent(typeof(TextMesh)))).text = mapName[value1-1];
-		popUp_map[2].renderer.material.mainTexture = mapTexture[value1-1];
-		diffLevel_(dataControlS.mapClear[value1-1]);
-		(((TextMesh)popUp_map[3].GetComponent(typeof(TextMesh)))).text = ("X ") + mapReward[value1-1];
+		((TextMesh)popUp_map[1].GetComponent(typeof(TextMesh))).text = mapName[mapNumber-1];
+		popUp_map[2].renderer.material.mainTexture = mapTexture[mapNumber-1];
+		diffLevel_(dataControlS.mapClear[mapNumber-1]);
+		((TextMesh)popUp_map[3].GetComponent(typeof(TextMesh))).text = "X " + mapReward[mapNumber-1];
 		// The stored texture follows currentMap, not the map being shown, so browsing another
 		// map's popup leaves it unchanged.
 		dontDestroyControl.mapTex = mapTexture[dontDestroyControl.currentMap-1];
 	}
 	
-	public virtual void diffLevel_(int value1)
+	public virtual void diffLevel_(int clearCount)
 	{
 		clearOBJ[0].SetActive(false);
 		clearOBJ[1].SetActive(false);
@@ -36,13 +36,13 @@ public partial class mainMenuControl : MonoBehaviour
 		clearOBJ[9].SetActive(false);
 		// Values above 10 show all ten clear marks and values below 0 show none; the clamp keeps
 		// the loop within the ten clearOBJ entries.
-		value1 = Mathf.Clamp(value1, 0, 10);
-		for (int i = 0; i < value1; i++)
+		clearCount = Mathf.Clamp(clearCount, 0, 10);
+		for (int i = 0; i < clearCount; i++)
 		{
 			clearOBJ[i].SetActive(true);
 		}
 		// The extra marker in popUp_map[4] appears only at the full clear count of 10.
-		if (value1 == 10)
+		if (clearCount == 10)
 		{
 			popUp_map[4].SetActive(true);
 		}
@@ -115,10 +115,10 @@ public partial class mainMenuControl : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Index 0 is the shared help panel and is always re-enabled; value1 picks one page from 1 to
+	/// Index 0 is the shared help panel and is always re-enabled; page picks one page from 1 to
 	/// 8, and 0 shows only the panel.
 	/// </summary>
-	public virtual void itemHelpLogic(int value1)
+	public virtual void itemHelpLogic(int page)
 	{
 		popUp_itemHelp[0].SetActive(false);
 		popUp_itemHelp[1].SetActive(false);
@@ -130,29 +130,29 @@ public partial class mainMenuControl : MonoBehaviour
 		popUp_itemHelp[7].SetActive(false);
 		popUp_itemHelp[8].SetActive(false);
 		popUp_itemHelp[0].SetActive(true);
-		popUp_itemHelp[value1].SetActive(true);
+		popUp_itemHelp[page].SetActive(true);
 	}
 	
 	/// <summary>
 	/// Credits both currencies 4 seconds after the call; the message is shown first with the same
 	/// amounts.
 	/// </summary>
-	public virtual IEnumerator faceBookGoods(int value1, int value2)
+	public virtual IEnumerator faceBookGoods(int money, int gold)
 	{
 		yield return new WaitForSeconds(4);
-		popUpMessage(("You have earned ") + value1 + ("$") + (" + ") + value2 + ("Gold"));
-		dataControlS.save_money(value1);
-		dataControlS.save_gold(value2);
+		popUpMessage("You have earned " + money + "$" + " + " + gold + "Gold");
+		dataControlS.save_money(money);
+		dataControlS.save_gold(gold);
 		moneyUpdate();
 		audio_cash.Play();
 	}
 	
-	public virtual IEnumerator rateGoods(int value1, int value2)
+	public virtual IEnumerator rateGoods(int money, int gold)
 	{
 		yield return new WaitForSeconds(4);
-		popUpMessage(("You have earned ") + value1 + ("$") + (" + ") + value2 + ("Gold"));
-		dataControlS.save_money(value1);
-		dataControlS.save_gold(value2);
+		popUpMessage("You have earned " + money + "$" + " + " + gold + "Gold");
+		dataControlS.save_money(money);
+		dataControlS.save_gold(gold);
 		moneyUpdate();
 		audio_cash.Play();
 	}
@@ -181,11 +181,10 @@ public partial class mainMenuControl : MonoBehaviour
 	
 	public virtual void delGuns()
 	{
-		GameObject[] allhighscores = null;
-		allhighscores = GameObject.FindGameObjectsWithTag("guns_anim");
-		for (int a = 0; a < allhighscores.Length; a++)
+		GameObject[] guns = GameObject.FindGameObjectsWithTag("guns_anim");
+		for (int a = 0; a < guns.Length; a++)
 		{
-			Object.Destroy(allhighscores[a]);
+			Object.Destroy(guns[a]);
 			print("del guns");
 		}
 		print("del guns");
@@ -211,16 +210,15 @@ public partial class mainMenuControl : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Every menu is switched off first so exactly one, value1, is left active.
+	/// Every menu is switched off first so only menus_ready[menu] is left active.
 	/// </summary>
-	public virtual void menuOnOff(int value1)
+	public virtual void menuOnOff(int menu)
 	{
-		int menu_value = default(int);
-		for (menu_value = 0; menu_value < menus_ready.Length; menu_value++)
+		for (int i = 0; i < menus_ready.Length; i++)
 		{
-			menus_ready[menu_value].SetActive(false);
+			menus_ready[i].SetActive(false);
 		}
-		menus_ready[value1].SetActive(true);
+		menus_ready[menu].SetActive(true);
 	}
 	
 	public virtual IEnumerator Start()
@@ -530,12 +528,12 @@ public partial class mainMenuControl : MonoBehaviour
 		map_location[1].SetActive(true);
 	}
 	
-	public virtual IEnumerator gunSelect(int value1)
+	public virtual IEnumerator gunSelect(int weapon)
 	{
-		gunName_(value1);
+		gunName_(weapon);
 		// Upgrade level is clamped to 0 to 4, so an unlocked value of -1 is passed as 0.
-		gunControl_groupS.gunChange(value1, ((int)Mathf.Clamp(dataControlS.upgrade_weapon[value1], 0, 4)), false);
-		selectWeapon = value1;
+		gunControl_groupS.gunChange(weapon, (int)Mathf.Clamp(dataControlS.upgrade_weapon[weapon], 0, 4), false);
+		selectWeapon = weapon;
 		StartCoroutine_Auto(weaponInfoUpdate(0));
 		gunSelectionPan();
 		((gunDragControl)GameObject.Find("gunIcon_group").GetComponent(typeof(gunDragControl))).resetAccel();
