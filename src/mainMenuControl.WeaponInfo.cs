@@ -234,8 +234,7 @@ else if (direction == -1)
 
 public virtual IEnumerator weaponInfoUpdate_now(float value1)
 {
-float value3;
-value3 = valueConvert2(value1, 0.25f, 1);
+float menuScale = valueConvert2(value1, 0.25f, 1);
 
 	if (selectWeapon == 1)
 	{
@@ -251,8 +250,8 @@ value3 = valueConvert2(value1, 0.25f, 1);
 	
 	adOn = false;
 	}
-	menus[2].transform.localScale = new Vector3(0.21f*value3, menus[2].transform.localScale.y, menus[2].transform.localScale.z);
-	menus[2].transform.localScale = new Vector3(menus[2].transform.localScale.x, 0.21f*value3, menus[2].transform.localScale.z);
+	menus[2].transform.localScale = new Vector3(0.21f*menuScale, menus[2].transform.localScale.y, menus[2].transform.localScale.z);
+	menus[2].transform.localScale = new Vector3(menus[2].transform.localScale.x, 0.21f*menuScale, menus[2].transform.localScale.z);
 
 	yield return new WaitForSeconds(0.25f);
 	
@@ -275,10 +274,9 @@ value3 = valueConvert2(value1, 0.25f, 1);
 }
 
 
-public virtual IEnumerator weaponInfoUpdate(float value1)
+public virtual IEnumerator weaponInfoUpdate(float delay)
 {
-float value3;
-value3 = valueConvert2(value1, 0.25f, 1);
+float menuScale = valueConvert2(delay, 0.25f, 1);
 
 	if (selectWeapon == 1)
 	{
@@ -293,10 +291,10 @@ value3 = valueConvert2(value1, 0.25f, 1);
 	adOn = false;
 	}
 	yield return null;
-	menus[2].transform.localScale = new Vector3(0.21f*value3, menus[2].transform.localScale.y, menus[2].transform.localScale.z);
-	menus[2].transform.localScale = new Vector3(menus[2].transform.localScale.x, 0.21f*value3, menus[2].transform.localScale.z);
-	// The stats coroutine draws the bars, markers, clip and ammo texts, price and seals after value1 seconds.
-	StartCoroutine(new WeaponStatsGenerator(value1, this).GetEnumerator());
+	menus[2].transform.localScale = new Vector3(0.21f*menuScale, menus[2].transform.localScale.y, menus[2].transform.localScale.z);
+	menus[2].transform.localScale = new Vector3(menus[2].transform.localScale.x, 0.21f*menuScale, menus[2].transform.localScale.z);
+	// The stats coroutine draws the bars, markers, clip and ammo texts, price and seals after delay seconds.
+	StartCoroutine(new WeaponStatsGenerator(delay, this).GetEnumerator());
 
 // Everything after this runs only if the mouse button went down in the frame after the yield
 // above.
