@@ -91,15 +91,15 @@ public class missionControl : MonoBehaviour {
 
 	
 	/// <summary>
-	/// value1 picks the popup texture; missionLevel indexes the reward arrays, so they need an
+	/// missionMap picks the popup texture; missionLevel indexes the reward arrays, so they need an
 	/// entry for each level.
 	/// </summary>
-	public void  popUpInfo ( int value1 ){
+	public void  popUpInfo ( int missionMap ){
 		
 		((TextMesh)popUp_location[1].GetComponent(typeof(TextMesh))).text =map_name[mapSelect];
 		((TextMesh)popUp_location[2].GetComponent(typeof(TextMesh))).text =	" X "+missionReward_gold[missionLevel];
 		((TextMesh)popUp_location[3].GetComponent(typeof(TextMesh))).text =	bossSelect[missionLevel].Length.ToString("N0");
-		popUp_location[4].renderer.material.mainTexture=mapTexture[value1];
+		popUp_location[4].renderer.material.mainTexture=mapTexture[missionMap];
 		((TextMesh)popUp_location[5].GetComponent(typeof(TextMesh))).text =	"MISSION "+missionLevel.ToString("N0");
 		
 	}
