@@ -404,7 +404,7 @@ public partial class mainMenuControl : MonoBehaviour
 					PlayerPrefs.SetInt("kdi948rurfjfj844", 0);
 					pupUp_gift.SetActive(true);
 					dataControlS.save_gold(giftGold);
-					(((TextMesh)GameObject.Find("text_gold_gift").GetComponent(typeof(TextMesh)))).text = ("X ") + giftGold.ToString("N0");
+					((TextMesh)GameObject.Find("text_gold_gift").GetComponent(typeof(TextMesh))).text = "X " + giftGold.ToString("N0");
 					audio_cong.Play();
 					moneyUpdate();
 				}
@@ -534,7 +534,7 @@ public partial class mainMenuControl : MonoBehaviour
 		// Upgrade level is clamped to 0 to 4, so an unlocked value of -1 is passed as 0.
 		gunControl_groupS.gunChange(weapon, (int)Mathf.Clamp(dataControlS.upgrade_weapon[weapon], 0, 4), false);
 		selectWeapon = weapon;
-		StartCoroutine_Auto(weaponInfoUpdate(0));
+		StartCoroutine(weaponInfoUpdate(0));
 		gunSelectionPan();
 		((gunDragControl)GameObject.Find("gunIcon_group").GetComponent(typeof(gunDragControl))).resetAccel();
 		// After 0.1 seconds the earn feature runs only if the selected weapon is still the
@@ -542,7 +542,7 @@ public partial class mainMenuControl : MonoBehaviour
 		yield return new WaitForSeconds(0.1f);
 		if (selectWeapon == dataControlS.equip)
 		{
-			StartCoroutine_Auto(((earnControl_main)GameObject.Find("earnManagerMain").GetComponent(typeof(earnControl_main))).earnStart(selectWeapon));
+			StartCoroutine(((earnControl_main)GameObject.Find("earnManagerMain").GetComponent(typeof(earnControl_main))).earnStart(selectWeapon));
 		}
 		else
 		{
