@@ -10,9 +10,9 @@ public partial class mainMenuControl : MonoBehaviour
     {
         internal mainMenuControl owner;
 
-        public WeaponStatsNowGenerator(mainMenuControl self_)
+        public WeaponStatsNowGenerator(mainMenuControl owner)
         {
-            owner = self_;
+            this.owner = owner;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
@@ -28,9 +28,9 @@ public partial class mainMenuControl : MonoBehaviour
 
             internal float power, fireRate, accuracy, reload, clipAmmo, plainPower;
 
-            public WeaponStatsNowEnumerator(mainMenuControl self_)
+            public WeaponStatsNowEnumerator(mainMenuControl owner)
             {
-                owner = self_;
+                this.owner = owner;
             }
 
             /// <summary>
@@ -339,10 +339,10 @@ public partial class mainMenuControl : MonoBehaviour
 
         internal mainMenuControl owner;
 
-        public WeaponStatsGenerator(float value1, mainMenuControl self_)
+        public WeaponStatsGenerator(float delay, mainMenuControl owner)
         {
-            delay = value1;
-            owner = self_;
+            this.delay = delay;
+            this.owner = owner;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
@@ -357,10 +357,10 @@ public partial class mainMenuControl : MonoBehaviour
 
             internal mainMenuControl owner;
 
-            public WeaponStatsEnumerator(float value1, mainMenuControl self_)
+            public WeaponStatsEnumerator(float delay, mainMenuControl owner)
             {
-                delay = value1;
-                owner = self_;
+                this.delay = delay;
+                this.owner = owner;
             }
 
             public override bool MoveNext()
@@ -625,10 +625,10 @@ public partial class mainMenuControl : MonoBehaviour
 
         internal mainMenuControl owner;
 
-        public TapjoyGetCoinsGenerator(int value1, mainMenuControl self_)
+        public TapjoyGetCoinsGenerator(int coins, mainMenuControl owner)
         {
-            coins = value1;
-            owner = self_;
+            this.coins = coins;
+            this.owner = owner;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
@@ -643,10 +643,10 @@ public partial class mainMenuControl : MonoBehaviour
 
             internal mainMenuControl owner;
 
-            public TapjoyGetCoinsEnumerator(int value1, mainMenuControl self_)
+            public TapjoyGetCoinsEnumerator(int coins, mainMenuControl owner)
             {
-                coins = value1;
-                owner = self_;
+                this.coins = coins;
+                this.owner = owner;
             }
 
             public override bool MoveNext()
@@ -705,11 +705,11 @@ public partial class mainMenuControl : MonoBehaviour
 
         internal mainMenuControl owner;
 
-        public PopUpMessageTimerGenerator(int value1, int value2, mainMenuControl self_)
+        public PopUpMessageTimerGenerator(int money, int gold, mainMenuControl owner)
         {
-            money = value1;
-            gold = value2;
-            owner = self_;
+            this.money = money;
+            this.gold = gold;
+            this.owner = owner;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
@@ -726,11 +726,11 @@ public partial class mainMenuControl : MonoBehaviour
 
             internal mainMenuControl owner;
 
-            public PopUpMessageTimerEnumerator(int value1, int value2, mainMenuControl self_)
+            public PopUpMessageTimerEnumerator(int money, int gold, mainMenuControl owner)
             {
-                money = value1;
-                gold = value2;
-                owner = self_;
+                this.money = money;
+                this.gold = gold;
+                this.owner = owner;
             }
 
             public override bool MoveNext()
@@ -772,11 +772,11 @@ public partial class mainMenuControl : MonoBehaviour
 
         internal mainMenuControl owner;
 
-        public PopUpMessageTimerTapjoyGenerator(int value1, int value2, mainMenuControl self_)
+        public PopUpMessageTimerTapjoyGenerator(int money, int gold, mainMenuControl owner)
         {
-            money = value1;
-            gold = value2;
-            owner = self_;
+            this.money = money;
+            this.gold = gold;
+            this.owner = owner;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
@@ -793,11 +793,11 @@ public partial class mainMenuControl : MonoBehaviour
 
             internal mainMenuControl owner;
 
-            public PopUpMessageTimerTapjoyEnumerator(int value1, int value2, mainMenuControl self_)
+            public PopUpMessageTimerTapjoyEnumerator(int money, int gold, mainMenuControl owner)
             {
-                money = value1;
-                gold = value2;
-                owner = self_;
+                this.money = money;
+                this.gold = gold;
+                this.owner = owner;
             }
 
             public override bool MoveNext()
