@@ -793,350 +793,350 @@ public class dataControl : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// This adds value2 to the ammo of weapon value1 (0 to 21). Other indexes are ignored.
+	/// This adds amount to the ammo of weapon (0 to 21). Other indexes are ignored.
 	/// </summary>
-	public void save_ammo(int value1, int value2) {
-		if(value1 == 0) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyhtrwk94",enc(wholeAmmo[value1]));
-		} else if(value1 == 1) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyhtktr44",enc(wholeAmmo[value1]));
-		} else if(value1 == 2) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyhtfgd23ef",enc(wholeAmmo[value1]));
-		} else if(value1 == 3) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyht9hg5ed",enc(wholeAmmo[value1]));
-		} else if(value1 == 4) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyhtaefg",enc(wholeAmmo[value1]));
-		} else if(value1 == 5) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyhtkiogee",enc(wholeAmmo[value1]));
-		} else if(value1 == 6) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyhtreg565",enc(wholeAmmo[value1]));
-		} else if(value1 == 7) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyhtmuter4",enc(wholeAmmo[value1]));
-		} else if(value1 == 8) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyhtaw4gyh",enc(wholeAmmo[value1]));
-		} else if(value1 == 9) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyhtjojy66",enc(wholeAmmo[value1]));
-		} else if(value1 == 10) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("j8344uter4",enc(wholeAmmo[value1]));
-		} else if(value1 == 11) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("py4594jfgyh",enc(wholeAmmo[value1]));
-		} else if(value1 == 12) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("p484jjk_66",enc(wholeAmmo[value1]));
-		} else if(value1 == 13) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyhtk9yytfe",enc(wholeAmmo[value1]));
-		} else if(value1 == 14) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyhtgdee4g",enc(wholeAmmo[value1]));
-		} else if(value1 == 15) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyhjkjhf4d",enc(wholeAmmo[value1]));
-		} else if(value1 == 16) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("p4847djjdee4g",enc(wholeAmmo[value1]));
-		} else if(value1 == 17) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("p484j9kkskhjkjhf4d",enc(wholeAmmo[value1]));
-		} else if(value1 == 18) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("p4849__98jkjhf4d",enc(wholeAmmo[value1]));
-		} else if(value1 == 19) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("pyhjkjhf4d___jk8&*_",enc(wholeAmmo[value1]));
-		} else if(value1 == 20) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("p4847d__98ud^&_",enc(wholeAmmo[value1]));
-		} else if(value1 == 21) {
-			wholeAmmo[value1] = wholeAmmo[value1] + value2;
-			PlayerPrefs.SetString("p484j9k99098__989*_",enc(wholeAmmo[value1]));
+	public void save_ammo(int weapon, int amount) {
+		if(weapon == 0) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyhtrwk94",enc(wholeAmmo[weapon]));
+		} else if(weapon == 1) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyhtktr44",enc(wholeAmmo[weapon]));
+		} else if(weapon == 2) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyhtfgd23ef",enc(wholeAmmo[weapon]));
+		} else if(weapon == 3) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyht9hg5ed",enc(wholeAmmo[weapon]));
+		} else if(weapon == 4) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyhtaefg",enc(wholeAmmo[weapon]));
+		} else if(weapon == 5) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyhtkiogee",enc(wholeAmmo[weapon]));
+		} else if(weapon == 6) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyhtreg565",enc(wholeAmmo[weapon]));
+		} else if(weapon == 7) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyhtmuter4",enc(wholeAmmo[weapon]));
+		} else if(weapon == 8) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyhtaw4gyh",enc(wholeAmmo[weapon]));
+		} else if(weapon == 9) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyhtjojy66",enc(wholeAmmo[weapon]));
+		} else if(weapon == 10) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("j8344uter4",enc(wholeAmmo[weapon]));
+		} else if(weapon == 11) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("py4594jfgyh",enc(wholeAmmo[weapon]));
+		} else if(weapon == 12) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("p484jjk_66",enc(wholeAmmo[weapon]));
+		} else if(weapon == 13) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyhtk9yytfe",enc(wholeAmmo[weapon]));
+		} else if(weapon == 14) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyhtgdee4g",enc(wholeAmmo[weapon]));
+		} else if(weapon == 15) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyhjkjhf4d",enc(wholeAmmo[weapon]));
+		} else if(weapon == 16) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("p4847djjdee4g",enc(wholeAmmo[weapon]));
+		} else if(weapon == 17) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("p484j9kkskhjkjhf4d",enc(wholeAmmo[weapon]));
+		} else if(weapon == 18) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("p4849__98jkjhf4d",enc(wholeAmmo[weapon]));
+		} else if(weapon == 19) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("pyhjkjhf4d___jk8&*_",enc(wholeAmmo[weapon]));
+		} else if(weapon == 20) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("p4847d__98ud^&_",enc(wholeAmmo[weapon]));
+		} else if(weapon == 21) {
+			wholeAmmo[weapon] = wholeAmmo[weapon] + amount;
+			PlayerPrefs.SetString("p484j9k99098__989*_",enc(wholeAmmo[weapon]));
 		}
 	}
 	
 	/// <summary>
-	/// This sets the ammo of weapon value1 to exactly value2, unlike save_ammo, which adds.
+	/// This sets the ammo of weapon to exactly ammo, unlike save_ammo, which adds.
 	/// </summary>
-	public void save_ammo2(int value1, int value2) {
-		if(value1 == 0) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyhtrwk94",enc(wholeAmmo[value1]));
-		} else if(value1 == 1) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyhtktr44",enc(wholeAmmo[value1]));
-		} else if(value1 == 2) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyhtfgd23ef",enc(wholeAmmo[value1]));
-		} else if(value1 == 3) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyht9hg5ed",enc(wholeAmmo[value1]));
-		} else if(value1 == 4) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyhtaefg",enc(wholeAmmo[value1]));
-		} else if(value1 == 5) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyhtkiogee",enc(wholeAmmo[value1]));
-		} else if(value1 == 6) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyhtreg565",enc(wholeAmmo[value1]));
-		} else if(value1 == 7) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyhtmuter4",enc(wholeAmmo[value1]));
-		} else if(value1 == 8) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyhtaw4gyh",enc(wholeAmmo[value1]));
-		} else if(value1 == 9) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyhtjojy66",enc(wholeAmmo[value1]));
-		} else if(value1 == 10) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("j8344uter4",enc(wholeAmmo[value1]));
-		} else if(value1 == 11) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("py4594jfgyh",enc(wholeAmmo[value1]));
-		} else if(value1 == 12) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("p484jjk_66",enc(wholeAmmo[value1]));
-		} else if(value1 == 13) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyhtk9yytfe",enc(wholeAmmo[value1]));
-		} else if(value1 == 14) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyhtgdee4g",enc(wholeAmmo[value1]));
-		} else if(value1 == 15) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyhjkjhf4d",enc(wholeAmmo[value1]));
-		} else if(value1 == 16) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("p4847djjdee4g",enc(wholeAmmo[value1]));
-		} else if(value1 == 17) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("p484j9kkskhjkjhf4d",enc(wholeAmmo[value1]));
-		} else if(value1 == 18) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("p4849__98jkjhf4d",enc(wholeAmmo[value1]));
-		} else if(value1 == 19) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("pyhjkjhf4d___jk8&*_",enc(wholeAmmo[value1]));
-		} else if(value1 == 20) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("p4847d__98ud^&_",enc(wholeAmmo[value1]));
-		} else if(value1 == 21) {
-			wholeAmmo[value1] = value2;
-			PlayerPrefs.SetString("p484j9k99098__989*_",enc(wholeAmmo[value1]));
+	public void save_ammo2(int weapon, int ammo) {
+		if(weapon == 0) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyhtrwk94",enc(wholeAmmo[weapon]));
+		} else if(weapon == 1) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyhtktr44",enc(wholeAmmo[weapon]));
+		} else if(weapon == 2) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyhtfgd23ef",enc(wholeAmmo[weapon]));
+		} else if(weapon == 3) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyht9hg5ed",enc(wholeAmmo[weapon]));
+		} else if(weapon == 4) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyhtaefg",enc(wholeAmmo[weapon]));
+		} else if(weapon == 5) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyhtkiogee",enc(wholeAmmo[weapon]));
+		} else if(weapon == 6) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyhtreg565",enc(wholeAmmo[weapon]));
+		} else if(weapon == 7) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyhtmuter4",enc(wholeAmmo[weapon]));
+		} else if(weapon == 8) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyhtaw4gyh",enc(wholeAmmo[weapon]));
+		} else if(weapon == 9) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyhtjojy66",enc(wholeAmmo[weapon]));
+		} else if(weapon == 10) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("j8344uter4",enc(wholeAmmo[weapon]));
+		} else if(weapon == 11) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("py4594jfgyh",enc(wholeAmmo[weapon]));
+		} else if(weapon == 12) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("p484jjk_66",enc(wholeAmmo[weapon]));
+		} else if(weapon == 13) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyhtk9yytfe",enc(wholeAmmo[weapon]));
+		} else if(weapon == 14) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyhtgdee4g",enc(wholeAmmo[weapon]));
+		} else if(weapon == 15) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyhjkjhf4d",enc(wholeAmmo[weapon]));
+		} else if(weapon == 16) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("p4847djjdee4g",enc(wholeAmmo[weapon]));
+		} else if(weapon == 17) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("p484j9kkskhjkjhf4d",enc(wholeAmmo[weapon]));
+		} else if(weapon == 18) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("p4849__98jkjhf4d",enc(wholeAmmo[weapon]));
+		} else if(weapon == 19) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("pyhjkjhf4d___jk8&*_",enc(wholeAmmo[weapon]));
+		} else if(weapon == 20) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("p4847d__98ud^&_",enc(wholeAmmo[weapon]));
+		} else if(weapon == 21) {
+			wholeAmmo[weapon] = ammo;
+			PlayerPrefs.SetString("p484j9k99098__989*_",enc(wholeAmmo[weapon]));
 		}
 	}
 	
 	/// <summary>
-	/// This stores value2 as given, with no enc, matching how startData reads it.
+	/// This stores boss as given, with no enc, matching how startData reads it.
 	/// </summary>
-	public void save_bossSelect(int value1, string value2) {//for save boss stage
-		if(value1 == 0) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("diklrwk94_btr",bossSelect[value1]);
-		} else if(value1 == 1) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("diklktr44_btr",bossSelect[value1]);
-		} else if(value1 == 2) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("diklfgd23ef_btr",bossSelect[value1]);
-		} else if(value1 == 3) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("dikl9hg5ed_btr",bossSelect[value1]);
-		} else if(value1 == 4) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("diklaefg_btr",bossSelect[value1]);
-		} else if(value1 == 5) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("diklkiogee_btr",bossSelect[value1]);
-		} else if(value1 == 6) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("diklreg565_btr",bossSelect[value1]);
-		} else if(value1 == 7) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("diklmuter4_btr",bossSelect[value1]);
-		} else if(value1 == 8) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("diklaw4gyh_btr",bossSelect[value1]);
-		} else if(value1 == 9) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("dikljojy66_btr",bossSelect[value1]);
-		} else if(value1 == 10) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("dikljojy66g_btr",bossSelect[value1]);
-		} else if(value1 == 11) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("dikljojyjg9_btr",bossSelect[value1]);
-		} else if(value1 == 12) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("dikljo789uhu_btr",bossSelect[value1]);
-		} else if(value1 == 13) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("diklj8uyt6_btr",bossSelect[value1]);
-		} else if(value1 == 14) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("dikljjfrde4r_btr",bossSelect[value1]);
-		} else if(value1 == 15) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("dikljo98776y_btr",bossSelect[value1]);
-		} else if(value1 == 16) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("dikljogfe3ttyh_btr",bossSelect[value1]);
-		} else if(value1 == 17) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("dikljkj987y_btr",bossSelect[value1]);
-		} else if(value1 == 18) {
-			bossSelect[value1] = value2;
-			PlayerPrefs.SetString("diklmnklkgf_btr",bossSelect[value1]);
+	public void save_bossSelect(int stage, string boss) {//for save boss stage
+		if(stage == 0) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("diklrwk94_btr",bossSelect[stage]);
+		} else if(stage == 1) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("diklktr44_btr",bossSelect[stage]);
+		} else if(stage == 2) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("diklfgd23ef_btr",bossSelect[stage]);
+		} else if(stage == 3) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("dikl9hg5ed_btr",bossSelect[stage]);
+		} else if(stage == 4) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("diklaefg_btr",bossSelect[stage]);
+		} else if(stage == 5) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("diklkiogee_btr",bossSelect[stage]);
+		} else if(stage == 6) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("diklreg565_btr",bossSelect[stage]);
+		} else if(stage == 7) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("diklmuter4_btr",bossSelect[stage]);
+		} else if(stage == 8) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("diklaw4gyh_btr",bossSelect[stage]);
+		} else if(stage == 9) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("dikljojy66_btr",bossSelect[stage]);
+		} else if(stage == 10) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("dikljojy66g_btr",bossSelect[stage]);
+		} else if(stage == 11) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("dikljojyjg9_btr",bossSelect[stage]);
+		} else if(stage == 12) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("dikljo789uhu_btr",bossSelect[stage]);
+		} else if(stage == 13) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("diklj8uyt6_btr",bossSelect[stage]);
+		} else if(stage == 14) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("dikljjfrde4r_btr",bossSelect[stage]);
+		} else if(stage == 15) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("dikljo98776y_btr",bossSelect[stage]);
+		} else if(stage == 16) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("dikljogfe3ttyh_btr",bossSelect[stage]);
+		} else if(stage == 17) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("dikljkj987y_btr",bossSelect[stage]);
+		} else if(stage == 18) {
+			bossSelect[stage] = boss;
+			PlayerPrefs.SetString("diklmnklkgf_btr",bossSelect[stage]);
 		}
 	}
 	
 	/// <summary>
-	/// This adds value2 to the clear value of stage value1 (0 to 18). Adding 1 to a stage at -1
+	/// This adds amount to the clear value of stage (0 to 18). Adding 1 to a stage at -1
 	/// gives 0.
 	/// </summary>
-	public void save_mapClear(int value1, int value2) {//save map clear
-		if(value1 == 0) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("diklrwk94",enc(mapClear[value1]));
-		} else if(value1 == 1) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("diklktr44",enc(mapClear[value1]));
-		} else if(value1 == 2) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("diklfgd23ef",enc(mapClear[value1]));
-		} else if(value1 == 3) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("dikl9hg5ed",enc(mapClear[value1]));
-		} else if(value1 == 4) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("diklaefg",enc(mapClear[value1]));
-		} else if(value1 == 5) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("diklkiogee",enc(mapClear[value1]));
-		} else if(value1 == 6) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("diklreg565",enc(mapClear[value1]));
-		} else if(value1 == 7) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("diklmuter4",enc(mapClear[value1]));
-		} else if(value1 == 8) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("diklaw4gyh",enc(mapClear[value1]));
-		} else if(value1 == 9) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("dikljojy66",enc(mapClear[value1]));
-		} else if(value1 == 10) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("dikljojy66g",enc(mapClear[value1]));
-		} else if(value1 == 11) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("dikljojyjg9",enc(mapClear[value1]));
-		} else if(value1 == 12) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("dikljo789uhu",enc(mapClear[value1]));
-		} else if(value1 == 13) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("diklj8uyt6",enc(mapClear[value1]));
-		} else if(value1 == 14) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("dikljjfrde4r",enc(mapClear[value1]));
-		} else if(value1 == 15) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("dikljo98776y",enc(mapClear[value1]));
-		} else if(value1 == 16) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("dikljogfe3ttyh",enc(mapClear[value1]));
-		} else if(value1 == 17) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("dikljkj987y",enc(mapClear[value1]));
-		} else if(value1 == 18) {
-			mapClear[value1] = mapClear[value1] + value2;
-			PlayerPrefs.SetString("diklmnklkgf",enc(mapClear[value1]));
+	public void save_mapClear(int stage, int amount) {//save map clear
+		if(stage == 0) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("diklrwk94",enc(mapClear[stage]));
+		} else if(stage == 1) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("diklktr44",enc(mapClear[stage]));
+		} else if(stage == 2) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("diklfgd23ef",enc(mapClear[stage]));
+		} else if(stage == 3) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("dikl9hg5ed",enc(mapClear[stage]));
+		} else if(stage == 4) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("diklaefg",enc(mapClear[stage]));
+		} else if(stage == 5) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("diklkiogee",enc(mapClear[stage]));
+		} else if(stage == 6) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("diklreg565",enc(mapClear[stage]));
+		} else if(stage == 7) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("diklmuter4",enc(mapClear[stage]));
+		} else if(stage == 8) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("diklaw4gyh",enc(mapClear[stage]));
+		} else if(stage == 9) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("dikljojy66",enc(mapClear[stage]));
+		} else if(stage == 10) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("dikljojy66g",enc(mapClear[stage]));
+		} else if(stage == 11) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("dikljojyjg9",enc(mapClear[stage]));
+		} else if(stage == 12) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("dikljo789uhu",enc(mapClear[stage]));
+		} else if(stage == 13) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("diklj8uyt6",enc(mapClear[stage]));
+		} else if(stage == 14) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("dikljjfrde4r",enc(mapClear[stage]));
+		} else if(stage == 15) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("dikljo98776y",enc(mapClear[stage]));
+		} else if(stage == 16) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("dikljogfe3ttyh",enc(mapClear[stage]));
+		} else if(stage == 17) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("dikljkj987y",enc(mapClear[stage]));
+		} else if(stage == 18) {
+			mapClear[stage] = mapClear[stage] + amount;
+			PlayerPrefs.SetString("diklmnklkgf",enc(mapClear[stage]));
 		}
 	}
 
 	/// <summary>
-	/// This adds value2 to the weapon upgrade level. Adding 1 to a slot at -1 gives 0.
+	/// This adds amount to the weapon upgrade level. Adding 1 to a slot at -1 gives 0.
 	/// </summary>
-	public void save_upgrade_weapon(int value1, int value2) {//save upgrade_weapon item
-		if(value1 == 0) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtjdcc",enc(upgrade_weapon[value1]));
-		} else if(value1 == 1) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtj43rhr",enc(upgrade_weapon[value1]));
-		} else if(value1 == 2) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtjkgfrs",enc(upgrade_weapon[value1]));
-		} else if(value1 == 3) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtjwsdfgds",enc(upgrade_weapon[value1]));
-		} else if(value1 == 4) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtjmjuktr",enc(upgrade_weapon[value1]));
-		} else if(value1 == 5) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtjvvdw3",enc(upgrade_weapon[value1]));
-		} else if(value1 == 6) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtjj6rr",enc(upgrade_weapon[value1]));
-		} else if(value1 == 7) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtjwaq3",enc(upgrade_weapon[value1]));
-		} else if(value1 == 8) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtjko86t",enc(upgrade_weapon[value1]));
-		} else if(value1 == 9) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtjvgy57f",enc(upgrade_weapon[value1]));
-		} else if(value1 == 10) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnv984_djdu_3",enc(upgrade_weapon[value1]));
-		} else if(value1 == 11) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnv9dkdn677jjd",enc(upgrade_weapon[value1]));
-		} else if(value1 == 12) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mn9jjuh2h4jfjo",enc(upgrade_weapon[value1]));
-		} else if(value1 == 13) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtnh88jh",enc(upgrade_weapon[value1]));
-		} else if(value1 == 14) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtbju7867",enc(upgrade_weapon[value1]));
-		} else if(value1 == 15) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtjj865rfs4",enc(upgrade_weapon[value1]));
-		} else if(value1 == 16) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvrkdfk9445jh",enc(upgrade_weapon[value1]));
-		} else if(value1 == 17) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvdjd94ir8fjsd867",enc(upgrade_weapon[value1]));
-		} else if(value1 == 18) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnv9944jjfud3hdhdhs4",enc(upgrade_weapon[value1]));
-		} else if(value1 == 19) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvsxchtgt5fs4",enc(upgrade_weapon[value1]));
-		} else if(value1 == 20) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvrkd948_94jh",enc(upgrade_weapon[value1]));
-		} else if(value1 == 21) {
-			upgrade_weapon[value1] = upgrade_weapon[value1]+value2;
-			PlayerPrefs.SetString("mnvdjd5059f_fkr94867",enc(upgrade_weapon[value1]));
+	public void save_upgrade_weapon(int weapon, int amount) {//save upgrade_weapon item
+		if(weapon == 0) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtjdcc",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 1) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtj43rhr",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 2) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtjkgfrs",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 3) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtjwsdfgds",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 4) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtjmjuktr",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 5) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtjvvdw3",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 6) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtjj6rr",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 7) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtjwaq3",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 8) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtjko86t",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 9) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtjvgy57f",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 10) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnv984_djdu_3",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 11) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnv9dkdn677jjd",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 12) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mn9jjuh2h4jfjo",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 13) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtnh88jh",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 14) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtbju7867",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 15) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtjj865rfs4",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 16) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvrkdfk9445jh",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 17) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvdjd94ir8fjsd867",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 18) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnv9944jjfud3hdhdhs4",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 19) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvsxchtgt5fs4",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 20) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvrkd948_94jh",enc(upgrade_weapon[weapon]));
+		} else if(weapon == 21) {
+			upgrade_weapon[weapon] = upgrade_weapon[weapon]+amount;
+			PlayerPrefs.SetString("mnvdjd5059f_fkr94867",enc(upgrade_weapon[weapon]));
 		}
 	}
 	
@@ -1429,8 +1429,8 @@ public class dataControl : MonoBehaviour
 	/// This requires an object named Main Camera with a shootControl component. Otherwise
 	/// GetComponent is called on null and throws.
 	/// </summary>
-	public void clearLogic(int value1) {
-		StartCoroutine(GameObject.Find("Main Camera").GetComponent<shootControl>().clearLogic(1, value1));
+	public void clearLogic(int rewardMult) {
+		StartCoroutine(GameObject.Find("Main Camera").GetComponent<shootControl>().clearLogic(1, rewardMult));
 	}
 
 	/// <summary>
