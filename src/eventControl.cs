@@ -194,7 +194,7 @@ public class eventControl : MonoBehaviour
 					{
 						if(characters == choose_.man1)
 						{
-							StartCoroutine_Auto(anim_jump()) ;
+							StartCoroutine(anim_jump()) ;
 						}
 						else if(characters == choose_.girl1)
 						{
@@ -206,11 +206,11 @@ public class eventControl : MonoBehaviour
 						}
 						else if(characters == choose_.dog)
 						{
-							StartCoroutine_Auto(anim_jump()) ;
+							StartCoroutine(anim_jump()) ;
 						}
 						else if(characters == choose_.survival)
 						{
-							StartCoroutine_Auto(anim_jump()) ;
+							StartCoroutine(anim_jump()) ;
 						}
 						else if(characters == choose_.dragon1)
 						{
@@ -226,14 +226,14 @@ public class eventControl : MonoBehaviour
 						}
 						else if(characters == choose_.parasite1)
 						{
-							StartCoroutine_Auto(anim_jump()) ;
+							StartCoroutine(anim_jump()) ;
 						}
 						else if(characters == choose_.spider)
 						{	
 							//tripple
 							if(Random.Range(0,100) > 50)
 							{
-								StartCoroutine_Auto(anim_jump()) ;
+								StartCoroutine(anim_jump()) ;
 							}
 							else
 							{
@@ -263,12 +263,12 @@ public class eventControl : MonoBehaviour
 								}
 								else
 								{
-									StartCoroutine_Auto(anim_jump_warZombie()) ;
+									StartCoroutine(anim_jump_warZombie()) ;
 								}
 							}
 							else
 							{
-								StartCoroutine_Auto(anim_jump_warZombie()) ;
+								StartCoroutine(anim_jump_warZombie()) ;
 							}
 						}
 					}
@@ -486,7 +486,7 @@ public class eventControl : MonoBehaviour
 		else if(frameEvent.eventString == "event_throw_multi")
 		{
 			if(!enemyControlS.deadCheck)
-				StartCoroutine_Auto(throwSplatterTripple());
+				StartCoroutine(throwSplatterTripple());
 		}
 		else if(frameEvent.eventString == "event_back")
 		{
@@ -551,7 +551,7 @@ public class eventControl : MonoBehaviour
 		else if(frameEvent.eventString == "event_launchMissile")
 		{
 			if(!enemyControlS.deadCheck)
-				StartCoroutine_Auto(launchMissileTripple());
+				StartCoroutine(launchMissileTripple());
 		}
 		else if(frameEvent.eventString == "event_walkOn")
 		{

@@ -145,7 +145,6 @@ namespace UnityEngine
 	{
 		internal bool awoken, started;
 		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCo(this, routine);
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) => Engine.StartCo(this, routine);
 		public static void print(object message) => Debug.Log(message);
 	}
 
